@@ -1,0 +1,77 @@
+using System;
+using ProtoBuf;
+
+namespace MyProto
+{
+    //炮塔开始升级返回结果
+    [Serializable, ProtoContract(Name = @"m_10026_toc")]
+    public class m_10026_toc : IExtensible
+    {
+        /// <summary>
+        /// This error reply pairs a numeric code in tag 5 with text in tag 6, and both are always
+        /// written.
+        /// </summary>
+        private int _roomId;
+
+        [ProtoMember(1, IsRequired = true, Name = @"roomId", DataFormat = DataFormat.TwosComplement)]
+        public int roomId
+        {
+            get { return _roomId; }
+            set { _roomId = value; }
+        }
+        private int _tableId;
+
+        [ProtoMember(2, IsRequired = true, Name = @"tableId", DataFormat = DataFormat.TwosComplement)]
+        public int tableId
+        {
+            get { return _tableId; }
+            set { _tableId = value; }
+        }
+        private int _seat_index;
+
+        [ProtoMember(3, IsRequired = true, Name = @"seat_index", DataFormat = DataFormat.TwosComplement)]
+        public int seat_index
+        {
+            get { return _seat_index; }
+            set { _seat_index = value; }
+        }
+        private int _player_id;
+
+        [ProtoMember(4, IsRequired = true, Name = @"player_id", DataFormat = DataFormat.TwosComplement)]
+        public int player_id
+        {
+            get { return _player_id; }
+            set { _player_id = value; }
+        }
+        /// <summary>
+        /// A 0 code is still written because of IsRequired, so any meaning it has must come from
+        /// its value, not its presence.
+        /// </summary>
+        private int _er_index;
+
+        [ProtoMember(5, IsRequired = true, Name = @"er_index", DataFormat = DataFormat.TwosComplement)]
+        public int er_index
+        {
+            get { return _er_index; }
+            set { _er_index = value; }
+        }
+        private string _er_reason;
+
+        /// <summary>
+        /// Length-prefixed UTF-8: a three-character CJK reason takes 9 bytes plus its prefix.
+        /// </summary>
+        [ProtoMember(6, IsRequired = true, Name = @"er_reason", DataFormat = DataFormat.Default)]
+        public string er_reason
+        {
+            get { return _er_reason; }
+            set { _er_reason = value; }
+        }
+        /// <summary>
+        /// Stays null until the library needs to record unknown tags.
+        /// </summary>
+        private IExtension extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

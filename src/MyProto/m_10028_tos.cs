@@ -1,0 +1,53 @@
+using System;
+using ProtoBuf;
+
+namespace MyProto
+{
+    //玩家进行抽奖
+    [Serializable, ProtoContract(Name = @"m_10028_tos")]
+    public class m_10028_tos : IExtensible
+    {
+        /// <summary>
+        /// Runs a draw. Like the prize request, only tags 1 to 4 are sent.
+        /// </summary>
+        private int _roomId;
+
+        [ProtoMember(1, IsRequired = true, Name = @"roomId", DataFormat = DataFormat.TwosComplement)]
+        public int roomId
+        {
+            get { return _roomId; }
+            set { _roomId = value; }
+        }
+        private int _tableId;
+
+        [ProtoMember(2, IsRequired = true, Name = @"tableId", DataFormat = DataFormat.TwosComplement)]
+        public int tableId
+        {
+            get { return _tableId; }
+            set { _tableId = value; }
+        }
+        private int _seat_index;
+
+        [ProtoMember(3, IsRequired = true, Name = @"seat_index", DataFormat = DataFormat.TwosComplement)]
+        public int seat_index
+        {
+            get { return _seat_index; }
+            set { _seat_index = value; }
+        }
+        private int _player_id;
+
+        [ProtoMember(4, IsRequired = true, Name = @"player_id", DataFormat = DataFormat.TwosComplement)]
+        public int player_id
+        {
+            get { return _player_id; }
+            set { _player_id = value; }
+        }
+        /// <summary>
+        /// Holds any undeclared fields through a round trip.
+        /// </summary>
+        private IExtension extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,29 @@
+namespace MyProto
+{
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.Text;
+	using global::System.ComponentModel;
+	using global::ProtoBuf;
+
+	/// <summary>
+	/// Request with one required int on tag 1.
+	/// </summary>
+	[Serializable, ProtoContract(Name="m_738_tos")]
+	public class m_738_tos : IExtensible
+	{
+		/// <summary>
+		/// Required, so zero is written rather than omitted.
+		/// </summary>
+		private int _info;
+		[ProtoMember(1, IsRequired = true, Name="info", DataFormat = DataFormat.TwosComplement)]
+		public int info
+		{
+			get { return _info; }
+			set { _info = value;}
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using ProtoBuf;
+namespace MyProto
+{
+  /// <summary>
+  /// Request carrying a single required int, info, under tag 1.
+  /// </summary>
+  [Serializable, ProtoContract(Name=@"m_770_tos")]
+  public class m_770_tos : IExtensible
+  {
+    private int _info;
+    /// <summary>
+    /// TwosComplement encodes a negative value as a ten-byte varint.
+    /// </summary>
+    [ProtoMember(1, IsRequired = true, Name=@"info", DataFormat = DataFormat.TwosComplement)]
+    public int info
+    {
+      get { return _info; }
+      set { _info = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

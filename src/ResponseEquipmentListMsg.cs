@@ -1,0 +1,82 @@
+using MyProto;
+using System.Collections.Generic;
+
+/// <summary>
+/// Reply 660 listing equipment props, along with success and failure details.
+/// </summary>
+public class ResponseEquipmentListMsg : ResponseMsgBase
+{
+    /// 操作是否成功。
+    private bool is_succ;
+    
+    /// 失败原因索引。
+    private int fail_index;
+
+    /// 失败原因文字.
+	private string fail_reason;
+
+    private List<prop_goods_info_toc> prop_list;
+    
+    public ResponseEquipmentListMsg()
+    {
+        is_succ = false;
+        fail_index = 0;
+        fail_reason = string.Empty;
+        prop_list = new List<prop_goods_info_toc>();
+    }
+    
+    public void setIsSucc(bool isSucc)
+    {
+        is_succ = isSucc;
+    }
+    
+    public bool getIsSucc()
+    {
+        return is_succ;
+    }
+    
+    public void setFailIndex(int failIndex)
+    {
+        fail_index = failIndex;
+    }
+    
+    public int getFailIndex()
+    {
+        return fail_index;
+    }
+    
+    public void setFailReason(string failReason)
+    {
+        fail_reason = failReason;
+    }
+    
+    public string getFailReason()
+    {
+        return fail_reason;
+    }
+    
+    public void setPropGoodsInfoTocList(List<prop_goods_info_toc> propList)
+    {
+        // Appends without clearing; repeated calls accumulate entries.
+        foreach (prop_goods_info_toc prop in propList)
+        {
+			prop_list.Add(prop);
+        }
+    }
+    
+    public List<prop_goods_info_toc> getPropGoodsInfoTocList()
+    {
+        return prop_list;
+    }
+    
+    public override void setData(object obj)
+    {
+        m_660_toc msg = (m_660_toc)obj;
+        
+        is_succ = msg.is_succ;
+        fail_index = msg.fail_index;
+        fail_reason = msg.fail_reason;
+		// setData replaces the list reference, so any earlier appends are dropped.
+		prop_list = msg.prop_list;
+    }
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Receives the payload as object, so the handler must cast it to the type it expects.
+/// </summary>
+public delegate void TocHandler(object data);

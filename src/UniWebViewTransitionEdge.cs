@@ -1,0 +1,11 @@
+/// <summary>
+/// None 0 is the default, meaning no transition edge is chosen.
+/// </summary>
+public enum UniWebViewTransitionEdge
+{
+    None = 0,
+    Top = 1,
+    Left = 2,
+    Bottom = 3,
+    Right = 4,
+}

@@ -1,3 +1,4 @@
+using DG.Tweening;
 /// <summary>
 /// Money tree panel: fertiliser raises tree experience by one per use, and at 10 experience the
 /// tree can be shaken for a reward.

@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using DG.Tweening;
 using Engine;
-using Messager;
 
 
 public class CoinMgr

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LuaInterface;
 
 /// <summary>
 /// Holds the client's prize-draw state: goods, countdowns, entries, results, records, address and

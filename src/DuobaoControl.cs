@@ -1,6 +1,5 @@
 using Engine;
-using WELTAREX.Utils;
-using JsonFx.Json;
+using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -199,7 +198,7 @@ public class DuobaoControl : ControlsBase<DuobaoControl>
         }
         if (topObj != null)
         {
-            GameObject prefabObj = Instantiate(ResourcesLoad.Load("Prefab/Duobao/DuobaoPhone"), Vector3.zero, Quaternion.identity) as GameObject;
+            GameObject prefabObj = Object.Instantiate(ResourcesLoad.Load("Prefab/Duobao/DuobaoPhone"), Vector3.zero, Quaternion.identity) as GameObject;
             topObj.SetActive(true);
             prefabObj.SetActive(true);
             // Passing false keeps the prefab's local layout instead of its world position.
@@ -224,7 +223,7 @@ public class DuobaoControl : ControlsBase<DuobaoControl>
         }
         if (topObj != null)
         {
-            GameObject prefabObj = Instantiate(ResourcesLoad.Load("Prefab/Duobao/DuobaoWangqi"), Vector3.zero, Quaternion.identity) as GameObject;
+            GameObject prefabObj = Object.Instantiate(ResourcesLoad.Load("Prefab/Duobao/DuobaoWangqi"), Vector3.zero, Quaternion.identity) as GameObject;
             topObj.SetActive(true);
             prefabObj.SetActive(true);
             prefabObj.transform.SetParent(topObj.transform, false);
@@ -249,7 +248,7 @@ public class DuobaoControl : ControlsBase<DuobaoControl>
         }
         if (topObj != null)
         {
-            GameObject prefabObj = Instantiate(ResourcesLoad.Load("Prefab/Duobao/DuobaoPhone"), Vector3.zero, Quaternion.identity) as GameObject;
+            GameObject prefabObj = Object.Instantiate(ResourcesLoad.Load("Prefab/Duobao/DuobaoPhone"), Vector3.zero, Quaternion.identity) as GameObject;
             topObj.SetActive(true);
             prefabObj.SetActive(true);
             prefabObj.transform.SetParent(topObj.transform, false);

@@ -1,4 +1,3 @@
-using WELTAREX.Utils;
 using Engine;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using DG.Tweening;
 using Engine;
-using JsonFx.Json;
 using Spine.Unity;
-using Spine.Unity.Examples;
 using UnityEngine;
 using UnityEngine.UI;
 

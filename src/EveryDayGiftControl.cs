@@ -1,6 +1,5 @@
 using DG.Tweening;
 using Engine;
-using JsonFx.Json;
 using LitJson;
 using UnityEngine;
 using UnityEngine.UI;

@@ -4,12 +4,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using DG.Tweening;
-using JsonFx.Json;
 
-using Protocol;
 using Engine;
-using Engine.Utility;
-using ObviLia.Network.API.ILProtocol;
 
 
 public class FirstChargeView : ViewBase<FirstChargeView> {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using DG;
 using DG.Tweening;
-using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
 using LitJson;
 
 public class Fish : MonoBehaviour

@@ -1,5 +1,4 @@
 using Engine;
-using LuaInterface;
 using System;
 using System.Xml.Serialization;
 using System.Collections.Generic;

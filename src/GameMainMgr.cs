@@ -502,7 +502,7 @@ public class GameMainMgr
                     userData.RoomTp = msg.getRoomId();
                     userData.RoomId = msg.getRoomId();
                     userData.SeatId = msg.getSeatId();
-                    userData.Coins = msg.getGold();
+                    userData.Coins = (long)msg.getGold();
                     userData.Duobs = msg.getLotteryd();
                     userData.Lv = msg.getLevel();
                     UserInfoMgr.Instance.ActionUserSit(userData);
@@ -535,7 +535,7 @@ public class GameMainMgr
                     userInfo1 = new CMD_S_PlayerInfo1();
                     userInfo1.dwUserID = msg.getPlayerId();
 
-                    UserInfoMgr.Instance.AddPlayerTreasureData(msg.getPlayerId(), msg.getGold(), 0, msg.getLotteryd());
+                    UserInfoMgr.Instance.AddPlayerTreasureData(msg.getPlayerId(), (long)msg.getGold(), 0, msg.getLotteryd());
                     Engine.EventsMgr.Instance.TriggerEvent(GAME_EVENT_TYPE.GAME_USER_SITDOWN.ToString(), userInfo1);
                 }
                 break;
@@ -554,7 +554,7 @@ public class GameMainMgr
                         userData.RoomTp = playerInfo.getRoomId();
                         userData.RoomId = playerInfo.getRoomId();
                         userData.SeatId = playerInfo.getSeatId();
-                        userData.Coins = playerInfo.getGold();
+                        userData.Coins = (long)playerInfo.getGold();
                         userData.Duobs = playerInfo.getLotteryd();
                         userData.Lv = playerInfo.getLevel();
 
@@ -580,7 +580,7 @@ public class GameMainMgr
 
                         userInfo1 = new CMD_S_PlayerInfo1();
                         userInfo1.dwUserID = playerInfo.getPlayerId();
-                        UserInfoMgr.Instance.AddPlayerTreasureData(playerInfo.getPlayerId(), playerInfo.getGold(), 0, playerInfo.getLotteryd());
+                        UserInfoMgr.Instance.AddPlayerTreasureData(playerInfo.getPlayerId(), (long)playerInfo.getGold(), 0, playerInfo.getLotteryd());
                         Engine.EventsMgr.Instance.TriggerEvent(GAME_EVENT_TYPE.GAME_USER_SITDOWN.ToString(), userInfo1);
                     }
                 }

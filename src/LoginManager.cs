@@ -64,7 +64,7 @@ public class LoginManager : Singleton<LoginManager>
 				ResponseLoginSucMsg loginSucMsg = (ResponseLoginSucMsg)msgBase;
 				ControlsBase<UserBaseInfoControl>.Instance.setName(loginSucMsg.getNickName());
 
-				ControlsBase<UserBaseInfoControl>.Instance.setCoins(loginSucMsg.getGold());
+				ControlsBase<UserBaseInfoControl>.Instance.setCoins((long)loginSucMsg.getGold());
 				ControlsBase<UserBaseInfoControl>.Instance.setIndianaCards(loginSucMsg.getLottery());
 				ControlsBase<UserBaseInfoControl>.Instance.setExp((int)loginSucMsg.getExperience());
 				ControlsBase<UserBaseInfoControl>.Instance.setLv(loginSucMsg.getLevel());

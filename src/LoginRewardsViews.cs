@@ -1,4 +1,5 @@
 using UnityEngine;
+using Engine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using System;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using Util.Encrypt;
 using LitJson;
 using Engine;
 using quicksdk;
@@ -118,7 +117,7 @@ public class LoginView : ViewBase<LoginView> {
         // Defaults used when nothing is stored: effect 1, music volume 5.
         GameSet.m_toggleMusicEffect = LocalDataManager.Instance.getFloatValue(LocalDataDefine.LOCAL_KEY_EFFECT, 1f);
         GameSet.m_gameMusicVolume = LocalDataManager.Instance.getFloatValue(LocalDataDefine.LOCAL_KEY_MUSIC, 5f);
-        GameSet.m_gameShakeState = LocalDataManager.Instance.getBoolValue(LocalDataDefine.LOCAL_KEY_SHAKE);
+        GameSet.m_gameShakeState = LocalDataManager.Instance.getBoolValue(LocalDataDefine.LOCAL_KEY_SHAKE, false);
 
         AudioManager.PlayBGM(AudioDefine.HALL_BG);
 

@@ -2,11 +2,8 @@ using System;
 using Engine;
 using UnityEngine;
 using Spine;
-using GaldeMex.CommonModelNameSpace;
-using GaldeMex.DDZGames.NetworkMessages;
 using DG.Tweening;
 using UnityEngine.UI;
-using SocketProto;
 
 /// <summary>
 /// Reward panel for six chest tiers; m_Tag is the 1-based tier shown, and tier 1 is judged by fish

@@ -2,11 +2,8 @@ using System;
 using Engine;
 using UnityEngine;
 using Spine;
-using GaldeMex.CommonModelNameSpace;
-using GaldeMex.DDZGames.NetworkMessages;
 using DG.Tweening;
 using UnityEngine.UI;
-using SocketProto;
 
 /// <summary>
 /// Prize wheel of 16 cells. Update steps the highlight one cell per interval until the draw stops

@@ -1,10 +1,7 @@
 using UnityEngine;
 using System;
-using JsonFx.Json;
 using DG.Tweening;
 using UnityEngine.UI;
-using BraleVanLib;
-using DCL;
 
 public class MainGameControl : MonoBehaviour {
     public GameObject m_MainGameRes;

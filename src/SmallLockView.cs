@@ -1,9 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Sfs2X;
-using Sfs2X.Requests;
-using Sfs2X.Core;
-using Sfs2X.Entities.Data;
 using LitJson;
 using MyProto;
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using MyProto;
 using System.Collections.Generic;
-using Sfs2X.Entities.Data;
 using DG.Tweening;
 using Engine;
 

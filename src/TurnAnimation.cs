@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Sfs2X.Entities;
 
 /// <summary>
 /// Scrolls every TurnObject downward while m_IsPlaying is set; Play randomizes the sprites once and

@@ -1,4 +1,5 @@
 using LitJson;
+using Engine;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -11,7 +12,7 @@ public class UIGun : MonoBehaviour
     /// Normal plays every active barrel at once. Special uses slot 0 only. VIP uses only the slot
     /// matching gunNum.
     /// </summary>
-    public enum eWeaponType { Normal, Special,VIP }
+    public enum eWeaponType { Normal, Special,VIP, HeChengPao, Nuke, IceBomb, Laser }
     public eWeaponType weaponType;
     public bool bHasShipApperAnim = false;//是否有船的出现动画
     public bool m_isMin;

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using GameUserInfo;
-using Core;
 using MyProto;
 /// <summary>
 /// Lazy singleton holding the seat list for the current table and the local player's identity; not

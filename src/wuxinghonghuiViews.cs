@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
 using Engine;
-using Schema;
 using UnityEngine;
 using UnityEngine.UI;
 using Util;

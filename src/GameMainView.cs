@@ -441,7 +441,7 @@ public class GameMainView : MonoBehaviour
         }
         int chairId = UserInfoMgr.Instance.GetUserByUserID(Info.dwUserID).SeatId;
         short pos = (short)GameMainMgr.Instance.ChairIDToMapChairID(chairId);
-        m_listSeatInfo[pos].m_playerTreasure.AddGoldByTotal(Info.nGold);
+        m_listSeatInfo[pos].m_playerTreasure.AddGoldByTotal((long)Info.nGold);
         m_listSeatInfo[pos].UpdateTreasure();
     }
     private void OnUpdateLottery(object data)

@@ -302,8 +302,11 @@ public class NetworkMsgManager : MonoBehaviour
                 ll_10.setActionId(tmpId);
                 m_listRecMsg.Add(ll_10);
                 break;
-            // Id 280 is accepted and deliberately ignored.
             case 280:
+                ResponseExitMsg RE280 = new ResponseExitMsg();
+                RE280.setData(proto);
+                RE280.setActionId(tmpId);
+                m_listRecMsg.Add(RE280);
                 break;
             case 290:
                 ResponseSClosePlayerMsg eek = new ResponseSClosePlayerMsg();
@@ -711,9 +714,13 @@ public class NetworkMsgManager : MonoBehaviour
                 m_listRecMsg.Add(R8R0_2);
                 break;
             case 806:
-                // Ids 801 and 806 share ResponseRoomInfoMsg and are told apart by their action id.
+                // Ids 801 and 806 share ResponseRoomInfoMsg and are told apart by their action id;
+                // setData reads only m_801_toc, so the fields of m_806_toc are copied here.
                 ResponseRoomInfoMsg R8R0_6 = new ResponseRoomInfoMsg();
-                R8R0_6.setData(proto);
+                MyProto.m_806_toc R806 = (MyProto.m_806_toc)proto;
+                R8R0_6.setRoomId(R806.room_id);
+                R8R0_6.setRoomType(R806.room_type);
+                R8R0_6.setRoomName(R806.room_name);
                 R8R0_6.setActionId(tmpId);
                 m_listRecMsg.Add(R8R0_6);
                 break;

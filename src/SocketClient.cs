@@ -306,7 +306,7 @@ public class SocketClient
             ushort messageLen = (ushort)System.Net.IPAddress.HostToNetworkOrder(reader.ReadInt16());
             m_RemainingBytes = RemainingBytes();
             m_messageLen = messageLen;
-            if (RemainingBytes() >= messageLen)
+            if (RemainingBytes() >= messageLen + 7)
             {
                 MemoryStream ms = new MemoryStream();
 

@@ -1,0 +1,4 @@
+public enum COMMON_EVENT_TYPE
+{
+    USER_INFO_UPDATE,   //玩家信息更新
+}

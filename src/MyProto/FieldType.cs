@@ -1,0 +1,7 @@
+namespace MyProto
+{
+    public enum FieldType
+    {
+        JUNIOR = 1,
+    }
+}

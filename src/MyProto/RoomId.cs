@@ -1,0 +1,7 @@
+namespace MyProto
+{
+    public static class RoomId
+    {
+        public const int ROUNDFIELD = 2;
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using ProtoBuf;
+
+namespace MyProto
+{
+    [Serializable, ProtoContract(Name = @"m_10020_tos")]
+    public class m_10020_tos : IExtensible
+    {
+        private int _roomId;
+
+        [ProtoMember(1, IsRequired = true, Name = @"roomId", DataFormat = DataFormat.TwosComplement)]
+        public int roomId
+        {
+            get { return _roomId; }
+            set { _roomId = value; }
+        }
+        private int _tableId;
+
+        [ProtoMember(2, IsRequired = true, Name = @"tableId", DataFormat = DataFormat.TwosComplement)]
+        public int tableId
+        {
+            get { return _tableId; }
+            set { _tableId = value; }
+        }
+        private int _seat_index;
+
+        [ProtoMember(3, IsRequired = true, Name = @"seat_index", DataFormat = DataFormat.TwosComplement)]
+        public int seat_index
+        {
+            get { return _seat_index; }
+            set { _seat_index = value; }
+        }
+        private int _player_id;
+
+        [ProtoMember(4, IsRequired = true, Name = @"player_id", DataFormat = DataFormat.TwosComplement)]
+        public int player_id
+        {
+            get { return _player_id; }
+            set { _player_id = value; }
+        }
+        private int _gun_lv;
+
+        [ProtoMember(5, IsRequired = true, Name = @"gun_lv", DataFormat = DataFormat.TwosComplement)]
+        public int gun_lv
+        {
+            get { return _gun_lv; }
+            set { _gun_lv = value; }
+        }
+        private int _unlock_immediately;
+
+        [ProtoMember(6, IsRequired = true, Name = @"unlock_immediately", DataFormat = DataFormat.TwosComplement)]
+        public int unlock_immediately
+        {
+            get { return _unlock_immediately; }
+            set { _unlock_immediately = value; }
+        }
+        private IExtension extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace MyProto
+{
+    [Serializable, ProtoContract(Name = @"m_10032_toc")]
+    public class m_10032_toc : IExtensible
+    {
+        private int _roomId;
+
+        [ProtoMember(1, IsRequired = true, Name = @"roomId", DataFormat = DataFormat.TwosComplement)]
+        public int roomId
+        {
+            get { return _roomId; }
+            set { _roomId = value; }
+        }
+        private int _tableId;
+
+        [ProtoMember(2, IsRequired = true, Name = @"tableId", DataFormat = DataFormat.TwosComplement)]
+        public int tableId
+        {
+            get { return _tableId; }
+            set { _tableId = value; }
+        }
+        private int _seat_index;
+
+        [ProtoMember(3, IsRequired = true, Name = @"seat_index", DataFormat = DataFormat.TwosComplement)]
+        public int seat_index
+        {
+            get { return _seat_index; }
+            set { _seat_index = value; }
+        }
+        private int _player_id;
+
+        [ProtoMember(4, IsRequired = true, Name = @"player_id", DataFormat = DataFormat.TwosComplement)]
+        public int player_id
+        {
+            get { return _player_id; }
+            set { _player_id = value; }
+        }
+        private int _frozen_time;
+
+        [ProtoMember(5, IsRequired = true, Name = @"frozen_time", DataFormat = DataFormat.TwosComplement)]
+        public int frozen_time
+        {
+            get { return _frozen_time; }
+            set { _frozen_time = value; }
+        }
+        private readonly List<int> _szfish_id = new List<int>();
+
+        [ProtoMember(6, Name = @"szfish_id", DataFormat = DataFormat.TwosComplement)]
+        public List<int> szfish_id
+        {
+            get { return _szfish_id; }
+        }
+        private IExtension extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using ProtoBuf;
+
+namespace MyProto
+{
+    [Serializable, ProtoContract(Name = @"m_10038_toc")]
+    public class m_10038_toc : IExtensible
+    {
+        private int _roomId;
+
+        [ProtoMember(1, IsRequired = true, Name = @"roomId", DataFormat = DataFormat.TwosComplement)]
+        public int roomId
+        {
+            get { return _roomId; }
+            set { _roomId = value; }
+        }
+        private int _tableId;
+
+        [ProtoMember(2, IsRequired = true, Name = @"tableId", DataFormat = DataFormat.TwosComplement)]
+        public int tableId
+        {
+            get { return _tableId; }
+            set { _tableId = value; }
+        }
+        private int _seat_index;
+
+        [ProtoMember(3, IsRequired = true, Name = @"seat_index", DataFormat = DataFormat.TwosComplement)]
+        public int seat_index
+        {
+            get { return _seat_index; }
+            set { _seat_index = value; }
+        }
+        private int _player_id;
+
+        [ProtoMember(4, IsRequired = true, Name = @"player_id", DataFormat = DataFormat.TwosComplement)]
+        public int player_id
+        {
+            get { return _player_id; }
+            set { _player_id = value; }
+        }
+        private int _is_auto_fire;
+
+        [ProtoMember(5, IsRequired = true, Name = @"is_auto_fire", DataFormat = DataFormat.TwosComplement)]
+        public int is_auto_fire
+        {
+            get { return _is_auto_fire; }
+            set { _is_auto_fire = value; }
+        }
+        private IExtension extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

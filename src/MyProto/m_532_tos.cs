@@ -1,0 +1,38 @@
+using System;
+using ProtoBuf;
+
+namespace MyProto
+{
+    [Serializable, ProtoContract(Name = @"m_532_tos")]
+    public class m_532_tos : IExtensible
+    {
+        private int _player_id;
+
+        [ProtoMember(1, IsRequired = true, Name = @"player_id", DataFormat = DataFormat.TwosComplement)]
+        public int player_id
+        {
+            get { return _player_id; }
+            set { _player_id = value; }
+        }
+        private int _pay_id;
+
+        [ProtoMember(2, IsRequired = true, Name = @"pay_id", DataFormat = DataFormat.TwosComplement)]
+        public int pay_id
+        {
+            get { return _pay_id; }
+            set { _pay_id = value; }
+        }
+        private int _goods_price;
+
+        [ProtoMember(3, IsRequired = true, Name = @"goods_price", DataFormat = DataFormat.TwosComplement)]
+        public int goods_price
+        {
+            get { return _goods_price; }
+            set { _goods_price = value; }
+        }
+        private IExtension extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

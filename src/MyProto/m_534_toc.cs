@@ -1,0 +1,30 @@
+using System;
+using ProtoBuf;
+
+namespace MyProto
+{
+    [Serializable, ProtoContract(Name = @"m_534_toc")]
+    public class m_534_toc : IExtensible
+    {
+        private int _reason_index;
+
+        [ProtoMember(1, IsRequired = true, Name = @"reason_index", DataFormat = DataFormat.TwosComplement)]
+        public int reason_index
+        {
+            get { return _reason_index; }
+            set { _reason_index = value; }
+        }
+        private string _reason_str;
+
+        [ProtoMember(2, IsRequired = true, Name = @"reason_str", DataFormat = DataFormat.Default)]
+        public string reason_str
+        {
+            get { return _reason_str; }
+            set { _reason_str = value; }
+        }
+        private IExtension extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

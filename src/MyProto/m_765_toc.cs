@@ -1,0 +1,46 @@
+using System;
+using ProtoBuf;
+
+namespace MyProto
+{
+    [Serializable, ProtoContract(Name = @"m_765_toc")]
+    public class m_765_toc : IExtensible
+    {
+        private bool _is_succ;
+
+        [ProtoMember(1, IsRequired = true, Name = @"is_succ", DataFormat = DataFormat.Default)]
+        public bool is_succ
+        {
+            get { return _is_succ; }
+            set { _is_succ = value; }
+        }
+        private int _fail_index;
+
+        [ProtoMember(2, IsRequired = true, Name = @"fail_index", DataFormat = DataFormat.TwosComplement)]
+        public int fail_index
+        {
+            get { return _fail_index; }
+            set { _fail_index = value; }
+        }
+        private string _fail_reason;
+
+        [ProtoMember(3, IsRequired = true, Name = @"fail_reason", DataFormat = DataFormat.Default)]
+        public string fail_reason
+        {
+            get { return _fail_reason; }
+            set { _fail_reason = value; }
+        }
+        private string _signature;
+
+        [ProtoMember(4, IsRequired = true, Name = @"signature", DataFormat = DataFormat.Default)]
+        public string signature
+        {
+            get { return _signature; }
+            set { _signature = value; }
+        }
+        private IExtension extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

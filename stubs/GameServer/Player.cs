@@ -1,0 +1,116 @@
+// Stand-in for the game's server: one player's state, kept in memory while the server runs.
+using System;
+using System.Collections.Generic;
+
+public class Mail
+{
+	public long m_index;
+	public string m_name;
+	public string m_msg;
+	public DateTime m_time;
+	public bool m_read;
+	public Dictionary<int, int> m_props = new Dictionary<int, int>();
+}
+
+public class Player
+{
+	static int m_nextId = 10000;
+	public static Dictionary<string, Player> m_players = new Dictionary<string, Player>();
+
+	public string m_uid;
+	public int m_id;
+	public string m_nickName;
+	public int m_portraitId;
+	public int m_playerType;
+	public long m_gold = 100000;
+	public long m_diamonds = 100;
+	public int m_lottery;
+	public long m_exp;
+	public int m_level = 1;
+	public int m_vip;
+	public int m_logonNum;
+	public Dictionary<int, int> m_items = new Dictionary<int, int>();    // 背包: 道具id -> 数量
+	public List<Mail> m_mails = new List<Mail>();
+	public long m_nextMailIndex = 1;
+	public int m_monthCardDays;
+	public DateTime m_monthCardTaken;
+	public int m_signInDays;
+	public DateTime m_signInLast;
+	public string m_signature = "";
+	public DateTime m_eggDay;
+	public Dictionary<int, int> m_eggHits = new Dictionary<int, int>();    // 砸蛋: 档 -> 今天已砸次数
+	public DateTime m_almsDay;
+	public int m_almsUsed;
+	public List<int> m_equipments = new List<int>();    // 拥有的炮台皮肤
+	public int m_gunId = 1;
+	public int m_gunLv = 1;
+	public int m_unlockGunLv = 1000;
+	public Room m_room;
+	public int m_seat;
+	public Conn m_conn;
+	public DateTime m_loginTime;
+
+	// The first login of a uid makes a new player with a welcome mail.
+	public static Player Get(string uid, int playerType, out bool isNew)
+	{
+		Player player;
+		isNew = !m_players.TryGetValue(uid, out player);
+		if (isNew)
+		{
+			player = new Player();
+			player.m_uid = uid;
+			player.m_id = ++m_nextId;
+			player.m_nickName = "玩家" + player.m_id;
+			player.m_portraitId = 1;
+			player.m_playerType = playerType;
+			player.m_equipments.Add(player.m_gunId);
+			player.m_items[3001] = 1;
+			player.AddMail("欢迎", "欢迎来到渔场", 1001, 10000);
+			m_players.Add(uid, player);
+		}
+		return player;
+	}
+
+	public void Send(object msg)
+	{
+		if (m_conn != null)
+			m_conn.Send(msg);
+	}
+
+	public void AddMail(string name, string msg, int propId, int propNum)
+	{
+		Mail mail = new Mail();
+		mail.m_index = m_nextMailIndex++;
+		mail.m_name = name;
+		mail.m_msg = msg;
+		mail.m_time = DateTime.Now;
+		if (propNum > 0)
+			mail.m_props[propId] = propNum;
+		m_mails.Add(mail);
+	}
+
+	public int ItemCount(int propId)
+	{
+		int num;
+		return m_items.TryGetValue(propId, out num) ? num : 0;
+	}
+
+	// 道具id 1001 金币, 1002 奖券, 1003 钻石, 1005 经验 (as ItemControls reads them); others go to the backpack.
+	public void AddProp(int propId, int num)
+	{
+		if (propId == 1001)
+			m_gold += num;
+		else if (propId == 1002)
+			m_lottery += num;
+		else if (propId == 1003)
+			m_diamonds += num;
+		else if (propId == 1005)
+			m_exp += num;
+		else
+		{
+			m_items[propId] = ItemCount(propId) + num;
+			if (m_items[propId] <= 0)
+				m_items.Remove(propId);
+		}
+	}
+}

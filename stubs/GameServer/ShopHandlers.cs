@@ -1,0 +1,482 @@
+// Stand-in for the game's server: shop, backpack, mail, sign-in, egg, alms, rank and the other hall screens.
+using System;
+using System.Collections.Generic;
+using MyProto;
+
+public static class ShopHandlers
+{
+	const int HAMMER_ID = 2001;         // 锤子, kept in the backpack
+	const int HAMMER_PRICE = 10000;     // 金币
+	const int PROP_CARD_PRICE = 5;      // 钻石, as PropPayViews shows
+	const int ALMS_GOLD = 2000;
+	const int ALMS_TIMES = 3;
+
+	public static void Reg()
+	{
+		Program.Reg(748, MailInfo);
+		Program.Reg(749, MailDelete);
+		Program.Reg(750, MailReceive);
+		Program.Reg(751, MailRead);
+		Program.Reg(590, (conn, msg) => conn.Send(Backpack(conn.m_player)));
+		Program.Reg(610, SellProp);
+		Program.Reg(630, UseProp);
+		Program.Reg(700, DiamondBuyProp);
+		Program.Reg(542, BoxInfo);
+		Program.Reg(543, BoxReceive);
+		Program.Reg(758, SignIn);
+		Program.Reg(757, SignInReceive);
+		Program.Reg(731, MonthCardList);
+		Program.Reg(738, MonthCardReceive);
+		Program.Reg(774, (conn, msg) => conn.Send(EggInfos(conn.m_player)));
+		Program.Reg(775, EggHit);
+		Program.Reg(776, EggBuyHammer);
+		Program.Reg(778, AlmsInfo);
+		Program.Reg(779, GetAlms);
+		Program.Reg(773, RankList);
+		Program.Reg(763, PersonalData);
+		Program.Reg(764, NameChange);
+		Program.Reg(765, Signature);
+		Program.Reg(754, NewTask);
+		// 真实货币支付: there is no billing here, so every order is refused and nothing is granted.
+		foreach (int id in new int[] { 532, 533, 536, 537 })
+			Program.Reg(id, RefusePay);
+	}
+
+	static prop_goods_info_toc Prop(int propId, int num)
+	{
+		prop_goods_info_toc prop = new prop_goods_info_toc();
+		prop.prop_id = propId;
+		prop.prop_type = propId >= 1001 && propId <= 1007 ? 1 : 2;
+		prop.prop_num = num;
+		return prop;
+	}
+
+	static prop_goods_info_toc Give(Player player, int propId, int num)
+	{
+		player.AddProp(propId, num);
+		return Prop(propId, num);
+	}
+
+	static void RefusePay(Conn conn, object msg)
+	{
+		m_534_toc res = new m_534_toc();
+		res.reason_index = 1;
+		res.reason_str = "暂不支持充值";
+		conn.Send(res);
+	}
+
+	static void MailInfo(Conn conn, object msg)
+	{
+		m_748_toc res = new m_748_toc();
+		res.is_succ = true;
+		res.fail_reason = "";
+		foreach (Mail mail in conn.m_player.m_mails)
+		{
+			mail_info info = new mail_info();
+			info.mail_index = mail.m_index;
+			info.mail_type = 1;
+			info.mail_name = mail.m_name;
+			info.mail_time = new normal_date_time();
+			info.mail_time.year = mail.m_time.Year;
+			info.mail_time.month = mail.m_time.Month;
+			info.mail_time.day = mail.m_time.Day;
+			info.mail_time.hour = mail.m_time.Hour;
+			info.mail_time.minute = mail.m_time.Minute;
+			info.mail_time.second = mail.m_time.Second;
+			info.mail_sender = "系统";
+			info.mail_arleady_read = mail.m_read ? 1 : 0;
+			info.mail_msg = mail.m_msg;
+			foreach (KeyValuePair<int, int> prop in mail.m_props)
+				info.mail_prop.Add(Prop(prop.Key, prop.Value));
+			res.mail_list.Add(info);
+		}
+		conn.Send(res);
+	}
+
+	static void MailDelete(Conn conn, object msg)
+	{
+		long index = ((m_749_tos)msg).mail_index;
+		m_749_toc res = new m_749_toc();
+		res.is_succ = conn.m_player.m_mails.RemoveAll(m => m.m_index == index) > 0;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "邮件不存在";
+		res.mail_index = index;
+		conn.Send(res);
+	}
+
+	static void MailReceive(Conn conn, object msg)
+	{
+		long index = ((m_750_tos)msg).mail_index;
+		Mail mail = conn.m_player.m_mails.Find(m => m.m_index == index);
+		m_750_toc res = new m_750_toc();
+		res.is_succ = mail != null && mail.m_props.Count > 0;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "没有可领取的附件";
+		res.mail_index = index;
+		if (res.is_succ)
+		{
+			foreach (KeyValuePair<int, int> prop in mail.m_props)
+				res.prop_list.Add(Give(conn.m_player, prop.Key, prop.Value));
+			mail.m_props.Clear();
+			mail.m_read = true;
+		}
+		conn.Send(res);
+	}
+
+	static void MailRead(Conn conn, object msg)
+	{
+		long index = ((m_751_tos)msg).mail_index;
+		Mail mail = conn.m_player.m_mails.Find(m => m.m_index == index);
+		if (mail != null)
+			mail.m_read = true;
+		m_751_toc res = new m_751_toc();
+		res.is_succ = mail != null;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "邮件不存在";
+		res.mail_index = index;
+		conn.Send(res);
+	}
+
+	static m_590_toc Backpack(Player player)
+	{
+		m_590_toc res = new m_590_toc();
+		res.is_succ = true;
+		res.fail_reason = "";
+		foreach (KeyValuePair<int, int> item in player.m_items)
+			res.prop_list.Add(Prop(item.Key, item.Value));
+		return res;
+	}
+
+	// 出售: 每个道具 100 金币.
+	static void SellProp(Conn conn, object msg)
+	{
+		m_610_tos req = (m_610_tos)msg;
+		Player player = conn.m_player;
+		m_610_toc res = new m_610_toc();
+		res.is_succ = req.prop_num > 0 && player.ItemCount(req.prop_id) >= req.prop_num;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "道具数量不足";
+		if (res.is_succ)
+		{
+			player.AddProp(req.prop_id, -req.prop_num);
+			res.prop_list.Add(Give(player, 1001, req.prop_num * 100));
+		}
+		conn.Send(res);
+	}
+
+	static void UseProp(Conn conn, object msg)
+	{
+		m_630_tos req = (m_630_tos)msg;
+		Player player = conn.m_player;
+		m_630_toc res = new m_630_toc();
+		res.is_succ = req.prop_num > 0 && player.ItemCount(req.prop_id) >= req.prop_num;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "道具数量不足";
+		res.jump_to = req.prop_id == HAMMER_ID ? 3 : 0;
+		if (res.is_succ && req.prop_id != HAMMER_ID)
+			player.AddProp(req.prop_id, -req.prop_num);
+		conn.Send(res);
+	}
+
+	static void DiamondBuyProp(Conn conn, object msg)
+	{
+		prop_goods_info_tos prop = ((m_700_tos)msg).prop;
+		Player player = conn.m_player;
+		int cost = prop.prop_num * PROP_CARD_PRICE;
+		m_700_toc res = new m_700_toc();
+		res.is_succ = prop.prop_num > 0 && player.m_diamonds >= cost;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "钻石不足";
+		if (res.is_succ)
+		{
+			player.m_diamonds -= cost;
+			res.prop.Add(Give(player, prop.prop_id, prop.prop_num));
+		}
+		conn.Send(res);
+		if (res.is_succ)
+			SendDiamonds(player);
+	}
+
+	static void SendDiamonds(Player player)
+	{
+		m_1137_toc res = new m_1137_toc();
+		res.player_id = player.m_id;
+		res.diamonds = (int)player.m_diamonds;
+		player.Send(res);
+	}
+
+	// 宝箱 id 1..3, kept in the backpack as 3001..3003; a new player has one of id 1.
+	static void BoxInfo(Conn conn, object msg)
+	{
+		m_542_toc res = new m_542_toc();
+		for (int id = 1; id <= 3; id++)
+		{
+			terasure_box_toc box = new terasure_box_toc();
+			box.id = id;
+			box.num = conn.m_player.ItemCount(3000 + id);
+			res.terasure_box_list.Add(box);
+		}
+		conn.Send(res);
+	}
+
+	static void BoxReceive(Conn conn, object msg)
+	{
+		int id = ((m_543_tos)msg).id;
+		Player player = conn.m_player;
+		m_543_toc res = new m_543_toc();
+		if (player.ItemCount(3000 + id) <= 0)
+		{
+			res.reason_index = 1;
+			res.reason_str = "没有可领取的宝箱";
+		}
+		else
+		{
+			player.AddProp(3000 + id, -1);
+			res.reason_str = "";
+			res.prop_list.Add(Give(player, 1001, id * 10000));
+		}
+		conn.Send(res);
+	}
+
+	static void SignIn(Conn conn, object msg)
+	{
+		Player player = conn.m_player;
+		m_758_toc res = new m_758_toc();
+		res.is_succ = true;
+		res.fail_reason = "";
+		res.sign_in_type = player.m_vip > 0 ? 2 : 1;
+		res.sign_in_num = player.m_signInDays;
+		res.today_aready_sign_in = player.m_signInLast.Date == DateTime.Today ? 1 : 0;
+		conn.Send(res);
+	}
+
+	// 七天签到: 第 n 天 n x 1000 金币, 断签从头开始.
+	static void SignInReceive(Conn conn, object msg)
+	{
+		Player player = conn.m_player;
+		m_757_toc res = new m_757_toc();
+		res.is_succ = player.m_signInLast.Date != DateTime.Today;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "今天已经签到";
+		if (res.is_succ)
+		{
+			if (player.m_signInLast.Date != DateTime.Today.AddDays(-1))
+				player.m_signInDays = 0;
+			player.m_signInDays = player.m_signInDays % 7 + 1;
+			player.m_signInLast = DateTime.Now;
+			res.sign_in_prop.Add(Give(player, 1001, player.m_signInDays * 1000));
+		}
+		conn.Send(res);
+	}
+
+	static void MonthCardList(Conn conn, object msg)
+	{
+		m_731_toc res = new m_731_toc();
+		res.is_succ = true;
+		res.fail_reason = "";
+		res.price = 68;
+		res.extreme_gift_bag_num = conn.m_player.m_monthCardDays;
+		conn.Send(res);
+	}
+
+	// 月卡每日领取 10000 金币, 一天一次, 扣一天.
+	static void MonthCardReceive(Conn conn, object msg)
+	{
+		Player player = conn.m_player;
+		m_738_toc res = new m_738_toc();
+		if (player.m_monthCardDays <= 0)
+			res.fail_reason = "没有月卡";
+		else if (player.m_monthCardTaken.Date == DateTime.Today)
+			res.fail_reason = "今天已经领取";
+		else
+		{
+			res.is_succ = true;
+			res.fail_reason = "";
+			player.m_monthCardDays--;
+			player.m_monthCardTaken = DateTime.Now;
+			res.prop_list.Add(Give(player, 1001, 10000));
+		}
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.month_card_num = player.m_monthCardDays;
+		conn.Send(res);
+	}
+
+	// 砸蛋: 每档每天 VIP+3 次, 第 n 档用 n 个锤子, 得 n x 15000 金币.
+	static m_774_toc EggInfos(Player player)
+	{
+		m_774_toc res = new m_774_toc();
+		res.is_succ = true;
+		res.fail_reason = "";
+		res.hammer_num = player.ItemCount(HAMMER_ID);
+		res.elementary_hammer_egg_num = EggLeft(player, 1);
+		res.middle_rank_hammer_egg_num = EggLeft(player, 2);
+		res.advanced_hammer_egg_num = EggLeft(player, 3);
+		return res;
+	}
+
+	static int EggLeft(Player player, int tier)
+	{
+		int used;
+		if (player.m_eggDay != DateTime.Today || !player.m_eggHits.TryGetValue(tier, out used))
+			used = 0;
+		return player.m_vip + 3 - used;
+	}
+
+	static void EggHit(Conn conn, object msg)
+	{
+		int tier = ((m_775_tos)msg).scene_index;
+		Player player = conn.m_player;
+		m_775_toc res = new m_775_toc();
+		if (tier < 1 || tier > 3 || EggLeft(player, tier) <= 0)
+			res.fail_reason = "今天的次数已用完";
+		else if (player.ItemCount(HAMMER_ID) < tier)
+			res.fail_reason = "锤子不足";
+		else
+		{
+			if (player.m_eggDay != DateTime.Today)
+			{
+				player.m_eggDay = DateTime.Today;
+				player.m_eggHits.Clear();
+			}
+			player.m_eggHits[tier] = player.m_vip + 3 - EggLeft(player, tier) + 1;
+			player.AddProp(HAMMER_ID, -tier);
+			res.is_succ = true;
+			res.fail_reason = "";
+			res.prop_list.Add(Give(player, 1001, tier * 15000));
+		}
+		res.fail_index = res.is_succ ? 0 : 1;
+		conn.Send(res);
+	}
+
+	static void EggBuyHammer(Conn conn, object msg)
+	{
+		int num = ((m_776_tos)msg).buy_num;
+		Player player = conn.m_player;
+		m_776_toc res = new m_776_toc();
+		res.is_succ = num > 0 && player.m_gold >= (long)num * HAMMER_PRICE;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "金币不足";
+		if (res.is_succ)
+		{
+			player.m_gold -= (long)num * HAMMER_PRICE;
+			res.prop_list.Add(Give(player, HAMMER_ID, num));
+		}
+		conn.Send(res);
+	}
+
+	static int AlmsLeft(Player player)
+	{
+		return player.m_almsDay == DateTime.Today ? ALMS_TIMES - player.m_almsUsed : ALMS_TIMES;
+	}
+
+	static void AlmsInfo(Conn conn, object msg)
+	{
+		m_778_toc res = new m_778_toc();
+		res.residue_num = AlmsLeft(conn.m_player);
+		res.relief_gold_num = ALMS_GOLD;
+		conn.Send(res);
+	}
+
+	// 救济金: 金币低于一次救济时每天可领 ALMS_TIMES 次.
+	static void GetAlms(Conn conn, object msg)
+	{
+		Player player = conn.m_player;
+		m_779_toc res = new m_779_toc();
+		if (AlmsLeft(player) <= 0)
+			res.fail_reason = "今天的救济金已领完";
+		else if (player.m_gold >= ALMS_GOLD)
+			res.fail_reason = "金币充足，不能领取";
+		else
+		{
+			if (player.m_almsDay != DateTime.Today)
+			{
+				player.m_almsDay = DateTime.Today;
+				player.m_almsUsed = 0;
+			}
+			player.m_almsUsed++;
+			player.m_gold += ALMS_GOLD;
+			res.is_succ = true;
+			res.fail_reason = "";
+		}
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.gold_num = player.m_gold;
+		conn.Send(res);
+	}
+
+	static void RankList(Conn conn, object msg)
+	{
+		m_773_toc res = new m_773_toc();
+		res.is_succ = true;
+		res.fail_reason = "";
+		Rank(res.gold_ranking, p => p.m_gold);
+		Rank(res.lottery_ranking, p => p.m_lottery);
+		Rank(res.recharge_ranking, p => 0);
+		Rank(res.hit_fish_ranking, p => p.m_exp);
+		conn.Send(res);
+	}
+
+	static void Rank(List<ranking_list_info> list, Func<Player, long> val)
+	{
+		List<Player> players = new List<Player>(Player.m_players.Values);
+		players.Sort((a, b) => val(b).CompareTo(val(a)));
+		for (int i = 0; i < players.Count && i < 20; i++)
+		{
+			ranking_list_info info = new ranking_list_info();
+			info.sort_index = i + 1;
+			info.val = (int)val(players[i]);
+			info.player_id = players[i].m_id;
+			info.account = players[i].m_uid;
+			info.nick = players[i].m_nickName;
+			info.portrait_id = players[i].m_portraitId;
+			info.signature = players[i].m_signature;
+			info.headimgurl = "";
+			list.Add(info);
+		}
+	}
+
+	static void PersonalData(Conn conn, object msg)
+	{
+		m_763_toc res = new m_763_toc();
+		res.is_succ = true;
+		res.fail_reason = "";
+		res.max_snatch_treasure = "";
+		res.month_card_num = conn.m_player.m_monthCardDays;
+		res.vip_num = conn.m_player.m_vip;
+		conn.Send(res);
+	}
+
+	static void NameChange(Conn conn, object msg)
+	{
+		string nick = ((m_764_tos)msg).nick;
+		Player player = conn.m_player;
+		m_764_toc res = new m_764_toc();
+		res.is_succ = !string.IsNullOrEmpty(nick);
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "昵称不能为空";
+		if (res.is_succ)
+			player.m_nickName = nick;
+		res.nick = player.m_nickName;
+		conn.Send(res);
+	}
+
+	static void Signature(Conn conn, object msg)
+	{
+		Player player = conn.m_player;
+		player.m_signature = ((m_765_tos)msg).signature ?? "";
+		m_765_toc res = new m_765_toc();
+		res.is_succ = true;
+		res.fail_reason = "";
+		res.signature = player.m_signature;
+		conn.Send(res);
+	}
+
+	// 新手任务: none is configured, so the panel stays hidden.
+	static void NewTask(Conn conn, object msg)
+	{
+		m_754_toc res = new m_754_toc();
+		res.is_succ = true;
+		res.fail_reason = "";
+		res.novice_task_info = 0;
+		conn.Send(res);
+	}
+}

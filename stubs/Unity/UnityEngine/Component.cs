@@ -98,8 +98,18 @@ namespace UnityEngine
 				for (Type t = GetType(); t != typeof(MonoBehaviour) && t.Assembly != typeof(MonoBehaviour).Assembly; t = t.BaseType)
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					{
-						if (!IsSerialized(f, false) || f.IsDefined(typeof(HideInInspector), true) || f.GetValue(this) != null) continue;
+						if (!IsSerialized(f, false) || f.IsDefined(typeof(HideInInspector), true)) continue;
 						Type ft = f.FieldType;
+						if (f.GetValue(this) is Array sized)
+						{
+							// An array the script sizes itself gets its elements, one child each.
+							Type et = ft.GetElementType();
+							for (int i = 0; i < sized.Length; i++)
+								if (sized.GetValue(i) == null && (et == typeof(GameObject) || GameObject.CanMake(et)))
+									sized.SetValue(et == typeof(GameObject) ? (object)MakeChild(f.Name + i) : MakeChild(f.Name + i).GetComponent(et), i);
+							continue;
+						}
+						if (f.GetValue(this) != null) continue;
 						if (ft == typeof(GameObject)) f.SetValue(this, MakeChild(f.Name));
 						else if (ft == typeof(Transform) || ft == typeof(RectTransform)) f.SetValue(this, MakeChild(f.Name).transform);
 						else if (GameObject.CanMake(ft)) f.SetValue(this, MakeChild(f.Name).GetComponent(ft));

@@ -255,13 +255,15 @@ namespace UnityEngine
 		protected readonly string m_ClassName;
 		public AndroidJavaObject(string className, params object[] args) { m_ClassName = className; Debug.Log("AndroidJavaObject " + className); }
 		protected void Trace(string what, string name) { Debug.Log("AndroidJava " + m_ClassName + "." + what + " " + name); }
+		// A Java object asked for is another logging object; any other value is the type's default.
+		T Answer<T>(string name) { return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(m_ClassName + "." + name) : default(T); }
 		public void Call(string methodName, params object[] args) { Trace("Call", methodName); }
-		public T Call<T>(string methodName, params object[] args) { Trace("Call", methodName); return default(T); }
+		public T Call<T>(string methodName, params object[] args) { Trace("Call", methodName); return Answer<T>(methodName); }
 		public void CallStatic(string methodName, params object[] args) { Trace("CallStatic", methodName); }
-		public T CallStatic<T>(string methodName, params object[] args) { Trace("CallStatic", methodName); return default(T); }
-		public T Get<T>(string fieldName) { Trace("Get", fieldName); return default(T); }
+		public T CallStatic<T>(string methodName, params object[] args) { Trace("CallStatic", methodName); return Answer<T>(methodName); }
+		public T Get<T>(string fieldName) { Trace("Get", fieldName); return Answer<T>(fieldName); }
 		public void Set<T>(string fieldName, T val) { Trace("Set", fieldName); }
-		public T GetStatic<T>(string fieldName) { Trace("GetStatic", fieldName); return default(T); }
+		public T GetStatic<T>(string fieldName) { Trace("GetStatic", fieldName); return Answer<T>(fieldName); }
 		public void SetStatic<T>(string fieldName, T val) { Trace("SetStatic", fieldName); }
 		public void Dispose() { }
 	}

@@ -1,0 +1,213 @@
+// Stand-in for the Unity player: loads the first scene, runs the frame loop at 30 frames a second and plays a player's commands from standard input.
+//   click PATH | send PATH METHOD [ARG] | type PATH TEXT | touch X Y | wait SECONDS | dump [PATH] | scene | quit
+// PATH is a hierarchy path from the roots (Root/Child/Grandchild). Command output lines start with "> ".
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+static class Program
+{
+	const float FrameTime = 1f / 30f;
+
+	static double s_WaitUntil;
+	static int s_TouchFrames;
+
+	static void Main()
+	{
+		PlayerLoop.SceneBuilder = Scenes.Build;
+		PlayerLoop.PrefabScripts = Prefabs.Scripts;
+
+		var commands = new BlockingCollection<string>();
+		var reader = new Thread(() =>
+		{
+			string line;
+			while ((line = Console.ReadLine()) != null)
+				commands.Add(line);
+			commands.CompleteAdding();
+		});
+		reader.IsBackground = true;
+		reader.Start();
+
+		UnityEngine.SceneManagement.SceneManager.LoadScene("Loading");
+		Stopwatch clock = Stopwatch.StartNew();
+		double last = 0;
+		bool quit = false;
+		while (!quit && !PlayerLoop.QuitRequested)
+		{
+			double now = clock.Elapsed.TotalSeconds;
+			PlayerLoop.Step((float)(now - last));
+			last = now;
+
+			if (s_TouchFrames > 0 && --s_TouchFrames == 0)
+				Release();
+			while (!quit && s_TouchFrames == 0 && now >= s_WaitUntil && commands.TryTake(out string command))
+			{
+				// As in Unity, an exception out of a handler is logged and the player goes on.
+				try { quit = Run(command.Trim(), now); }
+				catch (Exception e) { UnityEngine.Debug.LogException(e); }
+			}
+			if (s_TouchFrames == 0 && now >= s_WaitUntil && commands.IsCompleted)
+				quit = true;
+
+			double sleep = last + FrameTime - clock.Elapsed.TotalSeconds;
+			if (sleep > 0)
+				Thread.Sleep(TimeSpan.FromSeconds(sleep));
+		}
+		// Like the app's process ending: the game's network threads go with it.
+		Environment.Exit(0);
+	}
+
+	// Runs one command; true when it is quit.
+	static bool Run(string command, double now)
+	{
+		if (command.Length == 0)
+			return false;
+		Console.WriteLine("> " + command);
+		string[] words = command.Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
+		GameObject go;
+		switch (words[0])
+		{
+			case "quit":
+				return true;
+			case "wait":
+				s_WaitUntil = now + double.Parse(words[1], CultureInfo.InvariantCulture);
+				break;
+			case "scene":
+				Console.WriteLine("> scene " + UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+				break;
+			case "dump":
+				if (words.Length > 1)
+				{
+					if ((go = Find(words[1])) != null)
+						Dump(go, 0);
+				}
+				else
+				{
+					foreach (GameObject root in PlayerLoop.Roots())
+						if (root.activeSelf)
+							Dump(root, 0);
+				}
+				break;
+			case "click":
+				if ((go = Find(words[1])) != null)
+					Click(go);
+				break;
+			case "send":
+				if ((go = Find(words[1])) != null)
+				{
+					if (words.Length > 3)
+						go.SendMessage(words[2], words[3]);
+					else
+						go.SendMessage(words[2]);
+				}
+				break;
+			case "type":
+				if ((go = Find(words[1])) != null)
+				{
+					string text = command.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries)[2];
+					InputField input = First(go.GetComponents<InputField>());
+					input.text = text;
+					input.onEndEdit.Invoke(text);
+				}
+				break;
+			case "touch":
+				// A tap on the room's background: what its pointer-down and pointer-up triggers call.
+				Input.SetMouse(new Vector3(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture), 0), true);
+				if (GameMainView.Instance != null)
+					GameMainView.Instance.onTouchEnter();
+				s_TouchFrames = 2;
+				break;
+			default:
+				Console.WriteLine("> unknown command");
+				break;
+		}
+		return false;
+	}
+
+	static void Release()
+	{
+		if (GameMainView.Instance != null)
+			GameMainView.Instance.onTouchExit();
+		Input.SetMouse(Input.mousePosition, false);
+	}
+
+	// A tap on the object: its pointer handlers (a Button's onClick, a Toggle's switch and the like).
+	static void Click(GameObject go)
+	{
+		var pointer = new PointerEventData(EventSystem.current) { position = Input.mousePosition };
+		IPointerDownHandler[] downs = go.GetComponents<IPointerDownHandler>();
+		IPointerUpHandler[] ups = go.GetComponents<IPointerUpHandler>();
+		IPointerClickHandler[] clicks = go.GetComponents<IPointerClickHandler>();
+		if (downs.Length + ups.Length + clicks.Length == 0)
+			Console.WriteLine("> nothing to click on " + go.name);
+		foreach (IPointerDownHandler handler in downs)
+			handler.OnPointerDown(pointer);
+		foreach (IPointerUpHandler handler in ups)
+			handler.OnPointerUp(pointer);
+		foreach (IPointerClickHandler handler in clicks)
+			handler.OnPointerClick(pointer);
+	}
+
+	// The object at a hierarchy path, the active one where names repeat. Looks only: never makes objects.
+	static GameObject Find(string path)
+	{
+		IEnumerable<Transform> level = new List<GameObject>(PlayerLoop.Roots()).ConvertAll(g => g.transform);
+		Transform found = null;
+		foreach (string part in path.Split('/'))
+		{
+			found = null;
+			foreach (Transform t in level)
+				if (t.name == part && (found == null || (!found.gameObject.activeInHierarchy && t.gameObject.activeInHierarchy)))
+					found = t;
+			if (found == null)
+			{
+				Console.WriteLine("> no object at " + path);
+				return null;
+			}
+			level = Children(found);
+		}
+		return found.gameObject;
+	}
+
+	static List<Transform> Children(Transform t)
+	{
+		var children = new List<Transform>();
+		for (int i = 0; i < t.childCount; i++)
+			children.Add(t.GetChild(i));
+		return children;
+	}
+
+	// The screen as text: the active objects, each with what it shows.
+	static void Dump(GameObject go, int depth)
+	{
+		string line = "> " + new string(' ', depth * 2) + go.name;
+		Text text = First(go.GetComponents<Text>());
+		Image image = First(go.GetComponents<Image>());
+		Toggle toggle = First(go.GetComponents<Toggle>());
+		InputField input = First(go.GetComponents<InputField>());
+		if (text != null)
+			line += " text=\"" + text.text.Replace("\n", "\\n") + "\"";
+		if (image != null && image.sprite != null)
+			line += " sprite=" + image.sprite.name;
+		if (toggle != null)
+			line += " isOn=" + toggle.isOn;
+		if (input != null)
+			line += " input=\"" + input.text + "\"";
+		Console.WriteLine(line);
+		foreach (Transform child in Children(go.transform))
+			if (child.gameObject.activeSelf)
+				Dump(child.gameObject, depth + 1);
+	}
+
+	// GetComponent would add a missing component on the engine stand-in; GetComponents only looks.
+	static T First<T>(T[] components) where T : class
+	{
+		return components.Length > 0 ? components[0] : null;
+	}
+}

@@ -33,9 +33,9 @@ public class SceneManager : Util.Singleton<SceneManager>
             case "Loading":
                 m_SceneTag = 0;
                 break;
-            // The switch matches names case sensitively, so "login" as used by goToLoginTip leaves
-            // SceneTag unchanged.
+            // Several callers (goToLoginTip among them) name the login scene "login".
             case "Login":
+            case "login":
                 
                 m_SceneTag = 1;
                 break;

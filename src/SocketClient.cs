@@ -153,10 +153,12 @@ public class SocketClient
 
     /// <summary>
     /// Runs on a thread-pool thread. The first BeginRead starts the receive loop that OnRead keeps
-    /// re-arming.
+    /// re-arming. A failed connect stops here, and the ConnectTimeOut scheduled by ConnectServer
+    /// deals with it.
     /// </summary>
     void OnConnect(IAsyncResult asr)
     {
+        try { client.EndConnect(asr); } catch (Exception) { return; }
         m_type = SocketType.CONNECTED;
         outStream = client.GetStream();
         client.GetStream().BeginRead(byteBuffer, 0, MAX_READ, OnRead, null);

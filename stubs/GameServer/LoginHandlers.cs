@@ -23,8 +23,8 @@ public static class LoginHandlers
 		cut_recome_maro maro = new cut_recome_maro();
 		maro.max_sign_val = 5;
 		maro.min_sign_val = 1;
-		maro.dida_period = 5000;
-		maro.recome_over_time = 30000;
+		maro.dida_period = 1000;
+		maro.recome_over_time = 20000;
 		maro.connect_over_time_when_sock_closed = 30000;
 		return maro;
 	}
@@ -93,13 +93,16 @@ public static class LoginHandlers
 		Player player;
 		m_269_toc res = new m_269_toc();
 		res.maro = Maro();
-		if (req.account == null || !Player.m_players.TryGetValue(req.account, out player))
+		bool isNew;
+		// As a login does, an account this server hasn't seen (it was restarted) gets its state anew.
+		if (string.IsNullOrEmpty(req.account))
 		{
 			res.reason_index = 1;
 			res.reason_str = "重连失败，请重新登录";
 			conn.Send(res);
 			return;
 		}
+		player = Player.Get(req.account, req.logon_type, out isNew);
 		Attach(conn, player);
 		res.reason_index = 0;
 		res.reason_str = "";

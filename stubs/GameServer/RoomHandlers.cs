@@ -43,8 +43,10 @@ public class Room
 public static class RoomHandlers
 {
 	// Fish kinds 1..FISH_KIND_NUM and paths 1..FISH_PATH_NUM, as in the game's fish and path data.
-	public const int FISH_KIND_NUM = 10;
-	public const int FISH_PATH_NUM = 10;
+	public const int FISH_KIND_NUM = 6;
+	public const int FISH_PATH_NUM = 4;
+	// The fish table's multiples (src/Resources/duobao_yulei.json, min_beishu), by kind.
+	static readonly int[] m_multiples = { 2, 5, 10, 20, 50, 100 };
 	const int FISH_LIFE_SECONDS = 60;
 	const int FISH_PERIOD_SECONDS = 3;
 	static List<Room> m_rooms = new List<Room>();
@@ -61,10 +63,10 @@ public static class RoomHandlers
 		Program.Reg(10040, ReconnectFishDead);
 	}
 
-	// A fish of kind k is worth k*2 times the gun level and dies on its k-th hit.
+	// A fish of kind k is worth its table multiple times the gun level and dies on its k-th hit.
 	static int Multiple(int kind)
 	{
-		return kind * 2;
+		return m_multiples[kind - 1];
 	}
 
 	static void CanEnter(Conn conn, object msg)

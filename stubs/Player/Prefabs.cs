@@ -1,6 +1,8 @@
 // Stand-in for the Unity player: the prefabs that carry a script, Resources path -> the game's scripts on the prefab's root.
 using System;
 using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
 
 static class Prefabs
 {
@@ -64,11 +66,25 @@ static class Prefabs
 	// Guns are loaded by id: Prefab/Pool/Gun/Gun_<id>.
 	const string GunPrefix = "Prefab/Pool/Gun/Gun_";
 
-	public static Type[] Scripts(string path)
+	// Children the code finds by name among the prefab's children (not by Find, which makes what it misses).
+	static readonly Dictionary<string, (string, Type[])[]> s_Children = new Dictionary<string, (string, Type[])[]>
 	{
-		if (path.StartsWith(GunPrefix))
-			return new[] { typeof(UIGun) };
-		s_Prefabs.TryGetValue(path, out Type[] scripts);
-		return scripts;
+		{ "Prefab/Public/TipsDialog", new[] { ("sure", new[] { typeof(Button) }), ("close", new[] { typeof(Button) }) } },
+	};
+
+	public static void Build(string path, GameObject template)
+	{
+		if (s_Children.TryGetValue(path, out var children))
+			foreach (var (name, components) in children)
+			{
+				GameObject child = new GameObject(name);
+				child.transform.SetParent(template.transform, false);
+				foreach (Type component in components)
+					child.AddComponent(component);
+			}
+		Type[] scripts = path.StartsWith(GunPrefix) ? new[] { typeof(UIGun) } : null;
+		if (scripts != null || s_Prefabs.TryGetValue(path, out scripts))
+			foreach (Type script in scripts)
+				template.AddComponent(script);
 	}
 }

@@ -21,7 +21,7 @@ static class Program
 	static void Main()
 	{
 		PlayerLoop.SceneBuilder = Scenes.Build;
-		PlayerLoop.PrefabScripts = Prefabs.Scripts;
+		PlayerLoop.PrefabBuilder = Prefabs.Build;
 
 		var commands = new BlockingCollection<string>();
 		var reader = new Thread(() =>

@@ -30,7 +30,7 @@ namespace quicksdk
 			string uid = Environment.GetEnvironmentVariable("QUICKSDK_UID");
 			string token = Environment.GetEnvironmentVariable("QUICKSDK_TOKEN");
 			Debug.Log("QuickSDK login: uid " + uid);
-			if (string.IsNullOrEmpty(uid))
+			if (uid == null)
 				Answer(l => l.onLoginFailed(new ErrorMsg { errMsg = "QUICKSDK_UID is not set" }));
 			else
 				Answer(l => l.onLoginSuccess(new UserInfo { uid = uid, token = token ?? "" }));

@@ -14,7 +14,7 @@ namespace UnityEngine
 
 		public static Object Load(string path) { return Load(path, File(path) != null ? typeof(TextAsset) : typeof(GameObject)); }
 		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
-		// GameObject: an inactive template carrying the scripts of PlayerLoop.PrefabScripts(path); TextAsset: the file <ResourcesFolder>/<path>.<ext>; other assets: a blank placeholder.
+		// GameObject: an inactive template that PlayerLoop.PrefabBuilder(path, template) fills; TextAsset: the file <ResourcesFolder>/<path>.<ext>; other assets: a blank placeholder.
 		public static Object Load(string path, Type systemTypeInstance)
 		{
 			Type type = systemTypeInstance == typeof(Object) ? typeof(GameObject) : systemTypeInstance;
@@ -26,8 +26,7 @@ namespace UnityEngine
 			if (type == typeof(GameObject))
 			{
 				var go = new GameObject(name, true) { m_IsAsset = true };
-				Type[] scripts = PlayerLoop.PrefabScripts?.Invoke(path);
-				if (scripts != null) foreach (Type t in scripts) go.AddComponent(t);
+				PlayerLoop.PrefabBuilder?.Invoke(path, go);
 				asset = go;
 			}
 			else if (type == typeof(TextAsset))

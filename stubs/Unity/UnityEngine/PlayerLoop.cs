@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: the frame loop. Stand-in only, what the Player and the tests drive:
 //   PlayerLoop.SceneBuilder (Func<string, GameObject[]>): builds the root objects of a scene by name.
-//   PlayerLoop.PrefabScripts (Func<string, Type[]>): the scripts on the root of the prefab Resources.Load(path) gives (null/empty: a plain object).
+//   PlayerLoop.PrefabBuilder (Action<string, GameObject>): puts the scripts and children on the template of the prefab Resources.Load(path) gives (unset: a plain object).
 //   PlayerLoop.ResourcesFolder: folder of the TextAssets (default <app folder>/Resources).
 //   PlayerLoop.Step(float deltaTime): runs one frame: pending scene load, Start, Update, invokes, coroutines, LateUpdate, triggers, end of frame, destroys.
 //   PlayerLoop.QuitRequested: set by Application.Quit.  PlayerLoop.Reset(): destroys everything and clears time and state.
@@ -16,7 +16,7 @@ namespace UnityEngine
 	public static class PlayerLoop
 	{
 		public static Func<string, GameObject[]> SceneBuilder;
-		public static Func<string, Type[]> PrefabScripts;
+		public static Action<string, GameObject> PrefabBuilder;
 		public static string ResourcesFolder = Path.Combine(AppContext.BaseDirectory, "Resources");
 		public static bool QuitRequested { get; internal set; }
 

@@ -62,7 +62,7 @@ public class BenzBmwView : ViewBase<BenzBmwView>
     bool m_isCarLoop;
     bool m_isCarSlow;
 
-    string[] m_IconName = { "dazhong2_tb","dazhong_tb","benci2_tb","benci_tb","baoma2_tb","baoma_tb","baoshijie2_tb","baoshijie2_tb" };
+    string[] m_IconName = { "dazhong2_tb","dazhong_tb","benci2_tb","benci_tb","baoma2_tb","baoma_tb","baoshijie2_tb","baoshijie_tb" };
 
 
     /// <summary>

@@ -391,6 +391,8 @@ public class Bullet : MonoBehaviour
         {
             CMD_C_HitFish cmd_hitfish;
             cmd_hitfish = new CMD_C_HitFish();
+            cmd_hitfish.roomId = UserInfoMgr.Instance.m_roomId;
+            cmd_hitfish.deskId = UserInfoMgr.Instance.m_deskId;
             // The bullet ID packs the user ID into the high 32 bits and the per-user bullet ID
             // into the low 32 bits. A negative bullet ID would fill the high bits with ones
             // through sign extension.

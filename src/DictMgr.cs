@@ -3,7 +3,7 @@ using UnityEngine;
 using Util;
 
 /// <summary>
-/// 配置字典管理: 炮等级表, 炮配置表和对象池表, 在资源加载完成后由LoadCSVData一次性填好.
+/// 配置字典管理: 炮等级表, 炮配置表, 对象池表和新手任务表, 在资源加载完成后由LoadCSVData一次性填好.
 /// </summary>
 public class DictMgr : Singleton<DictMgr>
 {
@@ -32,6 +32,19 @@ public class DictMgr : Singleton<DictMgr>
         LoadGunLvData();
         LoadGunConfig();
         LoadPoolTable();
+        LoadNoviceTaskData();
+    }
+
+    /// <summary>
+    /// 新手任务表(task)逐行交给新手任务控制器
+    /// </summary>
+    private void LoadNoviceTaskData()
+    {
+        List<NoviceTaskDataDefine> dataList = ConfigDataManager.Instance.LoadJson<NoviceTaskDataDefine>(ConfigDataManager.Instance.getJsonFile("Task"));
+        for (int i = 0; i < dataList.Count; i++)
+        {
+            NewCommerTaskControl.Instance.addTaskData(dataList[i]);
+        }
     }
 
     private void LoadGunLvData()

@@ -50,11 +50,11 @@ public class EveryDayGiftControl : ControlsBase<EveryDayGiftControl>
     }
 
     /// <summary>
-    /// The payload must be a boxed int. It is stored as the pay id.
+    /// The list reply's pay id is stored.
     /// </summary>
     private void onGetEveryDayGiftList(object data)
     {
-        int id = (int)data;
+        int id = ((ResponseEveryDayGifListtMsg)data).getPayID();
         setPayId(id);
     }
 

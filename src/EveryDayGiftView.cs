@@ -29,9 +29,7 @@ public class EveryDayGiftView : ViewBase<EveryDayGiftView>
     void Update()
     {
         TimeSpan nowTime = new TimeSpan(DateTime.Now.Ticks);
-        // The end time is DateTime.MaxValue, not the next midnight, and Duration makes the gap
-        // positive.
-        TimeSpan endTime = new TimeSpan(DateTime.MaxValue.Ticks);//时间为0点
+        TimeSpan endTime = new TimeSpan(DateTime.Today.AddDays(1).Ticks);//时间为0点
         TimeSpan hh = endTime.Subtract(nowTime).Duration();
         string timer = "00:00:00";
         // Parts are not zero-padded, e.g. 5 minutes 3 seconds shows as "5:3".

@@ -245,7 +245,7 @@ public class GameMainMgr
         NetworkMsgManager.Instance.DetachParseFun(10012);
 
         NetworkMsgManager.Instance.DetachParseFun(10013);
-        NetworkMsgManager.Instance.DetachParseFun(10014);
+        NetworkMsgManager.Instance.DetachParseFun(10015);
 
         NetworkMsgManager.Instance.DetachParseFun(10016);
 
@@ -463,6 +463,7 @@ public class GameMainMgr
                         userData.UserName = string.Empty;
                         userData.RoomTp = msg.getRoomId();
                         userData.RoomId = msg.getRoomId();
+                        userData.DeskId = msg.getTableId();
                         userData.SeatId = msg.getSeatIndex();
                         userData.Coins = 0;
                         userData.Duobs = 0;
@@ -676,13 +677,15 @@ public class GameMainMgr
                     temp.dwFishID = msg.getFishId();
                     temp.wFishType = msg.getFishType();
                     temp.wPathIndex = msg.getFishPathIndex();
-                    // The live time and speed are truncated to int. The single-fish message sets
-                    // no start time, unlike 10002.
+                    // The live time is truncated to int. The single-fish message sets no start
+                    // time, unlike 10002.
                     temp.dwTime = (int)msg.getLiveTime();
                     temp.sOffsetX = msg.getOffsetX();
                     temp.sOffsetY = msg.getOffsetY();
                     temp.wMultiple = msg.getMulNum();
-                    temp.fSpeed = (int)msg.getSpeedNum();
+                    temp.fSpeed = msg.getSpeedNum();
+                    temp.cbFlags = msg.getFlipX() | msg.getFlipY() << 1;
+                    temp.nDeflectedPointIndex = msg.getPointIndex();
                     temp.fDeflectedAngle = msg.getAngleNum();
                     tempList.Add(temp);
                     Engine.EventsMgr.Instance.TriggerEvent(GAME_EVENT_TYPE.GAME_CREATE_FISH.ToString(), tempList);
@@ -709,7 +712,9 @@ public class GameMainMgr
                         temp.sOffsetX = fishinfo.getOffsetX();
                         temp.sOffsetY = fishinfo.getOffsetY();
                         temp.wMultiple = fishinfo.getMulNum();
-                        temp.fSpeed = (int)fishinfo.getSpeedNum();
+                        temp.fSpeed = fishinfo.getSpeedNum();
+                        temp.cbFlags = fishinfo.getFlipX() | fishinfo.getFlipY() << 1;
+                        temp.nDeflectedPointIndex = fishinfo.getPointIndex();
                         temp.fDeflectedAngle = fishinfo.getAngleNum();
                         temp.startTime = fishinfo.getStartTime();
                         tempList.Add(temp);

@@ -27,14 +27,14 @@ public class GameSet
 }
 
 /// <summary>
-/// One user's id with three player info messages. Each message stays null until it is assigned.
+/// One user's id with three player info messages.
 /// </summary>
 public class PlayerInfo
 {
     public int dwUserID;
-    public CMD_S_PlayerInfo1 playerInfo1;
-    public CMD_S_PlayerInfo2 playerInfo2;
-    public CMD_S_PlayerInfo3 playerInfo3;
+    public CMD_S_PlayerInfo1 playerInfo1 = new CMD_S_PlayerInfo1();
+    public CMD_S_PlayerInfo2 playerInfo2 = new CMD_S_PlayerInfo2();
+    public CMD_S_PlayerInfo3 playerInfo3 = new CMD_S_PlayerInfo3();
 }
 
 public class BaseInfo

@@ -29,6 +29,7 @@ public class HallManager : Singleton<HallManager>
     {
         NetworkMsgManager.Instance.RegParseFun(HandleHall, (int)Constants.CMD_MDM_GP_LOGON.SUB_MDM_GR_LOGIN_INFO);
         NetworkMsgManager.Instance.RegParseFun(HandleHall, (int)Constants.CMD_Jaldafen_Platform.ACT_USER_ID_SIGN);
+        NetworkMsgManager.Instance.RegParseFun(HandleHall, (int)Constants.CMD_Jaldafen_Platform.ACT_QUICK_SDK_LOGIN_INFO);
         NetworkMsgManager.Instance.RegParseFun(HandleHall, (int)Constants.CMD_Jaldafen_Platform.ACT_BABA_LOVE);
         NetworkMsgManager.Instance.RegParseFun(HandleHall, (int)Constants.CMD_Jaldafen_Platform.ACT_MAMA_LOVE);
         NetworkMsgManager.Instance.RegParseFun(HandleHall, (int)Constants.CMD_Jaldafen_Platform.ACT_WECHAT_ORDER);
@@ -112,6 +113,7 @@ public class HallManager : Singleton<HallManager>
     {
         NetworkMsgManager.Instance.DetachParseFun((int)Constants.CMD_MDM_GP_LOGON.SUB_MDM_GR_LOGIN_INFO);
         NetworkMsgManager.Instance.DetachParseFun((int)Constants.CMD_Jaldafen_Platform.ACT_USER_ID_SIGN);
+        NetworkMsgManager.Instance.DetachParseFun((int)Constants.CMD_Jaldafen_Platform.ACT_QUICK_SDK_LOGIN_INFO);
         NetworkMsgManager.Instance.DetachParseFun((int)Constants.CMD_Jaldafen_Platform.ACT_BABA_LOVE);
         NetworkMsgManager.Instance.DetachParseFun((int)Constants.CMD_Jaldafen_Platform.ACT_MAMA_LOVE);
         NetworkMsgManager.Instance.DetachParseFun((int)Constants.CMD_Jaldafen_Platform.ACT_WECHAT_ORDER);
@@ -473,6 +475,7 @@ public class HallManager : Singleton<HallManager>
                     ResponseUsePropMsg msg = (ResponseUsePropMsg)msgBase;
                     if (msg.getIsSucc())
                     {
+                        EventsMgr.Instance.TriggerEvent(HALL_EVENT_TYPE.HALL_BACKPACKUSEPROP.ToString(), null);
                         // The jump target picks the follow-up action. 1 loads the main game. 2 and
                         // 3 open their pages only when the matching switch reads 0. 4 starts the
                         // phone-card flow. Any other value does nothing after a successful use.
@@ -956,10 +959,8 @@ public class HallManager : Singleton<HallManager>
                         {
                             HallControl.Instance.PopRewardDialog(results, "", null);
                             EventsMgr.Instance.TriggerEvent(HALL_EVENT_TYPE.HALL_ITEM_GET.ToString(), results);
-                            // This also marks today's sign-in, hides the hall's phone-fee button
-                            // and records that it was received. GameMainView must exist at this
-                            // point.
-                            UserBaseInfoControl.Instance.setTodayAreadySign(1);
+                            // This hides the hall's phone-fee button and records that it was
+                            // received. GameMainView must exist at this point.
                             GameMainView.Instance.m_HuafeiBtn.SetActive(false);
                             UserBaseInfoControl.Instance.setReceverHuafei(1);
                         }

@@ -211,6 +211,7 @@ public class LittleMaryView : ViewBase<LittleMaryView>
     {
         m_LittleMaryCount = ControlsBase<ShzGameControl>.Instance.getLittleMaryCount();
         m_LabCount.text = m_LittleMaryCount.ToString();
+        m_WinScore = 0;
     }
 
     /// <summary>

@@ -184,8 +184,7 @@ public class LoadMainGame : ViewBase<LoadMainGame>
 
     public IEnumerator Timer(float time)
     {
-        // If confirmation arrives, the stop call on the coroutine ends the wait. time-- and the
-        // retry follow only if execution goes on.
+        // If confirmation arrives, the wait ends without another retry.
         while (time > 0)
         {
             yield return new WaitForSeconds(2f);
@@ -193,6 +192,7 @@ public class LoadMainGame : ViewBase<LoadMainGame>
             if (m_IsReceiveSEZ)
             {
                 this.StopCoroutine(m_Time);
+                yield break;
             }
             time--;
             MainGameControl.Instance.EnterGameRoom(2);

@@ -281,7 +281,7 @@ public class LotteryViews : MonoBehaviour
             msg.setRoomId(GameMainView.Instance.getSeatInfo().getRoomId());
             msg.setTableId(GameMainView.Instance.getSeatInfo().getTableId());
             msg.setSeatIndex(GameMainView.Instance.getSeatInfo().getSeatId());
-            msg.setPlayerId(GameMainView.Instance.getSeatInfo().getSeatId());
+            msg.setPlayerId(GameMainView.Instance.getSeatInfo().getUserId());
             msg.setData();
             NetworkMsgManager.Instance.sendMsg(msg);
         }

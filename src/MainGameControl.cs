@@ -194,8 +194,7 @@ public class MainGameControl : MonoBehaviour {
         msg.setRoomId(hitFish.roomId);
         msg.setTableId(hitFish.deskId);
         msg.setBulletId(hitFish.n64BulletID);
-        // The seat field is filled from the desk id, as the hit packet carries no separate seat.
-        msg.setSeatId(hitFish.deskId);
+        msg.setSeatId(UserInfoMgr.Instance.m_myUserInfo.SeatId);
         msg.setFishId(hitFish.FishIDList);
         msg.setGunId(hitFish.gunId);
         msg.setData();

@@ -85,7 +85,7 @@ public class RankViews : MonoBehaviour
 
         foreach (MyProto.ranking_list_info node in filglist)
         {
-            if (node.sort_index <= 0)
+            if (node.sort_index <= 3)
             {
                 Transform[] t_tran = m_TopThree[node.sort_index-1].GetComponentsInChildren<Transform>();
                 foreach (Transform tempTran in t_tran)

@@ -10,6 +10,9 @@ public class ShareViews : MonoBehaviour {
 	{
 		ControlsBase<ShareControl>.Instance.Init();
 		ControlsBase<ShareControl>.Instance.RefreshViewCallback = ReFreshView;
+		RequestShareMsg msg = new RequestShareMsg();
+		msg.setData();
+		NetworkMsgManager.Instance.sendMsg(msg);
 	}
 
 	public void ReFreshView()

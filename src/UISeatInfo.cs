@@ -522,6 +522,7 @@ public class UISeatInfo : MonoBehaviour
         // one apart.
         m_minGun.InitUI(isMySelf, m_gunLvConfig, m_gunConfig, m_mapChairID, m_userInfo.UserId);
         m_minGun.SitUp(IsUp);
+        AdjustGunLv();
         #endregion
     }
     #endregion
@@ -1063,7 +1064,7 @@ public class UISeatInfo : MonoBehaviour
             }
             else
             {
-                bullet.Init(pos, rotate, m_chairID, m_gunLvConfig, m_minGun.MGunResConfig, m_minGun, lockFish, IsUp,false);
+                bullet.Init(pos, rotate, m_chairID, m_gunLvConfig, m_Gun.MGunResConfig, m_Gun, lockFish, IsUp,false);
                 m_Gun.PlayShotAnim();  
             }
             
@@ -1413,9 +1414,12 @@ public class UISeatInfo : MonoBehaviour
         }
         m_Gun.UpdateGunNum(m_gunLvConfig.gunNum, m_gunLvConfig);
         m_Gun.UpdateScore(m_gunLvConfig.lv,true);
-        // Assumes the small cannon exists whenever the main one does.
-        m_minGun.UpdateGunNum(m_gunLvConfig.gunNum, m_gunLvConfig);
-        m_minGun.UpdateScore(m_gunLvConfig.lv, true);
+        // The small cannon loads after the main one; OnLoadMinGunOverCall adjusts it then.
+        if (m_minGun != null)
+        {
+            m_minGun.UpdateGunNum(m_gunLvConfig.gunNum, m_gunLvConfig);
+            m_minGun.UpdateScore(m_gunLvConfig.lv, true);
+        }
         m_GunLv = m_gunLvConfig.lv;
     }
 

@@ -73,8 +73,6 @@ public class UserInfoMgr
 
         m_roomId = baseInfo.RoomId;
         m_deskId = baseInfo.DeskId;
-        // Room comes from m_baseInfo.wRoomID, which BaseInfoFormat does not write, so it keeps its
-        // earlier value.
         m_myUserInfo.RoomId = m_baseInfo.wRoomID;
         m_myUserInfo.DeskId = m_baseInfo.wTableID;
         m_myUserInfo.SeatId = m_baseInfo.wChairID;
@@ -84,6 +82,7 @@ public class UserInfoMgr
     private void BaseInfoFormat(MainGameUserModel baseInfo)
     {
         m_baseInfo.dwUserID = baseInfo.UserId;
+        m_baseInfo.wRoomID = baseInfo.RoomId;
         m_baseInfo.wTableID = baseInfo.DeskId;
         m_baseInfo.wChairID = baseInfo.SeatId;
     }

@@ -15,7 +15,11 @@ public static class LoginHandlers
 		Program.Reg(268, Reconnect);
 		Program.Reg(280, Logout);
 		Program.Reg(519, (conn, msg) => conn.Send(UserInfos(conn.m_player)));
-		Program.Reg(520, (conn, msg) => conn.Send(HallInfo(conn.m_player)));
+		Program.Reg(520, (conn, msg) =>
+		{
+			conn.Send(HallInfo(conn.m_player));
+			HallHandlers.Marquee(conn.m_player);
+		});
 	}
 
 	static cut_recome_maro Maro()
@@ -145,7 +149,7 @@ public static class LoginHandlers
 		res.diamonds = player.m_diamonds;
 		res.lottery = player.m_lottery;
 		res.usercount = Player.m_players.Count;
-		res.is_mail_read = player.m_mails.Exists(m => !m.m_read) ? 1 : 0;
+		res.is_mail_read = player.m_mails.Exists(m => !m.m_read) ? 0 : 1;
 		return res;
 	}
 
@@ -158,7 +162,7 @@ public static class LoginHandlers
 		res.account = player.m_uid;
 		res.nick_name = player.m_nickName;
 		res.portrait_id = player.m_portraitId;
-		res.phone_num = "";
+		res.phone_num = player.m_phone;
 		res.level = player.m_level;
 		res.vip = player.m_vip;
 		res.experience = player.m_exp;
@@ -169,12 +173,20 @@ public static class LoginHandlers
 		res.we_chat_num = "";
 		res.channel_id = "";
 		res.headimgurl = "";
-		res.signature = "";
+		res.signature = player.m_signature;
+		res.if_renamed = player.m_renamed ? 10 : 0;
 		res.vip_num = player.m_vip;
 		res.today_aready_sign_in = player.m_signInLast.Date == DateTime.Today ? 1 : 0;
 		res.external_id = player.m_id;
-		res.switch_info = new plantform_switch();
+		res.switch_info = new plantform_switch { hammer_egg = Program.EnvInt("GAME_EGG_SWITCH", 0), exchange = Program.EnvInt("GAME_EXCHANGE_SWITCH", 0), snatch_treasure = Program.EnvInt("GAME_DUOBAO_SWITCH", 0) };
 		res.audit = 1;
+		res.novice_guide = player.m_noviceGuide;
+		res.first_recharge_finish = player.m_firstCharged ? 10 : 0;
+		res.mining_state = ShopHandlers.MiningState(player);
+		res.get_phone_card_status = player.m_huafeiTaken ? 1 : 0;
+		res.condition = ShopHandlers.ALMS_GOLD;
+		res.residue_num = ShopHandlers.AlmsLeft(player);
+		res.customer_services = Program.EnvInt("GAME_CUSTOMER_SWITCH", 0);
 		res.logon_num = player.m_logonNum;
 		res.bullet_speed = 200;
 		res.created_timestamp = DateTimeOffset.Now.ToUnixTimeSeconds();

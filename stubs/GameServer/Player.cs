@@ -32,13 +32,30 @@ public class Player
 	public Dictionary<int, int> m_items = new Dictionary<int, int>();    // 背包: 道具id -> 数量
 	public List<Mail> m_mails = new List<Mail>();
 	public long m_nextMailIndex = 1;
+	// 月卡 and recharge come from real money, never granted here.
 	public int m_monthCardDays;
+	public int m_recharge;
+	public bool m_firstCharged;
+	public int[] m_boxes = { 1, 0, 0, 0, 0 };    // 商城宝箱 id 1..5
+	public DateTime m_miningDay;
+	public bool m_huafeiTaken;
 	public DateTime m_monthCardTaken;
 	public int m_signInDays;
 	public DateTime m_signInLast;
 	public string m_signature = "";
+	public bool m_renamed;
+	public string m_phone = "";
+	public string m_phoneCode;    // 最近一次发出的短信验证码
+	public List<int> m_levelGifts = new List<int>();    // 已领取的等级礼包
+	public int m_noviceGuide;    // 新手引导: 1 已完成
+	public bool m_noviceGuideRewarded;
 	public DateTime m_eggDay;
 	public Dictionary<int, int> m_eggHits = new Dictionary<int, int>();    // 砸蛋: 档 -> 今天已砸次数
+	public string[] m_address = { "", "", "", "" };    // 夺宝收货地址: 姓名, 省份城市, 地址, 手机
+	public string m_smsCode;    // 夺宝: the last code sent to m_smsPhone
+	public string m_smsPhone;
+	public int m_lotteryScore;    // 房间抽奖: 积分 and fish since the last draw
+	public int m_lotteryFish;
 	public DateTime m_almsDay;
 	public int m_almsUsed;
 	public List<int> m_equipments = new List<int>();    // 拥有的炮台皮肤
@@ -63,9 +80,12 @@ public class Player
 			player.m_nickName = "玩家" + player.m_id;
 			player.m_portraitId = 1;
 			player.m_playerType = playerType;
+			player.m_lottery = Program.EnvInt("GAME_LOTTERY", 0);    // 奖券 a new player starts with, for tests
 			player.m_equipments.Add(player.m_gunId);
-			player.m_items[3001] = 1;
+			player.m_items[1114] = 3;
+			player.m_items[1120] = 12;
 			player.AddMail("欢迎", "欢迎来到渔场", 1001, 10000);
+			player.AddMail("系统消息", "首次登录赠送钻石", 1003, 20);
 			m_players.Add(uid, player);
 		}
 		return player;

@@ -26,7 +26,9 @@ public class Program
 		m_tcpPort = EnvInt("GAME_TCP_PORT", 18081);
 		LoginHandlers.Reg();
 		ShopHandlers.Reg();
+		EggDuobaoHandlers.Reg();
 		RoomHandlers.Reg();
+		HallHandlers.Reg();
 
 		HttpListener http = new HttpListener();
 		http.Prefixes.Add("http://127.0.0.1:" + m_httpPort + "/");

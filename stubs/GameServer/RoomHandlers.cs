@@ -9,6 +9,7 @@ public class RoomFish
 	public int m_kind;
 	public int m_path;
 	public int m_hits;
+	public int m_flip;
 	public DateTime m_born;
 }
 
@@ -47,7 +48,9 @@ public static class RoomHandlers
 	public const int FISH_PATH_NUM = 4;
 	// The fish table's multiples (src/Resources/duobao_yulei.json, min_beishu), by kind.
 	static readonly int[] m_multiples = { 2, 5, 10, 20, 50, 100 };
-	const int FISH_LIFE_SECONDS = 60;
+	// Their speeds: the middle of min_speed..max_speed; the client moves a fish 10 x speed a second along its path.
+	static readonly float[] m_speeds = { 7f, 6f, 5f, 4f, 3.5f, 2.5f };
+	const int FISH_LIFE_SECONDS = 80;
 	const int FISH_PERIOD_SECONDS = 3;
 	static List<Room> m_rooms = new List<Room>();
 
@@ -60,6 +63,7 @@ public static class RoomHandlers
 		Program.Reg(10003, Shoot);
 		Program.Reg(10006, Hit);
 		Program.Reg(10025, GunLv);
+		Program.Reg(10038, AutoShoot);
 		Program.Reg(10040, ReconnectFishDead);
 	}
 
@@ -208,7 +212,7 @@ public static class RoomHandlers
 		return res;
 	}
 
-	// liveTime is how far along its path the fish is: the client advances it by 100 a second at speed 1.
+	// liveTime is how far along its path the fish is: the client advances it by 100 x speed a second; every other batch swims mirrored.
 	static m_10001_toc FishInfo(RoomFish fish, int startTime)
 	{
 		m_10001_toc res = new m_10001_toc();
@@ -216,8 +220,9 @@ public static class RoomHandlers
 		res.fish_type = fish.m_kind;
 		res.fish_path_type = 0;
 		res.fish_path_index = fish.m_path;
-		res.speedNum = 1f;
-		res.liveTime = (int)((DateTime.Now - fish.m_born).TotalSeconds * 100);
+		res.flip_y = fish.m_flip;
+		res.speedNum = m_speeds[fish.m_kind - 1];
+		res.liveTime = (int)((DateTime.Now - fish.m_born).TotalSeconds * 100 * res.speedNum);
 		res.liveMaxTime = FISH_LIFE_SECONDS * 100;
 		res.mulNum = Multiple(fish.m_kind);
 		res.createTime = new DateTimeOffset(fish.m_born).ToUnixTimeMilliseconds();
@@ -244,6 +249,7 @@ public static class RoomHandlers
 				fish.m_id = ++room.m_nextFishId;
 				fish.m_kind = (fish.m_id - 1) % FISH_KIND_NUM + 1;
 				fish.m_path = (fish.m_id * 3 - 1) % FISH_PATH_NUM + 1;
+				fish.m_flip = (fish.m_id - 1) / 3 % 2;
 				fish.m_born = DateTime.Now.AddSeconds(i);
 				room.m_fish.Add(fish.m_id, fish);
 				m_10001_toc info = FishInfo(fish, i * 1000);
@@ -310,6 +316,8 @@ public static class RoomHandlers
 	}
 
 	// Each hit counts on its fish; a fish of kind k dies on its k-th hit, paying multiple x gun level.
+	// 掉落: a hit that leaves a fish of kind 3 or more alive drops a lottery ticket (10039); a kill of kind 2 or 3
+	// drops a lock card, of kind 4 or more a lock and an ice card (in the 10007). Drops go to the player's props.
 	static void Hit(Conn conn, object msg)
 	{
 		m_10006_tos req = (m_10006_tos)msg;
@@ -327,6 +335,7 @@ public static class RoomHandlers
 		conn.Send(ack);
 
 		m_10007_toc dead = new m_10007_toc();
+		m_10039_toc drop = new m_10039_toc();
 		int multiple = 0;
 		foreach (int id in req.szfish_id)
 		{
@@ -334,10 +343,26 @@ public static class RoomHandlers
 			if (!room.m_fish.TryGetValue(id, out fish))
 				continue;
 			if (++fish.m_hits < fish.m_kind)
+			{
+				if (fish.m_kind >= 3)
+					drop.v_fall_items.Add(Drop(player, id, 1002));
 				continue;
+			}
 			room.m_fish.Remove(id);
 			dead.szfish_id.Add(id);
 			multiple += Multiple(fish.m_kind);
+			if (fish.m_kind >= 2)
+				dead.v_fall_items.Add(Drop(player, id, 2001));
+			if (fish.m_kind >= 4)
+				dead.v_fall_items.Add(Drop(player, id, 2002));
+		}
+		if (drop.v_fall_items.Count > 0)
+		{
+			drop.roomId = room.m_roomId;
+			drop.tableId = room.m_tableId;
+			drop.seat_index = player.m_seat;
+			drop.player_id = player.m_id;
+			room.SendAll(drop, null);
 		}
 		if (dead.szfish_id.Count == 0)
 			return;
@@ -355,6 +380,31 @@ public static class RoomHandlers
 		dead.total_gold = player.m_gold;
 		room.SendAll(dead, null);
 		AddExp(player, multiple);
+		EggDuobaoHandlers.LotteryAdd(player, dead.szfish_id.Count, reward);
+	}
+
+	static fall_item_toc Drop(Player player, int fishId, int itemId)
+	{
+		player.AddProp(itemId, 1);
+		fall_item_toc item = new fall_item_toc();
+		item.fish_id = fishId;
+		item.items_id = itemId;
+		return item;
+	}
+
+	// 自动开火 comes with the month card; without one the client opens the month card page.
+	static void AutoShoot(Conn conn, object msg)
+	{
+		Player player = conn.m_player;
+		if (player.m_room == null)
+			return;
+		m_10038_toc res = new m_10038_toc();
+		res.roomId = player.m_room.m_roomId;
+		res.tableId = player.m_room.m_tableId;
+		res.seat_index = player.m_seat;
+		res.player_id = player.m_id;
+		res.is_auto_fire = player.m_monthCardDays > 0 ? 1 : 0;
+		conn.Send(res);
 	}
 
 	// 经验: 每级需要 等级 x 100, 升级奖励 等级 x 1000 金币 (1132 to the room).

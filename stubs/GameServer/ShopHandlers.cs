@@ -5,11 +5,18 @@ using MyProto;
 
 public static class ShopHandlers
 {
-	const int HAMMER_ID = 2001;         // 锤子, kept in the backpack
-	const int HAMMER_PRICE = 10000;     // 金币
+	const int HAMMER_ID = 2003;         // 锤子, kept in the backpack
+	const int HAMMER_PRICE = 1000;      // 金币, czjg of zadan.json
 	const int PROP_CARD_PRICE = 5;      // 钻石, as PropPayViews shows
-	const int ALMS_GOLD = 2000;
+	public const int ALMS_GOLD = 2000;
 	const int ALMS_TIMES = 3;
+	const int PHONE_SHARD_ID = 1120;    // 话费碎片, 10 个合成一张话费卡
+	const int PHONE_CARD_ID = 1121;
+	// 宝箱 id 1..5 的金币范围, as shop_baoxiang.json
+	static readonly int[][] BOX_GOLD = { new[] { 1000, 5000 }, new[] { 5000, 20000 }, new[] { 20000, 50000 }, new[] { 50000, 100000 }, new[] { 100000, 300000 } };
+	// 装备库, the rows of goods_zbk.json: 炮台 id, 活动领取的跳转 (10 月卡, 20 七天乐, 30 首充; 0 只能充值购买), VIP 专属等级
+	static readonly int[][] EQUIPMENTS = { new[] { 2, 30, 0 }, new[] { 3, 20, 0 }, new[] { 4, 10, 0 }, new[] { 5, 0, 0 }, new[] { 6, 0, 0 }, new[] { 7, 0, 7 }, new[] { 8, 0, 8 }, new[] { 9, 0, 9 } };
+	static readonly Random m_random = new Random();
 
 	public static void Reg()
 	{
@@ -37,6 +44,16 @@ public static class ShopHandlers
 		Program.Reg(764, NameChange);
 		Program.Reg(765, Signature);
 		Program.Reg(754, NewTask);
+		Program.Reg(650, SyntheticProp);
+		Program.Reg(638, PropPhone);
+		Program.Reg(710, FirstCharge);
+		Program.Reg(720, EveryDayGiftList);
+		Program.Reg(769, MiningInfos);
+		Program.Reg(768, MiningFree);
+		Program.Reg(660, EquipmentList);
+		Program.Reg(670, EquipmentAction);
+		Program.Reg(690, EquipmentGet);
+		Program.Reg(760, Huafei);
 		// 真实货币支付: there is no billing here, so every order is refused and nothing is granted.
 		foreach (int id in new int[] { 532, 533, 536, 537 })
 			Program.Reg(id, RefusePay);
@@ -48,6 +65,7 @@ public static class ShopHandlers
 		prop.prop_id = propId;
 		prop.prop_type = propId >= 1001 && propId <= 1007 ? 1 : 2;
 		prop.prop_num = num;
+		prop.prop_action = propId == PHONE_SHARD_ID ? 2 : 1;
 		return prop;
 	}
 
@@ -172,8 +190,9 @@ public static class ShopHandlers
 		res.is_succ = req.prop_num > 0 && player.ItemCount(req.prop_id) >= req.prop_num;
 		res.fail_index = res.is_succ ? 0 : 1;
 		res.fail_reason = res.is_succ ? "" : "道具数量不足";
-		res.jump_to = req.prop_id == HAMMER_ID ? 3 : 0;
-		if (res.is_succ && req.prop_id != HAMMER_ID)
+		// 锤子去砸蛋, 道具卡去捕鱼使用, 话费卡去兑换 (638); 其余用掉.
+		res.jump_to = req.prop_id == HAMMER_ID ? 3 : req.prop_id >= 1113 && req.prop_id <= 1115 ? 1 : req.prop_id == PHONE_CARD_ID ? 4 : 0;
+		if (res.is_succ && res.jump_to == 0)
 			player.AddProp(req.prop_id, -req.prop_num);
 		conn.Send(res);
 	}
@@ -205,15 +224,15 @@ public static class ShopHandlers
 		player.Send(res);
 	}
 
-	// 宝箱 id 1..3, kept in the backpack as 3001..3003; a new player has one of id 1.
+	// 宝箱 id 1..5; a new player has one of id 1.
 	static void BoxInfo(Conn conn, object msg)
 	{
 		m_542_toc res = new m_542_toc();
-		for (int id = 1; id <= 3; id++)
+		for (int id = 1; id <= BOX_GOLD.Length; id++)
 		{
 			terasure_box_toc box = new terasure_box_toc();
 			box.id = id;
-			box.num = conn.m_player.ItemCount(3000 + id);
+			box.num = conn.m_player.m_boxes[id - 1];
 			res.terasure_box_list.Add(box);
 		}
 		conn.Send(res);
@@ -224,16 +243,16 @@ public static class ShopHandlers
 		int id = ((m_543_tos)msg).id;
 		Player player = conn.m_player;
 		m_543_toc res = new m_543_toc();
-		if (player.ItemCount(3000 + id) <= 0)
+		if (id < 1 || id > BOX_GOLD.Length || player.m_boxes[id - 1] <= 0)
 		{
 			res.reason_index = 1;
 			res.reason_str = "没有可领取的宝箱";
 		}
 		else
 		{
-			player.AddProp(3000 + id, -1);
+			player.m_boxes[id - 1]--;
 			res.reason_str = "";
-			res.prop_list.Add(Give(player, 1001, id * 10000));
+			res.prop_list.Add(Give(player, 1001, m_random.Next(BOX_GOLD[id - 1][0], BOX_GOLD[id - 1][1] + 1)));
 		}
 		conn.Send(res);
 	}
@@ -250,7 +269,10 @@ public static class ShopHandlers
 		conn.Send(res);
 	}
 
-	// 七天签到: 第 n 天 n x 1000 金币, 断签从头开始.
+	// 七天签到, as the sign table gives it: 普通 (nomal_reward) and VIP (reward) 第 n 天的奖励 {道具id, 数量}; 断签从头开始.
+	static readonly int[,] SIGN_NORMAL = { { 1001, 800 }, { 1001, 1600 }, { 1002, 3 }, { 1001, 2400 }, { 1003, 3 }, { 1001, 4000 }, { 1003, 10 } };
+	static readonly int[,] SIGN_VIP = { { 1001, 1000 }, { 1001, 2000 }, { 1002, 5 }, { 1001, 3000 }, { 1003, 5 }, { 1001, 5000 }, { 1003, 20 } };
+
 	static void SignInReceive(Conn conn, object msg)
 	{
 		Player player = conn.m_player;
@@ -264,7 +286,8 @@ public static class ShopHandlers
 				player.m_signInDays = 0;
 			player.m_signInDays = player.m_signInDays % 7 + 1;
 			player.m_signInLast = DateTime.Now;
-			res.sign_in_prop.Add(Give(player, 1001, player.m_signInDays * 1000));
+			int[,] table = player.m_vip > 0 ? SIGN_VIP : SIGN_NORMAL;
+			res.sign_in_prop.Add(Give(player, table[player.m_signInDays - 1, 0], table[player.m_signInDays - 1, 1]));
 		}
 		conn.Send(res);
 	}
@@ -275,6 +298,7 @@ public static class ShopHandlers
 		res.is_succ = true;
 		res.fail_reason = "";
 		res.price = 68;
+		res.pay_id = 23;    // PayID.ADDUP_STAR_CARD
 		res.extreme_gift_bag_num = conn.m_player.m_monthCardDays;
 		conn.Send(res);
 	}
@@ -301,7 +325,12 @@ public static class ShopHandlers
 		conn.Send(res);
 	}
 
-	// 砸蛋: 每档每天 VIP+3 次, 第 n 档用 n 个锤子, 得 n x 15000 金币.
+	// 砸蛋, as src/Resources/zadan.json: 档 n 需 VIP vipdengji, 每次 czsl 个锤子, 得 js 奖券; 每天次数按 VIP 1..9 (vyi..vjiu), VIP 0 不能砸.
+	static readonly int[] EGG_VIP = { 0, 1, 3 };
+	static readonly int[] EGG_HAMMERS = { 1, 1, 1 };
+	static readonly int[] EGG_TICKETS = { 1, 2, 3 };
+	static readonly int[][] EGG_TIMES = { new[] { 5, 10, 15, 20, 25, 30, 35, 40, 50 }, new[] { 3, 6, 9, 12, 15, 18, 21, 24, 30 }, new[] { 1, 2, 3, 4, 5, 6, 7, 8, 10 } };
+
 	static m_774_toc EggInfos(Player player)
 	{
 		m_774_toc res = new m_774_toc();
@@ -319,7 +348,7 @@ public static class ShopHandlers
 		int used;
 		if (player.m_eggDay != DateTime.Today || !player.m_eggHits.TryGetValue(tier, out used))
 			used = 0;
-		return player.m_vip + 3 - used;
+		return player.m_vip < 1 || player.m_vip < EGG_VIP[tier - 1] ? 0 : EGG_TIMES[tier - 1][Math.Min(player.m_vip, 9) - 1] - used;
 	}
 
 	static void EggHit(Conn conn, object msg)
@@ -327,9 +356,11 @@ public static class ShopHandlers
 		int tier = ((m_775_tos)msg).scene_index;
 		Player player = conn.m_player;
 		m_775_toc res = new m_775_toc();
-		if (tier < 1 || tier > 3 || EggLeft(player, tier) <= 0)
+		if (tier < 1 || tier > 3 || player.m_vip < 1 || player.m_vip < EGG_VIP[tier - 1])
+			res.fail_reason = "VIP等级不足";
+		else if (EggLeft(player, tier) <= 0)
 			res.fail_reason = "今天的次数已用完";
-		else if (player.ItemCount(HAMMER_ID) < tier)
+		else if (player.ItemCount(HAMMER_ID) < EGG_HAMMERS[tier - 1])
 			res.fail_reason = "锤子不足";
 		else
 		{
@@ -338,11 +369,13 @@ public static class ShopHandlers
 				player.m_eggDay = DateTime.Today;
 				player.m_eggHits.Clear();
 			}
-			player.m_eggHits[tier] = player.m_vip + 3 - EggLeft(player, tier) + 1;
-			player.AddProp(HAMMER_ID, -tier);
+			int used;
+			player.m_eggHits.TryGetValue(tier, out used);
+			player.m_eggHits[tier] = used + 1;
+			player.AddProp(HAMMER_ID, -EGG_HAMMERS[tier - 1]);
 			res.is_succ = true;
 			res.fail_reason = "";
-			res.prop_list.Add(Give(player, 1001, tier * 15000));
+			res.prop_list.Add(Give(player, 1002, EGG_TICKETS[tier - 1]));
 		}
 		res.fail_index = res.is_succ ? 0 : 1;
 		conn.Send(res);
@@ -362,9 +395,11 @@ public static class ShopHandlers
 			res.prop_list.Add(Give(player, HAMMER_ID, num));
 		}
 		conn.Send(res);
+		if (res.is_succ)
+			conn.Send(LoginHandlers.UserInfos(player));
 	}
 
-	static int AlmsLeft(Player player)
+	public static int AlmsLeft(Player player)
 	{
 		return player.m_almsDay == DateTime.Today ? ALMS_TIMES - player.m_almsUsed : ALMS_TIMES;
 	}
@@ -441,6 +476,7 @@ public static class ShopHandlers
 		res.fail_reason = "";
 		res.max_snatch_treasure = "";
 		res.month_card_num = conn.m_player.m_monthCardDays;
+		res.extreme_gift_bag_num = conn.m_player.m_monthCardDays;
 		res.vip_num = conn.m_player.m_vip;
 		conn.Send(res);
 	}
@@ -454,7 +490,10 @@ public static class ShopHandlers
 		res.fail_index = res.is_succ ? 0 : 1;
 		res.fail_reason = res.is_succ ? "" : "昵称不能为空";
 		if (res.is_succ)
+		{
 			player.m_nickName = nick;
+			player.m_renamed = true;
+		}
 		res.nick = player.m_nickName;
 		conn.Send(res);
 	}
@@ -477,6 +516,185 @@ public static class ShopHandlers
 		res.is_succ = true;
 		res.fail_reason = "";
 		res.novice_task_info = 0;
+		conn.Send(res);
+	}
+
+	// 合成: 每 10 个碎片一张话费卡.
+	static void SyntheticProp(Conn conn, object msg)
+	{
+		m_650_tos req = (m_650_tos)msg;
+		Player player = conn.m_player;
+		int cards = Math.Min(req.prop_num, player.ItemCount(req.prop_id)) / 10;
+		m_650_toc res = new m_650_toc();
+		res.is_succ = req.prop_id == PHONE_SHARD_ID && cards > 0;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "碎片不足10个，不能合成";
+		if (res.is_succ)
+		{
+			player.AddProp(PHONE_SHARD_ID, -cards * 10);
+			res.prop_list.Add(Give(player, PHONE_CARD_ID, cards));
+		}
+		conn.Send(res);
+	}
+
+	static void PropPhone(Conn conn, object msg)
+	{
+		m_638_tos req = (m_638_tos)msg;
+		Player player = conn.m_player;
+		m_638_toc res = new m_638_toc();
+		if (string.IsNullOrEmpty(req.put_telephone))
+			res.fail_reason = "请先绑定手机";
+		else if (req.prop_id != PHONE_CARD_ID || req.prop_num <= 0 || player.ItemCount(PHONE_CARD_ID) < req.prop_num)
+			res.fail_reason = "话费卡数量不足";
+		else
+		{
+			res.is_succ = true;
+			res.fail_reason = "";
+			player.AddProp(PHONE_CARD_ID, -req.prop_num);
+		}
+		res.fail_index = res.is_succ ? 0 : 1;
+		conn.Send(res);
+	}
+
+	// 首充: 充值过的玩家领一次, 得金币, 钻石和屠龙炮台.
+	static void FirstCharge(Conn conn, object msg)
+	{
+		Player player = conn.m_player;
+		m_710_toc res = new m_710_toc();
+		res.is_succ = player.m_recharge > 0 && !player.m_firstCharged;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : player.m_firstCharged ? "首充奖励已领取" : "请先充值";
+		if (res.is_succ)
+		{
+			player.m_firstCharged = true;
+			if (!player.m_equipments.Contains(2))
+				player.m_equipments.Add(2);
+			res.prop_list.Add(Give(player, 1001, 100000));
+			res.prop_list.Add(Give(player, 1003, 50));
+		}
+		conn.Send(res);
+	}
+
+	// 每日特惠: 首充后开放, 用真实货币购买 (725 只在付款后推送).
+	static void EveryDayGiftList(Conn conn, object msg)
+	{
+		m_720_toc res = new m_720_toc();
+		res.is_succ = conn.m_player.m_firstCharged;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "完成首充后开放";
+		if (res.is_succ)
+		{
+			res.gift_bag_id = 1;
+			res.pay_id = 24;    // PayID.TIMELIMIT_GIFT1
+			res.prop_list.Add(Prop(1001, 200000));
+			res.prop_list.Add(Prop(1003, 20));
+			res.prop_list.Add(Prop(1114, 5));
+			res.special_list.Add(new protobuf_gift_bag_special { show_price = 60, price = 6, chaozhi = 10, level = 1 });
+		}
+		conn.Send(res);
+	}
+
+	public static int MiningState(Player player)
+	{
+		return player.m_miningDay == DateTime.Today ? 10 : 0;
+	}
+
+	static void MiningInfos(Conn conn, object msg)
+	{
+		m_769_toc res = new m_769_toc();
+		res.is_succ = true;
+		res.fail_reason = "";
+		res.pay_id = 28 + Math.Max(conn.m_player.m_vip, 1);    // PayID.AUTOMINING_VIP1..9
+		res.price = 6;
+		res.charge_mining_get_gold = 60000;
+		conn.Send(res);
+	}
+
+	// 挖矿: 每天一次免费领 5000 金币.
+	static void MiningFree(Conn conn, object msg)
+	{
+		Player player = conn.m_player;
+		m_768_toc res = new m_768_toc();
+		res.is_succ = MiningState(player) == 0;
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "今天的免费次数已用完";
+		if (res.is_succ)
+		{
+			player.m_miningDay = DateTime.Today;
+			res.sign_in_prop.Add(Give(player, 1001, 5000));
+		}
+		conn.Send(res);
+	}
+
+	// 状态: 1 充值购买, 2 已拥有, 3 已装备, 4 活动领取; 拥有的炮台永久.
+	static List<prop_goods_info_toc> Equipments(Player player)
+	{
+		List<prop_goods_info_toc> list = new List<prop_goods_info_toc>();
+		foreach (int[] row in EQUIPMENTS)
+		{
+			prop_goods_info_toc prop = Prop(row[0], 1);
+			bool owned = player.m_equipments.Contains(row[0]) || row[2] > 0 && player.m_vip >= row[2];
+			prop.prop_status = player.m_gunId == row[0] ? 3 : owned ? 2 : row[1] > 0 ? 4 : 1;
+			prop.residue_time = owned ? -86400 : 0;
+			list.Add(prop);
+		}
+		return list;
+	}
+
+	static void EquipmentList(Conn conn, object msg)
+	{
+		m_660_toc res = new m_660_toc();
+		res.is_succ = true;
+		res.fail_reason = "";
+		res.prop_list.AddRange(Equipments(conn.m_player));
+		conn.Send(res);
+	}
+
+	static void EquipmentAction(Conn conn, object msg)
+	{
+		int id = ((m_670_tos)msg).prop.prop_id;
+		Player player = conn.m_player;
+		m_670_toc res = new m_670_toc();
+		res.is_succ = Equipments(player).Exists(p => p.prop_id == id && p.prop_status >= 2 && p.prop_status <= 3);
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "还没有这个炮台";
+		if (res.is_succ)
+		{
+			player.m_gunId = id;
+			res.prop_list.AddRange(Equipments(player));
+		}
+		conn.Send(res);
+	}
+
+	static void EquipmentGet(Conn conn, object msg)
+	{
+		int id = ((m_690_tos)msg).prop.prop_id;
+		int[] row = Array.Find(EQUIPMENTS, r => r[0] == id);
+		m_690_toc res = new m_690_toc();
+		res.is_succ = row != null && row[1] > 0 && !conn.m_player.m_equipments.Contains(id);
+		res.fail_index = res.is_succ ? 0 : 1;
+		res.fail_reason = res.is_succ ? "" : "这个炮台不能领取";
+		res.jump_to = res.is_succ ? row[1] : 0;
+		conn.Send(res);
+	}
+
+	// 话费: 炮台解锁到 300 级领一次话费卡.
+	static void Huafei(Conn conn, object msg)
+	{
+		Player player = conn.m_player;
+		m_760_toc res = new m_760_toc();
+		if (player.m_huafeiTaken)
+			res.fail_reason = "话费已领取";
+		else if (player.m_unlockGunLv < 300)
+			res.fail_reason = "炮台解锁到300级才能领取";
+		else
+		{
+			res.is_succ = true;
+			res.fail_reason = "";
+			player.m_huafeiTaken = true;
+			res.prop_list.Add(Give(player, PHONE_CARD_ID, 1));
+		}
+		res.fail_index = res.is_succ ? 0 : 1;
 		conn.Send(res);
 	}
 }

@@ -9,6 +9,7 @@ static class Prefabs
 	static readonly Dictionary<string, Type[]> s_Prefabs = new Dictionary<string, Type[]>
 	{
 		{ "Prefab/7_days/Sign", new[] { typeof(LoginRewardsViews) } },
+		{ "Prefab/Activity/activity", new[] { typeof(ActivityViews), typeof(GongGaoViews) } },
 		{ "Prefab/Backpack/backpackshell", new[] { typeof(BackPackTipView) } },
 		{ "Prefab/BenzBMW/close", new[] { typeof(CloseTipViews) } },
 		{ "Prefab/BenzBMW/players", new[] { typeof(BenzBmwPlayerView) } },
@@ -20,7 +21,10 @@ static class Prefabs
 		{ "Prefab/Duobao/DuobaoRank", new[] { typeof(DuobaoRankView) } },
 		{ "Prefab/Duobao/DuobaoRecord", new[] { typeof(DuobaoRecordViews) } },
 		{ "Prefab/Duobao/DuobaoSelect", new[] { typeof(DuobaoSelectView) } },
+		{ "Prefab/Duobao/DuobaoWangqi", new[] { typeof(DuobaoWangqiViews) } },
 		{ "Prefab/Egg/egg", new[] { typeof(EggViews) } },
+		{ "Prefab/EveryDayGift/everydaygift", new[] { typeof(EveryDayGiftView) } },
+		{ "Prefab/Backpack/backpack", new[] { typeof(BackPackView) } },
 		{ "Prefab/Egg/eggbug", new[] { typeof(eggbuyViews) } },
 		{ "Prefab/Equipment/equipment", new[] { typeof(EquipmentViews) } },
 		{ "Prefab/First-Charge/FirstCharge", new[] { typeof(FirstChargeView) } },
@@ -34,6 +38,7 @@ static class Prefabs
 		{ "Prefab/Public/Alms", new[] { typeof(AlmsView) } },
 		{ "Prefab/Public/TipsDialog", new[] { typeof(TipsDialogView) } },
 		{ "Prefab/Public/newPMD", new[] { typeof(PMDView) } },
+		{ "Prefab/Reward/reward", new[] { typeof(RewardDialogView) } },
 		{ "Prefab/Rank/rank", new[] { typeof(RankViews) } },
 		{ "Prefab/Setting/setting", new[] { typeof(SettingViews) } },
 		{ "Prefab/Setting/bind_phone", new[] { typeof(BindPhoneViews) } },
@@ -61,30 +66,140 @@ static class Prefabs
 		{ "Prefab/Match/match", new[] { typeof(MatchViews) } },
 		{ "Prefab/Public/customer", new[] { typeof(CustomerViews) } },
 		{ "Prefab/Public/littlegames", new[] { typeof(LittleGamesViews) } },
+		{ "Prefab/Share/share", new[] { typeof(ShareViews) } },
+		{ "Prefab/Help/help", new[] { typeof(HelpView) } },
 	};
 
 	// Guns are loaded by id: Prefab/Pool/Gun/Gun_<id>.
 	const string GunPrefix = "Prefab/Pool/Gun/Gun_";
+	const string FishPrefix = "Prefab/Pool/Fish/Fish_";
+	// A gun's barrels (up to 3), their animations and muzzles, and the 6 muzzles of the VIP guns: field -> size.
+	static readonly (string, int)[] s_GunArrays = { ("mGunObjs", 3), ("mGunDefautlAnimation", 3), ("mGunShotAnimation", 3), ("_SprShipBg", 3), ("gun_point", 3), ("specVipGunPoints", 6) };
 
 	// Children the code finds by name among the prefab's children (not by Find, which makes what it misses).
 	static readonly Dictionary<string, (string, Type[])[]> s_Children = new Dictionary<string, (string, Type[])[]>
 	{
 		{ "Prefab/Public/TipsDialog", new[] { ("sure", new[] { typeof(Button) }), ("close", new[] { typeof(Button) }) } },
+		{ "Prefab/Chat/chat_club_item", new[] { ("head", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("time", new[] { typeof(Text) }), ("Text", new[] { typeof(Text) }) } },
+		{ "Prefab/Chat/chat_hall_item", new[] { ("head", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("time", new[] { typeof(Text) }), ("content", new[] { typeof(Image) }), ("content/text", new[] { typeof(Text) }) } },
+		{ "Prefab/Match/item", new[] { ("id", new[] { typeof(Text) }), ("lock", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("num", new[] { typeof(Text) }), ("money", new[] { typeof(Text) }), ("button", new[] { typeof(Button) }) } },
+		{ "Prefab/Task/TaskItem", new[] { ("t_description", new[] { typeof(Text) }), ("t_progress", new[] { typeof(Text) }), ("t_icon", new[] { typeof(Image) }), ("reward_num", new[] { typeof(Text) }), ("state", new[] { typeof(Image) }), ("getState", new[] { typeof(Image) }), ("t_button", new[] { typeof(Button) }) } },
+		{ "Prefab/Mail/SelectBtn", new[] { ("name", new[] { typeof(Image) }), ("data", new[] { typeof(Text) }), ("sender", new[] { typeof(Text) }), ("close", new[] { typeof(Button) }) } },
+		{ "Prefab/Shop/s_item1", new[] { ("s_jinbi", new[] { typeof(Text) }), ("s_money", new[] { typeof(Image) }), ("s_double", new[] { typeof(Image) }), ("s_double_tip", new[] { typeof(Text) }), ("s_doubleicon", new[] { typeof(Image) }), ("s_pirce", new[] { typeof(Text) }), ("s_buy_btn", new[] { typeof(Button) }) } },
+		{ "Prefab/Equipment/item", new[] { ("name", new[] { typeof(Image) }), ("price", new[] { typeof(Text) }), ("yuan", new[] { typeof(Image) }), ("icon", new[] { typeof(Image) }), ("buyBtn", new[] { typeof(Button) }), ("tianshu", new[] { typeof(Image) }), ("c_tianshu", new[] { typeof(Image) }), ("surplusday", new[] { typeof(Text) }), ("tip", new[] { typeof(Image) }),
+			("c_tianshu/seven", new[] { typeof(Toggle) }), ("c_tianshu/thirty", new[] { typeof(Toggle) }), ("tianshu/openBtn", new[] { typeof(Toggle) }), ("tianshu/chooseday", new[] { typeof(Text) }) } },
+		{ "Prefab/Shop/b_item1", new[] { ("s_jinbi", new[] { typeof(Text) }), ("s_money", new[] { typeof(Image), typeof(Button) }), ("s_double_jinbi", new[] { typeof(Text) }), ("s_buy_btn", new[] { typeof(Button) }) } },
+		{ "Prefab/Reward/reward", new[] { ("content", new[] { typeof(RectTransform) }) } },
+		{ "Prefab/Activity/SelectBtn", new[] { ("Text", new[] { typeof(Text) }) } },
+		{ "Prefab/Personal_Data/personal_data", new[] { ("m_levelGift/level_5", new[] { typeof(Button) }), ("m_levelGift/level_10", new[] { typeof(Button) }), ("m_levelGift/level_20", new[] { typeof(Button) }), ("m_levelGift/level_30", new[] { typeof(Button) }), ("m_levelGift/level_40", new[] { typeof(Button) }), ("m_levelGift/level_50", new[] { typeof(Button) }) } },
+		{ "Prefab/Rank/rank_item", new[] { ("r_num", new[] { typeof(Text) }), ("r_image", new[] { typeof(Image) }), ("avatar", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("signature", new[] { typeof(Text) }), ("score_icon", new[] { typeof(Image) }), ("score_num", new[] { typeof(Text) }) } },
+		// A path with a '/' is a child of an object the script's fields made.
+		{ "Prefab/Rank/rank", new[] { ("m_TopThree0/name", new[] { typeof(Text) }), ("m_TopThree0/score_num", new[] { typeof(Text) }), ("m_TopThree0/score_icon", new[] { typeof(Image) }), ("m_TopThree0/avatar", new[] { typeof(Image) }),
+			("m_TopThree1/name", new[] { typeof(Text) }), ("m_TopThree1/score_num", new[] { typeof(Text) }), ("m_TopThree1/score_icon", new[] { typeof(Image) }), ("m_TopThree1/avatar", new[] { typeof(Image) }),
+			("m_TopThree2/name", new[] { typeof(Text) }), ("m_TopThree2/score_num", new[] { typeof(Text) }), ("m_TopThree2/score_icon", new[] { typeof(Image) }), ("m_TopThree2/avatar", new[] { typeof(Image) }) } },
+		{ "Prefab/Duobao/duobao_item", new[] { ("num", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("fill", new[] { typeof(Image) }), ("progressnum", new[] { typeof(Text) }), ("tipText", new[] { typeof(Text) }), ("luck", new[] { typeof(Image) }), ("luckText", new[] { typeof(Text) }) } },
+		{ "Prefab/Duobao/countdown_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("time", new[] { typeof(Text), typeof(TextTimer) }) } },
+		{ "Prefab/Duobao/Joining_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("involved", new[] { typeof(Text) }), ("lookNum", new[] { typeof(Button) }), ("totalNeed", new[] { typeof(Text) }), ("surplus", new[] { typeof(Text) }), ("fill", new[] { typeof(Image) }) } },
+		{ "Prefab/Duobao/LotteryResult_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("lotteryTime", new[] { typeof(Text) }), ("lookNum", new[] { typeof(Button) }), ("totalNeed", new[] { typeof(Text) }), ("winName", new[] { typeof(Text) }), ("involved", new[] { typeof(Text) }), ("joinCount", new[] { typeof(Text) }), ("prizeNo", new[] { typeof(Text) }) } },
+		{ "Prefab/Duobao/WinRecord_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("involved", new[] { typeof(Text) }), ("lookNum", new[] { typeof(Button) }), ("totalNeed", new[] { typeof(Text) }), ("lotteryTime", new[] { typeof(Text) }), ("prizeNo", new[] { typeof(Text) }) } },
+		{ "Prefab/Duobao/ExchangeRecord_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("lotteryTime", new[] { typeof(Text) }), ("prizeNo", new[] { typeof(Text) }) } },
+		{ "Prefab/Duobao/db_phone_item", new[] { ("time", new[] { typeof(Text) }), ("num", new[] { typeof(Text) }) } },
+		{ "Prefab/Duobao/db_wangqi_item", new[] { ("number", new[] { typeof(Text) }), ("name", new[] { typeof(Text) }), ("nick", new[] { typeof(Text) }), ("num", new[] { typeof(Text) }), ("time", new[] { typeof(Text) }) } },
 	};
+
+	// Objects the scripts hold in fields that the prefab names otherwise, and that the code finds by that name: path -> (field, name).
+	static readonly Dictionary<string, (string, string)[]> s_Names = new Dictionary<string, (string, string)[]>
+	{
+		{ "Prefab/Mail/mail", new[] { ("m_MailLayout", "m_content"), ("m_ItemLayout", "m_itemLayout") } },
+		{ "Prefab/Rank/rank", new[] { ("m_RankLisk", "rank_content") } },
+		{ "Prefab/Activity/activity", new[] { ("m_ItemGroup", "m_content") } },
+		{ "Prefab/Lucky/lucky", new[] { ("m_Layout", "layout") } },
+		{ "Prefab/Task/task", new[] { ("m_Layout", "left_content") } },
+		{ "Prefab/Chat/chat_club", new[] { ("m_Layout", "content") } },
+		{ "Prefab/Match/match", new[] { ("m_Layout", "r_content") } },
+		{ "Prefab/Shop/shop", new[] { ("m_Layout", "s_scroll/s_content"), ("m_content", "s_scroll/m_content"), ("m_ZsLayout", "z_scroll/z_content") } },
+		{ "Prefab/Duobao/DuobaoHall", new[] { ("m_Layout", "content") } },
+		{ "Prefab/Equipment/equipment", new[] { ("m_Layout", "content") } },
+		{ "Prefab/Duobao/DuobaoCountdown", new[] { ("m_Layout", "content") } },
+		{ "Prefab/Duobao/DuobaoRecord", new[] { ("m_Layout", "content") } },
+		{ "Prefab/Duobao/DuobaoPhone", new[] { ("m_Group", "content") } },
+		{ "Prefab/Duobao/DuobaoWangqi", new[] { ("m_Group", "content") } },
+	};
+
+	// Arrays of objects the prefab fills in the Inspector: path -> (field, size, children of each element); element i is the child <field><i>.
+	static readonly Dictionary<string, (string, int, (string, Type[])[])[]> s_Arrays = new Dictionary<string, (string, int, (string, Type[])[])[]>
+	{
+		{ "Prefab/Backpack/backpack", new[] { ("m_Grid", 10, new[] { ("icon", new[] { typeof(Image) }), ("num", new[] { typeof(Text) }) }) } },
+	};
+
+	// Panels the prefab holds hidden until the code shows them: prefab path/child.
+	static readonly HashSet<string> s_Hidden = new HashSet<string> { "Prefab/Match/match/m_Create", "Prefab/Match/match/m_Unlock" };
 
 	public static void Build(string path, GameObject template)
 	{
-		if (s_Children.TryGetValue(path, out var children))
-			foreach (var (name, components) in children)
-			{
-				GameObject child = new GameObject(name);
-				child.transform.SetParent(template.transform, false);
-				foreach (Type component in components)
-					child.AddComponent(component);
-			}
+		s_Children.TryGetValue(path, out var children);
+		AddChildren(template, children, false);
 		Type[] scripts = path.StartsWith(GunPrefix) ? new[] { typeof(UIGun) } : null;
 		if (scripts != null || s_Prefabs.TryGetValue(path, out scripts))
 			foreach (Type script in scripts)
 				template.AddComponent(script);
+		// A fish is hit through the collider on its sprite.
+		if (path.StartsWith(FishPrefix))
+			template.AddComponent<Fish>().m_sprite.gameObject.AddComponent<BoxCollider>().size = new Vector3(120, 80, 0);
+		if (path.StartsWith(GunPrefix))
+			foreach (var (field, size) in s_GunArrays)
+			{
+				UIGun gun = template.GetComponent<UIGun>();
+				Type et = typeof(UIGun).GetField(field).FieldType.GetElementType();
+				Array items = Array.CreateInstance(et, size);
+				for (int i = 0; i < size; i++)
+				{
+					GameObject item = new GameObject(field + i);
+					item.transform.SetParent(gun.gun_parent, false);
+					items.SetValue(et == typeof(GameObject) ? item : (object)item.GetComponent(et), i);
+				}
+				typeof(UIGun).GetField(field).SetValue(gun, items);
+			}
+		AddChildren(template, children, true);
+		if (s_Names.TryGetValue(path, out var names))
+			foreach (var (field, name) in names)
+			{
+				// A name with a '/' also moves the object under a parent of that name, as the prefab nests it.
+				Transform t = template.transform.Find(field);
+				int cut = name.LastIndexOf('/');
+				if (cut > 0)
+					t.SetParent(template.transform.Find(name.Substring(0, cut)), false);
+				t.name = name.Substring(cut + 1);
+			}
+		foreach (string hidden in s_Hidden)
+			if (hidden.StartsWith(path + "/"))
+				template.transform.Find(hidden.Substring(path.Length + 1)).gameObject.SetActive(false);
+		if (s_Arrays.TryGetValue(path, out var arrays))
+			foreach (var (field, size, parts) in arrays)
+			{
+				GameObject[] items = new GameObject[size];
+				for (int i = 0; i < size; i++)
+				{
+					items[i] = template.transform.Find(field + i).gameObject;
+					AddChildren(items[i], parts, false);
+				}
+				foreach (MonoBehaviour script in template.GetComponents<MonoBehaviour>())
+					script.GetType().GetField(field)?.SetValue(script, items);
+			}
+	}
+
+	static void AddChildren(GameObject template, (string, Type[])[] children, bool nested)
+	{
+		if (children != null)
+			foreach (var (name, components) in children)
+			{
+				if (name.Contains("/") != nested)
+					continue;
+				int cut = name.LastIndexOf('/');
+				GameObject child = new GameObject(name.Substring(cut + 1));
+				child.transform.SetParent(cut < 0 ? template.transform : template.transform.Find(name.Substring(0, cut)), false);
+				foreach (Type component in components)
+					child.AddComponent(component);
+			}
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for the Unity player: loads the first scene, runs the frame loop at 30 frames a second and plays a player's commands from standard input.
-//   click PATH | send PATH METHOD [ARG] | type PATH TEXT | touch X Y | wait SECONDS | dump [PATH] | scene | quit
+//   click PATH | send PATH METHOD [ARG] | type PATH TEXT | touch X Y | wait SECONDS | dump [PATH] | pos PATH | scene | quit
+// ARG is passed as the method's parameter type, as the Inspector keeps it: an int for an int parameter (a tab or shop type), else a string.
 // PATH is a hierarchy path from the roots (Root/Child/Grandchild). Command output lines start with "> ".
 using System;
 using System.Collections.Concurrent;
@@ -94,6 +95,10 @@ static class Program
 							Dump(root, 0);
 				}
 				break;
+			case "pos":
+				if ((go = Find(words[1])) != null)
+					Console.WriteLine("> pos " + go.transform.localPosition.x.ToString("0", CultureInfo.InvariantCulture) + " " + go.transform.localPosition.y.ToString("0", CultureInfo.InvariantCulture));
+				break;
 			case "click":
 				if ((go = Find(words[1])) != null)
 					Click(go);
@@ -102,7 +107,7 @@ static class Program
 				if ((go = Find(words[1])) != null)
 				{
 					if (words.Length > 3)
-						go.SendMessage(words[2], words[3]);
+						go.SendMessage(words[2], Argument(go, words[2], words[3]));
 					else
 						go.SendMessage(words[2]);
 				}
@@ -111,9 +116,19 @@ static class Program
 				if ((go = Find(words[1])) != null)
 				{
 					string text = command.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries)[2];
-					InputField input = First(go.GetComponents<InputField>());
-					input.text = text;
-					input.onEndEdit.Invoke(text);
+					// A Text the script reads (and no input field) stands for the input field around it; a slider takes the number.
+					Text label = First(go.GetComponents<Text>());
+					Slider slider = First(go.GetComponents<Slider>());
+					if (slider != null)
+						slider.value = float.Parse(text, CultureInfo.InvariantCulture);
+					else if (label != null && go.GetComponents<InputField>().Length == 0)
+						label.text = text;
+					else
+					{
+						InputField input = go.GetComponent<InputField>();
+						input.text = text;
+						input.onEndEdit.Invoke(text);
+					}
 				}
 				break;
 			case "touch":
@@ -128,6 +143,15 @@ static class Program
 				break;
 		}
 		return false;
+	}
+
+	static object Argument(GameObject go, string method, string text)
+	{
+		foreach (MonoBehaviour script in go.GetComponents<MonoBehaviour>())
+			foreach (System.Reflection.MethodInfo m in script.GetType().GetMethods())
+				if (m.Name == method && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsPrimitive)
+					return Convert.ChangeType(text, m.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture);
+		return text;
 	}
 
 	static void Release()
@@ -191,14 +215,17 @@ static class Program
 		Image image = First(go.GetComponents<Image>());
 		Toggle toggle = First(go.GetComponents<Toggle>());
 		InputField input = First(go.GetComponents<InputField>());
+		Slider slider = First(go.GetComponents<Slider>());
 		if (text != null)
 			line += " text=\"" + text.text.Replace("\n", "\\n") + "\"";
-		if (image != null && image.sprite != null)
-			line += " sprite=" + image.sprite.name;
+		if (image != null && (image.overrideSprite ?? image.sprite) != null)
+			line += " sprite=" + (image.overrideSprite ?? image.sprite).name;
 		if (toggle != null)
 			line += " isOn=" + toggle.isOn;
 		if (input != null)
 			line += " input=\"" + input.text + "\"";
+		if (slider != null)
+			line += " value=" + slider.value.ToString(CultureInfo.InvariantCulture);
 		Console.WriteLine(line);
 		foreach (Transform child in Children(go.transform))
 			if (child.gameObject.activeSelf)

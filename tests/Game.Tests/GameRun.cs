@@ -28,6 +28,14 @@ public sealed class GameRun : IDisposable
         WaitFor(() => ServerLog.Contains("server:"), 20, "the server to start");
     }
 
+    /// <summary>A second game on the server stand-in of host, with its own screen; disposing it ends only that game.</summary>
+    public GameRun(GameRun host)
+    {
+        m_httpPort = host.m_httpPort;
+        m_tcpPort = host.m_tcpPort;
+        m_serverLog = host.m_serverLog;
+    }
+
     public string ServerLog { get { lock (m_serverLog) return m_serverLog.ToString(); } }
     public string Screen { get { lock (m_screen) return m_screen.ToString(); } }
     public int ServerPid { get { return m_server.Id; } }

@@ -1,0 +1,186 @@
+using System;
+using System.Text.RegularExpressions;
+using Xunit;
+using RxMatch = System.Text.RegularExpressions.Match;
+
+/// <summary>
+/// Issue 15: the fishing room, run as a player runs it: enter, seats, fish, shots, hits, drops, leave.
+/// </summary>
+public class RoomTests
+{
+    const string Me = "GameMainView/Seat04/m_PlayerInfo/";
+
+    // From the hall into the room, until the server's seat shows the player.
+    static void Enter(GameRun run)
+    {
+        run.Type("send HallView onClickMainGame");
+        run.WaitScene("GameView");
+        GameRun.WaitFor(() => Regex.IsMatch(run.Ask("dump GameMainView"), "Seat0\\d"), 30, "the seat");
+    }
+
+    static int Gold(GameRun run)
+    {
+        return int.Parse(Regex.Match(run.Ask("dump " + Me + "label_coin"), "text=\"(\\d+)\"").Groups[1].Value);
+    }
+
+    static int[] Pos(GameRun run, string path)
+    {
+        RxMatch m = Regex.Match(run.Ask("pos " + path), "> pos (-?\\d+) (-?\\d+)");
+        return m.Success ? new[] { int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value) } : null;
+    }
+
+    // Touches a fish above the gun (which sits at the screen's centre) until the server's log shows what is awaited.
+    static void ShootFishUntil(GameRun run, string kinds, Func<bool> done, string what)
+    {
+        GameRun.WaitFor(() =>
+        {
+            foreach (RxMatch fish in Regex.Matches(run.Ask("dump GameMainView/m_parent"), ">   (Fish_[" + kinds + "]\\(Clone\\))"))
+            {
+                int[] p = Pos(run, "GameMainView/m_parent/" + fish.Groups[1].Value);
+                if (p != null && p[1] > 60 && Math.Abs(p[0]) < 500)
+                {
+                    run.Ask("touch " + (p[0] + 640) + " " + (p[1] + 360));
+                    break;
+                }
+            }
+            return done();
+        }, 40, what);
+    }
+
+    [Fact]
+    public void EnteringSeatsMeAndShowsAnotherPlayerUntilTheyLeave()
+    {
+        using (GameRun run = new GameRun())
+        using (GameRun other = new GameRun(run))
+        {
+            run.StartGame("r1");
+            run.Login();
+            Enter(run);
+            string me = run.Ask("dump " + Me.TrimEnd('/'));
+            Assert.Contains("label_name text=\"玩家10001\"", me);
+            Assert.Contains("label_coin text=\"100000\"", me);
+            Assert.Contains("Gun_100(Clone)", run.Ask("dump GameMainView/Seat04/m_GunParent"));
+            Assert.Contains("send 1089 m_1089_toc {is_me=True, is_succ=True, reason=\"\", room_id=2, table_id=1, seat_index=1", run.ServerLog);
+
+            other.StartGame("r2");
+            other.Login();
+            Enter(other);
+            GameRun.WaitFor(() => run.Ask("dump GameMainView").Contains("Seat03"), 20, "the other player's seat");
+            Assert.Contains("label_name text=\"玩家10002\"", run.Ask("dump GameMainView/Seat03/m_PlayerInfo"));
+            Assert.Contains("label_name text=\"玩家10001\"", other.Ask("dump GameMainView/Seat04/m_PlayerInfo"));
+
+            other.Type("click UIGameMain/UIBackBtn");
+            GameRun.WaitFor(() => !run.Ask("dump GameMainView").Contains("Seat03"), 20, "the seat to free");
+            Assert.Contains("send 1092", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void TheSceneSetsTheBackgroundAndFishSwimAlongTheirPaths()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("r1");
+            run.Login();
+            Enter(run);
+            Assert.Contains("sprite=bg-1", run.Ask("dump UIGameMain/m_Texture_CurMap"));
+            GameRun.WaitFor(() => run.Ask("dump GameMainView/m_parent").Contains("Fish_1(Clone)"), 20, "a fish");
+            int[] from = Pos(run, "GameMainView/m_parent/Fish_1(Clone)");
+            run.Type("wait 1");
+            int[] to = Pos(run, "GameMainView/m_parent/Fish_1(Clone)");
+            // Kind 1 swims at speed 7, 70 a second along its path, from the left edge of the server's view (the right of mine).
+            Assert.InRange(from[0] - to[0], 60, 150);
+            Assert.InRange(from[0], -900, 900);
+        }
+    }
+
+    [Fact]
+    public void ATouchFiresABulletThatCostsGoldAndOthersSeeIt()
+    {
+        using (GameRun run = new GameRun())
+        using (GameRun other = new GameRun(run))
+        {
+            run.StartGame("r1");
+            run.Login();
+            Enter(run);
+            other.StartGame("r2");
+            other.Login();
+            Enter(other);
+            run.Ask("touch 640 600");
+            GameRun.WaitFor(() => run.ServerLog.Contains("recv 10003 m_10003_tos {roomId=2, tableId=1,"), 10, "the shot");
+            GameRun.WaitFor(() => Gold(run) == 99999, 10, "the gold to go down");
+            GameRun.WaitFor(() => other.Ask("dump UIGameMain/BulletParentTran").Contains("zidan_100(Clone)"), 10, "the bullet on the other screen");
+
+            // Auto fire needs the month card: without it the month card page opens and nothing fires.
+            run.Type("click GameMainView/m_AutoShotBtn");
+            GameRun.WaitFor(() => run.Ask("dump Game_Dialog").Contains("MonthCard(Clone)"), 10, "the month card page");
+        }
+    }
+
+    [Fact]
+    public void AutoFireKeepsShootingUpToTheBulletCapOfTheSeat()
+    {
+        using (GameRun run = new GameRun("GAME_MONTH_CARD_DAYS=30"))
+        {
+            run.StartGame("r1");
+            run.Login();
+            Enter(run);
+            run.Ask("touch 640 700");
+            run.Type("click GameMainView/m_AutoShotBtn", "wait 6");
+            int bullets = Regex.Matches(run.Ask("dump UIGameMain/BulletParentTran"), "zidan_100").Count;
+            Assert.InRange(bullets, 15, 22);
+            Assert.Contains("send 10038 m_10038_toc {roomId=2, tableId=1, seat_index=1, player_id=10001, is_auto_fire=1}", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void AHitReportsRoomTableAndSeatAndTheKillPaysGold()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("r1");
+            run.Login();
+            Enter(run);
+            ShootFishUntil(run, "1-6", () => run.ServerLog.Contains("send 10007"), "a kill");
+            Assert.Contains("recv 10006 m_10006_tos {roomId=2, tableId=1, bullet_id=", run.ServerLog);
+            Assert.Matches("recv 10006 m_10006_tos \\{roomId=2, tableId=1, bullet_id=\\d+, seat_id=1,", run.ServerLog);
+            int total = int.Parse(Regex.Match(run.ServerLog, "send 10007 .*total_gold=(\\d+)").Groups[1].Value);
+            GameRun.WaitFor(() => Gold(run) == total, 10, "the gold shown to reach " + total);
+        }
+    }
+
+    [Fact]
+    public void DropsShowAtTheFishAndReachTheBackpack()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("r1");
+            run.Login();
+            Enter(run);
+            ShootFishUntil(run, "2-6", () => Regex.IsMatch(run.ServerLog, "send 10007 .*v_fall_items=\\[\\{"), "a kill that drops");
+            Assert.Matches("item sprite=dl_200[12]", run.Ask("dump GameMainView"));
+            run.Type("click UIGameMain/UIBackBtn");
+            run.WaitScene("EarlyHall");
+            run.Type("send HallView onClickSecPage Prefab/Backpack/backpack", "wait 1");
+            Assert.Contains("2001", run.Ask("dump HallView/SecPageCanvas"));
+        }
+    }
+
+    [Fact]
+    public void TheBackButtonLeavesForTheHallWithTheServersGold()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("r1");
+            run.Login();
+            Enter(run);
+            run.Ask("touch 640 600");
+            run.Ask("touch 300 600");
+            GameRun.WaitFor(() => Gold(run) == 99998, 10, "two shots");
+            run.Type("click UIGameMain/UIBackBtn");
+            run.WaitScene("EarlyHall");
+            Assert.Contains("recv 784", run.ServerLog);
+            GameRun.WaitFor(() => run.Ask("dump HallView/m_labCoin").Contains("text=\"99998\""), 10, "the hall's gold");
+        }
+    }
+}

@@ -30,13 +30,13 @@ public class ChatHallControl:MonoBehaviour
 
     public void InitEventListener()
     {
-        EventsMgr.Instance.AttachEvent(HALL_EVENT_TYPE.HALL_GETHALLCHATINFOS.ToString(), onGetChatInfos);
+        EventsMgr.Instance.AttachEvent(HALL_EVENT_TYPE.HALL_GETCLUBINFOS.ToString(), onGetChatInfos);
     }
 
     public void RemoveEventListener()
     {
 
-        EventsMgr.Instance.DetachEvent(HALL_EVENT_TYPE.HALL_GETHALLCHATINFOS.ToString(), onGetChatInfos);
+        EventsMgr.Instance.DetachEvent(HALL_EVENT_TYPE.HALL_GETCLUBINFOS.ToString(), onGetChatInfos);
     }
 
 

@@ -22,11 +22,11 @@ public class MatchControl : ControlsBase<MatchControl>
     }
     public void InitEventListener()
     {
-        EventsMgr.Instance.AttachEvent(HALL_EVENT_TYPE.HALL_GETMATCHINFOS.ToString(), new EventsMgr.CommonEvent(onGetMatchInfos));
+        EventsMgr.Instance.AttachEvent(HALL_EVENT_TYPE.HALL_FIRSTCHARGE_GET.ToString(), new EventsMgr.CommonEvent(onGetMatchInfos));
     }
     public void RemoveEventListener()
     {
-        EventsMgr.Instance.DetachEvent(HALL_EVENT_TYPE.HALL_GETMATCHINFOS.ToString(), new EventsMgr.CommonEvent(onGetMatchInfos));
+        EventsMgr.Instance.DetachEvent(HALL_EVENT_TYPE.HALL_FIRSTCHARGE_GET.ToString(), new EventsMgr.CommonEvent(onGetMatchInfos));
     }
 
     private void onGetMatchInfos(object data)

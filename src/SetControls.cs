@@ -21,15 +21,15 @@ public class SetControls : ControlsBase<SetControls> {
     }
 
     public void InitEventListener() {
-        Engine.EventsMgr.Instance.AttachEvent(HALL_EVENT_TYPE.HALL_SETTINGVIEW.ToString(), new Engine.EventsMgr.CommonEvent(this.onGetSetInfos));
+        Engine.EventsMgr.Instance.AttachEvent(HALL_EVENT_TYPE.HALL_GETCLUBINFOS.ToString(), new Engine.EventsMgr.CommonEvent(this.onGetSetInfos));
     }
 
     public void RemoveEventListener() {
-        Engine.EventsMgr.Instance.DetachEvent(HALL_EVENT_TYPE.HALL_SETTINGVIEW.ToString(), new Engine.EventsMgr.CommonEvent(this.onGetSetInfos));
+        Engine.EventsMgr.Instance.DetachEvent(HALL_EVENT_TYPE.HALL_GETCLUBINFOS.ToString(), new Engine.EventsMgr.CommonEvent(this.onGetSetInfos));
     }
 
     /// <summary>
-    /// The settings event is received but changes nothing.
+    /// The club-info event is received but changes nothing.
     /// </summary>
     private void onGetSetInfos(object data) {
     }

@@ -64,6 +64,7 @@ public class Player
 	public int m_unlockGunLv = 1000;
 	public Room m_room;
 	public int m_seat;
+	public DateTime m_roomActive;    // 最后一次在房间里开炮 (or entering it)
 	public Conn m_conn;
 	public DateTime m_loginTime;
 

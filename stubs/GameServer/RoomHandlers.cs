@@ -99,6 +99,7 @@ public static class RoomHandlers
 			room.m_seats[seat] = player;
 			player.m_room = room;
 			player.m_seat = seat;
+			player.m_roomActive = DateTime.Now;
 			room.SendAll(SeatInfo(player), player);
 			room.SendAll(GunInfo(player), player);
 		}
@@ -231,8 +232,20 @@ public static class RoomHandlers
 	}
 
 	// Every few seconds each room gets a batch of fish; kind and path follow from the fish id.
+	// A player who hasn't shot for GAME_ROOM_IDLE_SECONDS (default 5 minutes) is put out of the room (810, in minutes).
 	public static void Tick()
 	{
+		int idle = Program.EnvInt("GAME_ROOM_IDLE_SECONDS", 300);
+		foreach (Room room in new List<Room>(m_rooms))
+			foreach (Player player in room.Players())
+				if ((DateTime.Now - player.m_roomActive).TotalSeconds >= idle)
+				{
+					m_810_toc kick = new m_810_toc();
+					kick.room_id = room.m_roomId;
+					kick.over_time = (idle + 59) / 60;
+					player.Send(kick);
+					Leave(player);
+				}
 		foreach (Room room in m_rooms)
 		{
 			foreach (RoomFish old in new List<RoomFish>(room.m_fish.Values))
@@ -271,13 +284,26 @@ public static class RoomHandlers
 		conn.Send(res);
 	}
 
-	// A shot costs the gun level in gold and is echoed to the whole room with the shooter's new gold.
+	// A shot costs the gun level in gold and is echoed to the whole room with the shooter's new gold;
+	// one the player's gold can't pay puts them out of the seat (809).
 	static void Shoot(Conn conn, object msg)
 	{
 		m_10003_tos req = (m_10003_tos)msg;
 		Player player = conn.m_player;
 		Room room = player.m_room;
-		if (room == null || player.m_gold < player.m_gunLv)
+		if (room != null && player.m_gold < player.m_gunLv)
+		{
+			m_809_toc kick = new m_809_toc();
+			kick.reason_index = 10;
+			kick.reason = "金币不足,请补充金币后再来";
+			kick.room_id = room.m_roomId;
+			kick.table_id = room.m_tableId;
+			kick.seat_index = player.m_seat;
+			conn.Send(kick);
+			Leave(player);
+			return;
+		}
+		if (room == null)
 		{
 			m_10005_toc fail = new m_10005_toc();
 			fail.roomId = req.roomId;
@@ -285,11 +311,12 @@ public static class RoomHandlers
 			fail.bullet_id = req.bullet_id;
 			fail.seat_id = player.m_seat;
 			fail.player_id = player.m_id;
-			fail.er_reason = room == null ? "不在房间中" : "金币不足";
+			fail.er_reason = "不在房间中";
 			conn.Send(fail);
 			return;
 		}
 		player.m_gold -= player.m_gunLv;
+		player.m_roomActive = DateTime.Now;
 		m_10003_toc res = new m_10003_toc();
 		res.roomId = room.m_roomId;
 		res.tableId = room.m_tableId;
@@ -316,8 +343,8 @@ public static class RoomHandlers
 	}
 
 	// Each hit counts on its fish; a fish of kind k dies on its k-th hit, paying multiple x gun level.
-	// 掉落: a hit that leaves a fish of kind 3 or more alive drops a lottery ticket (10039); a kill of kind 2 or 3
-	// drops a lock card, of kind 4 or more a lock and an ice card (in the 10007). Drops go to the player's props.
+	// 掉落: a hit that leaves a fish of kind 3 or more alive drops a lottery ticket (10039); a kill drops a lock card,
+	// of kind 4 or more also an ice card (in the 10007). Drops go to the player's props.
 	static void Hit(Conn conn, object msg)
 	{
 		m_10006_tos req = (m_10006_tos)msg;
@@ -351,8 +378,7 @@ public static class RoomHandlers
 			room.m_fish.Remove(id);
 			dead.szfish_id.Add(id);
 			multiple += Multiple(fish.m_kind);
-			if (fish.m_kind >= 2)
-				dead.v_fall_items.Add(Drop(player, id, 2001));
+			dead.v_fall_items.Add(Drop(player, id, 2001));
 			if (fish.m_kind >= 4)
 				dead.v_fall_items.Add(Drop(player, id, 2002));
 		}

@@ -90,6 +90,7 @@ static class Prefabs
 			("c_tianshu/seven", new[] { typeof(Toggle) }), ("c_tianshu/thirty", new[] { typeof(Toggle) }), ("tianshu/openBtn", new[] { typeof(Toggle) }), ("tianshu/chooseday", new[] { typeof(Text) }) } },
 		{ "Prefab/Shop/b_item1", new[] { ("s_jinbi", new[] { typeof(Text) }), ("s_money", new[] { typeof(Image), typeof(Button) }), ("s_double_jinbi", new[] { typeof(Text) }), ("s_buy_btn", new[] { typeof(Button) }) } },
 		{ "Prefab/Reward/reward", new[] { ("content", new[] { typeof(RectTransform) }) } },
+		{ "Prefab/MainGame/LvUp", new[] { ("content", new[] { typeof(RectTransform) }), ("get", new[] { typeof(RectTransform) }) } },
 		{ "Prefab/Activity/SelectBtn", new[] { ("Text", new[] { typeof(Text) }) } },
 		{ "Prefab/Personal_Data/personal_data", new[] { ("m_levelGift/level_5", new[] { typeof(Button) }), ("m_levelGift/level_10", new[] { typeof(Button) }), ("m_levelGift/level_20", new[] { typeof(Button) }), ("m_levelGift/level_30", new[] { typeof(Button) }), ("m_levelGift/level_40", new[] { typeof(Button) }), ("m_levelGift/level_50", new[] { typeof(Button) }) } },
 		{ "Prefab/Rank/rank_item", new[] { ("r_num", new[] { typeof(Text) }), ("r_image", new[] { typeof(Image) }), ("avatar", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("signature", new[] { typeof(Text) }), ("score_icon", new[] { typeof(Image) }), ("score_num", new[] { typeof(Text) }) } },

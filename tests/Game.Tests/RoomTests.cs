@@ -157,12 +157,12 @@ public class RoomTests
             run.StartGame("r1");
             run.Login();
             Enter(run);
-            ShootFishUntil(run, "2-6", () => Regex.IsMatch(run.ServerLog, "send 10007 .*v_fall_items=\\[\\{"), "a kill that drops");
+            ShootFishUntil(run, "1-6", () => Regex.IsMatch(run.ServerLog, "send 10007 .*v_fall_items=\\[\\{"), "a kill that drops");
             Assert.Matches("item sprite=dl_200[12]", run.Ask("dump GameMainView"));
             run.Type("click UIGameMain/UIBackBtn");
             run.WaitScene("EarlyHall");
             run.Type("send HallView onClickSecPage Prefab/Backpack/backpack", "wait 1");
-            Assert.Contains("2001", run.Ask("dump HallView/SecPageCanvas"));
+            Assert.Contains("icon sprite=bb_2001", run.Ask("dump HallView/SecPageCanvas"));
         }
     }
 
@@ -181,6 +181,21 @@ public class RoomTests
             run.WaitScene("EarlyHall");
             Assert.Contains("recv 784", run.ServerLog);
             GameRun.WaitFor(() => run.Ask("dump HallView/m_labCoin").Contains("text=\"99998\""), 10, "the hall's gold");
+        }
+    }
+
+    [Fact]
+    public void AnIdlePlayerIsPutOutOfTheRoomWithTheServersMessage()
+    {
+        using (GameRun run = new GameRun("GAME_ROOM_IDLE_SECONDS=12"))
+        {
+            run.StartGame("r1");
+            run.Login();
+            Enter(run);
+            GameRun.WaitFor(() => run.Ask("dump TrdPageCanvas").Contains("m_Content text=\"超过1分钟没有操作,被提出房间!\""), 30, "the idle kick");
+            Assert.Contains("send 810 m_810_toc {room_id=2, over_time=1}", run.ServerLog);
+            run.Type("click TrdPageCanvas/TipsDialog(Clone)/sure");
+            run.WaitScene("EarlyHall");
         }
     }
 }

@@ -164,7 +164,7 @@ public class NetworkMsgManager : MonoBehaviour
             {
                 // The failing message is still removed below, so one bad message cannot block the
                 // queue forever.
-                MyDebug.LogError("DistributedResponse error" + m_listRecMsg[0].getActionId() + e); //ROOMTMP
+                MyDebug.LogError("DistributedResponse error" + m_listRecMsg[0].getActionId());
             }
 
             m_listRecMsg.RemoveAt(0);

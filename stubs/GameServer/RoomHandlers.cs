@@ -64,6 +64,7 @@ public static class RoomHandlers
 		Program.Reg(10006, Hit);
 		Program.Reg(10025, GunLv);
 		Program.Reg(10038, AutoShoot);
+		Program.Reg(10030, UseCard);
 		Program.Reg(10040, ReconnectFishDead);
 	}
 
@@ -416,6 +417,37 @@ public static class RoomHandlers
 		item.fish_id = fishId;
 		item.items_id = itemId;
 		return item;
+	}
+
+	// 锁定卡 (card type 0) costs one lock card (item 2001) and is shown to the room; without one the client offers to buy it.
+	static void UseCard(Conn conn, object msg)
+	{
+		m_10030_tos req = (m_10030_tos)msg;
+		Player player = conn.m_player;
+		if (player.m_room == null)
+			return;
+		if (req.card_type != 0 || player.ItemCount(2001) <= 0)
+		{
+			m_10031_toc fail = new m_10031_toc();
+			fail.roomId = player.m_room.m_roomId;
+			fail.tableId = player.m_room.m_tableId;
+			fail.seat_index = player.m_seat;
+			fail.player_id = player.m_id;
+			fail.er_index = req.card_type == 0 ? 10 : 1;
+			fail.er_reason = req.card_type == 0 ? "锁定卡不足" : "暂不能使用";
+			fail.card_type = req.card_type;
+			conn.Send(fail);
+			return;
+		}
+		player.AddProp(2001, -1);
+		m_10030_toc res = new m_10030_toc();
+		res.roomId = player.m_room.m_roomId;
+		res.tableId = player.m_room.m_tableId;
+		res.seat_index = player.m_seat;
+		res.player_id = player.m_id;
+		res.card_type = 0;
+		res.card_count = player.ItemCount(2001);
+		player.m_room.SendAll(res, null);
 	}
 
 	// 自动开火 comes with the month card; without one the client opens the month card page.

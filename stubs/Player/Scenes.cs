@@ -39,6 +39,7 @@ static class Scenes
 			("GameMainView/m_listSeatInfo2", new Type[0]),
 			("GameMainView/m_listSeatInfo3", new Type[0]),
 			("GameMainView/m_listSeatInfo4", new Type[0]),
+			("GameMainView/m_LockShotBtn", new[] { typeof(Image) }),
 			("UIGameMain", new[] { typeof(UIGameMain) }),
 			("UIGameMain/UiSceneView", new[] { typeof(UiSceneView) }),
 			("UIGameMain/UiAddPaoBtn", new[] { typeof(UiAddPaoBtn) }),

@@ -7,6 +7,9 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
+// Each job runs a server and a game of its own: one job at a time keeps their timing a player's.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// A job run as a player runs it: the server stand-in and the Player as their own processes, the
 /// player's commands on the Player's standard input, the screen and the server's log read back.

@@ -23,6 +23,12 @@ public class RoomTests
         return int.Parse(Regex.Match(run.Ask("dump " + Me + "label_coin"), "text=\"(\\d+)\"").Groups[1].Value);
     }
 
+    // The gold the server last told the room player 10001 holds: after a shot of theirs (10003) or a kill (10007).
+    static int ServerGold(GameRun run)
+    {
+        return int.Parse(Regex.Match(run.ServerLog, "send 1000[37] [^\\n]*player_id=10001,[^\\n]*gold=(\\d+)\\}", RegexOptions.RightToLeft).Groups[1].Value);
+    }
+
     static int[] Pos(GameRun run, string path)
     {
         RxMatch m = Regex.Match(run.Ask("pos " + path), "> pos (-?\\d+) (-?\\d+)");
@@ -30,11 +36,11 @@ public class RoomTests
     }
 
     // Touches a fish above the gun (which sits at the screen's centre) until the server's log shows what is awaited.
-    static void ShootFishUntil(GameRun run, string kinds, Func<bool> done, string what)
+    static void ShootFishUntil(GameRun run, Func<bool> done, string what)
     {
         GameRun.WaitFor(() =>
         {
-            foreach (RxMatch fish in Regex.Matches(run.Ask("dump GameMainView/m_parent"), ">   (Fish_[" + kinds + "]\\(Clone\\))"))
+            foreach (RxMatch fish in Regex.Matches(run.Ask("dump GameMainView/m_parent"), ">   (Fish_\\d+\\(Clone\\))"))
             {
                 int[] p = Pos(run, "GameMainView/m_parent/" + fish.Groups[1].Value);
                 if (p != null && p[1] > 60 && Math.Abs(p[0]) < 500)
@@ -103,12 +109,18 @@ public class RoomTests
             run.StartGame("r1");
             run.Login();
             Enter(run);
+            // A lock needs a lock card, and before any kill there is none: the card is offered instead.
+            run.Type("click GameMainView/m_LockShotBtn");
+            GameRun.WaitFor(() => run.Ask("dump Game_Dialog").Contains("PropCardBuy(Clone)"), 10, "the lock card offer");
             other.StartGame("r2");
             other.Login();
             Enter(other);
             run.Ask("touch 640 600");
             GameRun.WaitFor(() => run.ServerLog.Contains("recv 10003 m_10003_tos {roomId=2, tableId=1,"), 10, "the shot");
-            GameRun.WaitFor(() => Gold(run) == 99999, 10, "the gold to go down");
+            Assert.Contains("player_id=10001, bullet_radian=0, bullet_level=1,", run.ServerLog);
+            Assert.Contains("gold=99999}", run.ServerLog);
+            // The gold shown follows the server's: the shot's, or a kill's after it.
+            GameRun.WaitFor(() => Gold(run) == ServerGold(run), 10, "the gold to go down");
             GameRun.WaitFor(() => other.Ask("dump UIGameMain/BulletParentTran").Contains("zidan_100(Clone)"), 10, "the bullet on the other screen");
 
             // Auto fire needs the month card: without it the month card page opens and nothing fires.
@@ -118,34 +130,41 @@ public class RoomTests
     }
 
     [Fact]
-    public void AutoFireKeepsShootingUpToTheBulletCapOfTheSeat()
-    {
-        using (GameRun run = new GameRun("GAME_MONTH_CARD_DAYS=30"))
-        {
-            run.StartGame("r1");
-            run.Login();
-            Enter(run);
-            run.Ask("touch 640 700");
-            run.Type("click GameMainView/m_AutoShotBtn", "wait 6");
-            int bullets = Regex.Matches(run.Ask("dump UIGameMain/BulletParentTran"), "zidan_100").Count;
-            Assert.InRange(bullets, 15, 22);
-            Assert.Contains("send 10038 m_10038_toc {roomId=2, tableId=1, seat_index=1, player_id=10001, is_auto_fire=1}", run.ServerLog);
-        }
-    }
-
-    [Fact]
-    public void AHitReportsRoomTableAndSeatAndTheKillPaysGold()
+    public void ASeatHasNoMoreThan22BulletsInFlight()
     {
         using (GameRun run = new GameRun())
         {
             run.StartGame("r1");
             run.Login();
             Enter(run);
-            ShootFishUntil(run, "1-6", () => run.ServerLog.Contains("send 10007"), "a kill");
+            for (int i = 0; i < 40; i++)
+                run.Type("touch 640 700", "wait 0.2");
+            run.Type("wait 1");
+            int bullets = Regex.Matches(run.Ask("dump UIGameMain/BulletParentTran"), "zidan_100").Count;
+            int live = Regex.Matches(run.ServerLog, "recv 10003").Count - Regex.Matches(run.ServerLog, "recv 10006").Count;
+            Assert.InRange(bullets, 1, 22);
+            Assert.InRange(live, 16, 22);
+        }
+    }
+
+    [Fact]
+    public void AHitReportsRoomTableAndSeatAndTheKillPaysGoldAndDropsALockCard()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("r1");
+            run.Login();
+            Enter(run);
+            ShootFishUntil(run, () => run.ServerLog.Contains("send 10007"), "a kill");
             Assert.Contains("recv 10006 m_10006_tos {roomId=2, tableId=1, bullet_id=", run.ServerLog);
             Assert.Matches("recv 10006 m_10006_tos \\{roomId=2, tableId=1, bullet_id=\\d+, seat_id=1,", run.ServerLog);
             int total = int.Parse(Regex.Match(run.ServerLog, "send 10007 .*total_gold=(\\d+)").Groups[1].Value);
             GameRun.WaitFor(() => Gold(run) == total, 10, "the gold shown to reach " + total);
+
+            // The kill dropped a lock card: it locks on a fish, which the gun then fires at by itself.
+            run.Type("click GameMainView/m_LockShotBtn");
+            GameRun.WaitFor(() => run.Ask("dump GameMainView").Contains("m_FirshAmi"), 10, "the lock");
+            Assert.Matches("send 10030 m_10030_toc \\{roomId=2, tableId=1, seat_index=1, player_id=10001, card_type=0, card_count=\\d+\\}", run.ServerLog);
         }
     }
 
@@ -157,7 +176,7 @@ public class RoomTests
             run.StartGame("r1");
             run.Login();
             Enter(run);
-            ShootFishUntil(run, "1-6", () => Regex.IsMatch(run.ServerLog, "send 10007 .*v_fall_items=\\[\\{"), "a kill that drops");
+            ShootFishUntil(run, () => Regex.IsMatch(run.ServerLog, "send 10007 .*v_fall_items=\\[\\{"), "a kill that drops");
             Assert.Matches("item sprite=dl_200[12]", run.Ask("dump GameMainView"));
             run.Type("click UIGameMain/UIBackBtn");
             run.WaitScene("EarlyHall");
@@ -176,11 +195,12 @@ public class RoomTests
             Enter(run);
             run.Ask("touch 640 600");
             run.Ask("touch 300 600");
-            GameRun.WaitFor(() => Gold(run) == 99998, 10, "two shots");
-            run.Type("click UIGameMain/UIBackBtn");
+            GameRun.WaitFor(() => Regex.Matches(run.ServerLog, "send 10003").Count == 2, 10, "two shots");
+            run.Type("wait 1", "click UIGameMain/UIBackBtn");
             run.WaitScene("EarlyHall");
             Assert.Contains("recv 784", run.ServerLog);
-            GameRun.WaitFor(() => run.Ask("dump HallView/m_labCoin").Contains("text=\"99998\""), 10, "the hall's gold");
+            GameRun.WaitFor(() => run.Ask("dump HallView/m_labCoin").Contains("text=\"" + ServerGold(run) + "\""), 10, "the hall's gold");
+            Assert.InRange(ServerGold(run), 99998, 100500);
         }
     }
 

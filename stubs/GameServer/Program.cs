@@ -29,6 +29,7 @@ public class Program
 		EggDuobaoHandlers.Reg();
 		RoomHandlers.Reg();
 		HallHandlers.Reg();
+		GunSkillHandlers.Reg();
 
 		HttpListener http = new HttpListener();
 		http.Prefixes.Add("http://127.0.0.1:" + m_httpPort + "/");
@@ -120,6 +121,7 @@ public class Program
 			{
 				LoginHandlers.Tick();
 				RoomHandlers.Tick();
+				GunSkillHandlers.Tick();
 			}
 		}
 	}

@@ -52,7 +52,7 @@ public static class RoomHandlers
 	static readonly float[] m_speeds = { 7f, 6f, 5f, 4f, 3.5f, 2.5f };
 	const int FISH_LIFE_SECONDS = 80;
 	const int FISH_PERIOD_SECONDS = 3;
-	static List<Room> m_rooms = new List<Room>();
+	public static List<Room> m_rooms = new List<Room>();
 
 	public static void Reg()
 	{
@@ -64,7 +64,6 @@ public static class RoomHandlers
 		Program.Reg(10006, Hit);
 		Program.Reg(10025, GunLv);
 		Program.Reg(10038, AutoShoot);
-		Program.Reg(10030, UseCard);
 		Program.Reg(10040, ReconnectFishDead);
 	}
 
@@ -150,6 +149,7 @@ public static class RoomHandlers
 			fish.v_many_fish.Add(FishInfo(f, 0));
 		if (fish.v_many_fish.Count > 0)
 			conn.Send(fish);
+		GunSkillHandlers.SendCards(player);
 	}
 
 	static void LeaveRoom(Player player)
@@ -215,7 +215,7 @@ public static class RoomHandlers
 	}
 
 	// liveTime is how far along its path the fish is: the client advances it by 100 x speed a second; every other batch swims mirrored.
-	static m_10001_toc FishInfo(RoomFish fish, int startTime)
+	public static m_10001_toc FishInfo(RoomFish fish, int startTime)
 	{
 		m_10001_toc res = new m_10001_toc();
 		res.fish_id = fish.m_id;
@@ -378,6 +378,7 @@ public static class RoomHandlers
 			}
 			room.m_fish.Remove(id);
 			dead.szfish_id.Add(id);
+			GunSkillHandlers.NoviceKill(player, fish.m_kind);
 			multiple += Multiple(fish.m_kind);
 			dead.v_fall_items.Add(Drop(player, id, 2001));
 			if (fish.m_kind >= 4)
@@ -417,37 +418,6 @@ public static class RoomHandlers
 		item.fish_id = fishId;
 		item.items_id = itemId;
 		return item;
-	}
-
-	// 锁定卡 (card type 0) costs one lock card (item 2001) and is shown to the room; without one the client offers to buy it.
-	static void UseCard(Conn conn, object msg)
-	{
-		m_10030_tos req = (m_10030_tos)msg;
-		Player player = conn.m_player;
-		if (player.m_room == null)
-			return;
-		if (req.card_type != 0 || player.ItemCount(2001) <= 0)
-		{
-			m_10031_toc fail = new m_10031_toc();
-			fail.roomId = player.m_room.m_roomId;
-			fail.tableId = player.m_room.m_tableId;
-			fail.seat_index = player.m_seat;
-			fail.player_id = player.m_id;
-			fail.er_index = req.card_type == 0 ? 10 : 1;
-			fail.er_reason = req.card_type == 0 ? "锁定卡不足" : "暂不能使用";
-			fail.card_type = req.card_type;
-			conn.Send(fail);
-			return;
-		}
-		player.AddProp(2001, -1);
-		m_10030_toc res = new m_10030_toc();
-		res.roomId = player.m_room.m_roomId;
-		res.tableId = player.m_room.m_tableId;
-		res.seat_index = player.m_seat;
-		res.player_id = player.m_id;
-		res.card_type = 0;
-		res.card_count = player.ItemCount(2001);
-		player.m_room.SendAll(res, null);
 	}
 
 	// 自动开火 comes with the month card; without one the client opens the month card page.
@@ -492,6 +462,8 @@ public static class RoomHandlers
 		if (player.m_room == null || req.modification_lv < 1 || req.modification_lv > player.m_unlockGunLv)
 		{
 			m_10026_toc fail = new m_10026_toc();
+			fail.er_index = 1;
+			fail.er_reason = "炮台等级未解锁";
 			conn.Send(fail);
 			return;
 		}

@@ -43,7 +43,6 @@ public static class ShopHandlers
 		Program.Reg(763, PersonalData);
 		Program.Reg(764, NameChange);
 		Program.Reg(765, Signature);
-		Program.Reg(754, NewTask);
 		Program.Reg(650, SyntheticProp);
 		Program.Reg(638, PropPhone);
 		Program.Reg(710, FirstCharge);
@@ -69,7 +68,7 @@ public static class ShopHandlers
 		return prop;
 	}
 
-	static prop_goods_info_toc Give(Player player, int propId, int num)
+	public static prop_goods_info_toc Give(Player player, int propId, int num)
 	{
 		player.AddProp(propId, num);
 		return Prop(propId, num);
@@ -506,16 +505,6 @@ public static class ShopHandlers
 		res.is_succ = true;
 		res.fail_reason = "";
 		res.signature = player.m_signature;
-		conn.Send(res);
-	}
-
-	// 新手任务: none is configured, so the panel stays hidden.
-	static void NewTask(Conn conn, object msg)
-	{
-		m_754_toc res = new m_754_toc();
-		res.is_succ = true;
-		res.fail_reason = "";
-		res.novice_task_info = 0;
 		conn.Send(res);
 	}
 

@@ -83,6 +83,8 @@ static class Scenes
 		["ShzGameView/m_BetBigSmall"] = new[] { ("m_Animation", 5, null), ("m_BetBtn", 3, "ClickBet"), ("m_DiceResultImg", 6, null), ("m_Ingot", 3, null), ("m_BetNum", 3, null), ("m_BetRecordImg", 12, null), ("m_CollectScoreBtn", 0, "ClickCollectScore"), ("m_ContinueBtn", 0, "ClickContinue") },
 		["ShzGameView/m_LittleMary"] = new[] { ("m_TurnImg", 24, null), ("m_ResultImg", 4, null), ("m_SHZ", -1, "ShzGameView") },
 		["GameMainView"] = new (string, int, string)[] { ("m_wifiLogo", 4, null), ("m_AmiLines", 8, null) },
+		["UIGameMain/UiUnlockGunBtn"] = new[] { ("m_UnlockDialog", -1, "UIGameMain/UIUnlockGunDialogBtn") },
+		["UIGameMain/UIUnlockGunDialogBtn"] = new[] { ("m_UnlockGunBtn", -1, "UIGameMain/UiUnlockGunBtn") },
 		["HallView/ChatHallView"] = new[] { ("m_Layout", -1, "HallView/ChatHallView/chat_content") },
 		["WuxinghonghuiViews"] = new[] { ("m_AllText", 6, null), ("m_PaiSe", 2, null), ("m_Paixing", 2, null), ("m_AllBet", 5, null), ("m_MyBet", 5, null), ("m_BetBtn", 5, "OnClickBet"), ("m_BetChipTip", 5, null), ("m_PaiAnimation", 5, null) },
 	};

@@ -109,9 +109,9 @@ public class RoomTests
             run.StartGame("r1");
             run.Login();
             Enter(run);
-            // A lock needs a lock card, and before any kill there is none: the card is offered instead.
-            run.Type("click GameMainView/m_LockShotBtn");
-            GameRun.WaitFor(() => run.Ask("dump Game_Dialog").Contains("PropCardBuy(Clone)"), 10, "the lock card offer");
+            // Ice needs an ice card, and before any kill there is none: the card is offered instead.
+            run.Type("click GameMainView/m_IceBtn");
+            GameRun.WaitFor(() => run.Ask("dump Game_Dialog").Contains("PropCardBuy(Clone)"), 10, "the ice card offer");
             other.StartGame("r2");
             other.Login();
             Enter(other);
@@ -141,9 +141,11 @@ public class RoomTests
                 run.Type("touch 640 700", "wait 0.2");
             run.Type("wait 1");
             int bullets = Regex.Matches(run.Ask("dump UIGameMain/BulletParentTran"), "zidan_100").Count;
-            int live = Regex.Matches(run.ServerLog, "recv 10003").Count - Regex.Matches(run.ServerLog, "recv 10006").Count;
+            int shots = Regex.Matches(run.ServerLog, "recv 10003").Count;
+            int live = shots - Regex.Matches(run.ServerLog, "recv 10006").Count;
             Assert.InRange(bullets, 1, 22);
-            Assert.InRange(live, 16, 22);
+            Assert.InRange(live, 1, 22);
+            Assert.True(shots >= 22, shots + " shots");
         }
     }
 

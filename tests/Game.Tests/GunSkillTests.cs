@@ -1,0 +1,133 @@
+using System;
+using System.Text.RegularExpressions;
+using Xunit;
+
+/// <summary>
+/// Issue 16: the room's guns and skills, run as a player runs them.
+/// </summary>
+public class GunSkillTests
+{
+    const string Score = "GameMainView/Seat04/m_GunParent/Gun_100(Clone)/label_score";
+
+    static void Enter(GameRun run)
+    {
+        run.Type("send HallView onClickMainGame");
+        run.WaitScene("GameView");
+        GameRun.WaitFor(() => Regex.IsMatch(run.Ask("dump GameMainView"), "Seat0\\d"), 30, "the seat");
+    }
+
+    [Fact]
+    public void TheGunLevelStaysWithinTheUnlockedLevelsAndUnlockingCostsDiamonds()
+    {
+        using (GameRun run = new GameRun("GAME_GUN_UNLOCK_LV=10"))
+        {
+            run.StartGame("g1");
+            run.Login();
+            Enter(run);
+            run.Type("click UIGameMain/UiAddPaoBtn");
+            GameRun.WaitFor(() => run.Ask("dump " + Score).Contains("text=\"10\""), 10, "level 10");
+            run.Type("click UIGameMain/UiAddPaoBtn");
+            GameRun.WaitFor(() => run.ServerLog.Contains("send 10026"), 10, "the refusal");
+            Assert.Contains("send 10026 m_10026_toc {roomId=0, tableId=0, seat_index=0, player_id=0, er_index=1, er_reason=\"炮台等级未解锁\"}", run.ServerLog);
+
+            run.Type("click UIGameMain/UiUnlockGunBtn", "wait 1");
+            Assert.Contains("m_ShowGunLv text=\"50\"", run.Ask("dump UIGameMain/UIUnlockGunDialogBtn"));
+            run.Type("click UIGameMain/UIUnlockGunDialogBtn");
+            GameRun.WaitFor(() => run.ServerLog.Contains("send 10020"), 10, "the unlock");
+            run.Type("click UIGameMain/UiAddPaoBtn");
+            Assert.Contains("send 10020 m_10020_toc {roomId=2, tableId=1, seat_index=1, player_id=10001, gun_lv=50, diamonds=50}", run.ServerLog);
+            GameRun.WaitFor(() => run.Ask("dump " + Score).Contains("text=\"50\""), 10, "level 50");
+            // A shot costs the gun level: the unlock paid 5000 gold.
+            run.Ask("touch 640 600");
+            GameRun.WaitFor(() => run.ServerLog.Contains("bullet_level=50,"), 10, "the shot");
+            Assert.Contains("gold=104950}", run.ServerLog);
+        }
+    }
+
+    // A card with none left is offered for diamonds (5 for 25); bought, it is used.
+    static void BuyAndUse(GameRun run, string button, string card)
+    {
+        run.Type("click GameMainView/" + button);
+        GameRun.WaitFor(() => run.Ask("dump Game_Dialog").Contains("m_Name text=\"" + card + "\""), 10, "the offer");
+        run.Type("send Game_Dialog/PropCardBuy(Clone) onClickBuy");
+        GameRun.WaitFor(() => run.ServerLog.Contains("send 700 m_700_toc {is_succ=True"), 10, "the purchase");
+        run.Type("wait 0.5", "click GameMainView/" + button);
+        GameRun.WaitFor(() => run.Ask("dump GameMainView/" + button).Contains("num text=\"4\""), 10, "the card count");
+    }
+
+    [Fact]
+    public void TheIceCardStopsTheFishUntilTheServerReleasesThemAndTheBossCardSummonsOne()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("g1");
+            run.Login();
+            Enter(run);
+            GameRun.WaitFor(() => run.Ask("dump GameMainView/m_parent").Contains("Fish_1(Clone)"), 20, "a fish");
+            BuyAndUse(run, "m_IceBtn", "冰冻卡");
+            Assert.Contains("send 10032 m_10032_toc {roomId=2, tableId=1, seat_index=1, player_id=10001, frozen_time=5000, szfish_id=[1,", run.ServerLog);
+            string from = run.Ask("pos GameMainView/m_parent/Fish_1(Clone)");
+            run.Type("wait 1");
+            Assert.Equal(from, run.Ask("pos GameMainView/m_parent/Fish_1(Clone)"));
+            GameRun.WaitFor(() => run.ServerLog.Contains("send 10033"), 10, "the ice to end");
+            run.Type("wait 1");
+            Assert.NotEqual(from, run.Ask("pos GameMainView/m_parent/Fish_1(Clone)"));
+
+            BuyAndUse(run, "m_BossBtn", "召唤卡");
+            Assert.Matches("send 10030 m_10030_toc \\{[^\\n]*card_type=2, card_count=4\\}\\n[^\\n]*send 10037 [^\\n]*\\n[^\\n]*send 10002 m_10002_toc \\{roomId=2, tableId=1, v_many_fish=\\[\\{fish_id=\\d+, fish_type=6,", run.ServerLog);
+            Assert.Contains("diamonds=50}", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void AFishTideSpeedsTheFishAwayAndWipesInTheNextScene()
+    {
+        using (GameRun run = new GameRun("GAME_TIDE_SECONDS=10"))
+        {
+            run.StartGame("g1");
+            run.Login();
+            Enter(run);
+            GameRun.WaitFor(() => run.Ask("dump GameMainView/m_parent").Contains("Fish_1(Clone)"), 20, "a fish");
+            GameRun.WaitFor(() => run.ServerLog.Contains("send 10035 m_10035_toc {roomId=2, tableId=1, scence_id=2}"), 20, "the tide");
+            Assert.Contains("send 10000 m_10000_toc {roomId=2, tableId=1, game_status=1, stage=3}", run.ServerLog);
+            string from = run.Ask("pos GameMainView/m_parent/Fish_1(Clone)");
+            run.Type("wait 0.2");
+            string to = run.Ask("pos GameMainView/m_parent/Fish_1(Clone)");
+            // At speed 7 a fish swims 14 in 0.2 s; the tide makes it four times faster and more.
+            Assert.True(!to.Contains("> pos ") || Math.Abs(X(from) - X(to)) > 40, from + " " + to);
+            string screen = run.Ask("dump UIGameMain");
+            Assert.Contains("m_Texture_NewMap sprite=bg-2", screen);
+            Assert.Contains("m_SenceBubble_02", screen);
+            Assert.DoesNotContain("m_SenceBubble_01", screen);
+        }
+    }
+
+    static int X(string pos)
+    {
+        return int.Parse(Regex.Match(pos, "> pos (-?\\d+)").Groups[1].Value);
+    }
+
+    [Fact]
+    public void TheNoviceTaskCountsTheClownfishCaught()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("g1");
+            run.Login();
+            Enter(run);
+            string task = run.Ask("dump GameMainView/m_TaskView");
+            Assert.Contains("m_schedule text=\"0\"", task);
+            Assert.Contains("m_scheduleMax text=\"/10\"", task);
+            Assert.Contains("m_reward_num text=\"2000\"", task);
+            // Kind 1 dies on its first hit; other kinds don't count.
+            GameRun.WaitFor(() =>
+            {
+                string p = run.Ask("pos GameMainView/m_parent/Fish_1(Clone)");
+                if (p.Contains("> pos ") && X(p) > -500 && X(p) < 500)
+                    run.Ask("touch " + (X(p) + 640) + " " + (int.Parse(Regex.Match(p, "> pos -?\\d+ (-?\\d+)").Groups[1].Value) + 360));
+                return run.Ask("dump GameMainView/m_TaskView").Contains("m_schedule text=\"1\"");
+            }, 40, "a clownfish caught");
+            Assert.Contains("send 10007", run.ServerLog);
+        }
+    }
+}

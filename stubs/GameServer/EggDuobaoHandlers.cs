@@ -385,13 +385,13 @@ public static class EggDuobaoHandlers
 		new[] { 10, 20, 10, 25000, 50000, 75000 }, new[] { 20, 40, 20, 50000, 100000, 150000 }, new[] { 50, 100, 50, 100000, 200000, 300000 } };
 	static readonly int[] LOTTERY_RATES = { 20, 10, 10, 30, 20, 10 };
 
-	// Called by the room for each kill: its gold goes to the pool, and reaching the first tier opens the lottery (10041).
+	// Called by the room for each kill: its gold goes to the pool, and the jisha-th fish opens the lottery (10041).
 	public static void LotteryAdd(Player player, int fish, int gold)
 	{
-		bool ready = player.m_lotteryFish >= LOTTERY_FISH && player.m_lotteryScore >= LOTTERY_SCORE[0];
+		bool ready = player.m_lotteryFish >= LOTTERY_FISH;
 		player.m_lotteryFish += fish;
 		player.m_lotteryScore += gold;
-		if (!ready && player.m_lotteryFish >= LOTTERY_FISH && player.m_lotteryScore >= LOTTERY_SCORE[0])
+		if (!ready && player.m_lotteryFish >= LOTTERY_FISH)
 			player.Send(new m_10041_toc());
 	}
 
@@ -406,12 +406,13 @@ public static class EggDuobaoHandlers
 	{
 		m_10028_tos req = (m_10028_tos)msg;
 		Player player = conn.m_player;
+		// 档 1 goes by the fish alone, as the client's LotteryViews does; the higher ones by the points.
 		int tier = LOTTERY_SCORE.Length - 1;
-		while (tier >= 0 && player.m_lotteryScore < LOTTERY_SCORE[tier])
+		while (tier > 0 && player.m_lotteryScore < LOTTERY_SCORE[tier])
 			tier--;
-		if (req.player_id != player.m_id || tier < 0 || player.m_lotteryFish < LOTTERY_FISH)
+		if (req.player_id != player.m_id || player.m_lotteryFish < LOTTERY_FISH)
 		{
-			conn.Send(new m_10029_toc { roomId = req.roomId, tableId = req.tableId, seat_index = req.seat_index, player_id = req.player_id, er_index = 1, er_reason = req.player_id != player.m_id ? "玩家不对" : "积分不足, 不能抽奖" });
+			conn.Send(new m_10029_toc { roomId = req.roomId, tableId = req.tableId, seat_index = req.seat_index, player_id = req.player_id, er_index = 1, er_reason = req.player_id != player.m_id ? "玩家不对" : "奖金鱼不足, 不能抽奖" });
 			return;
 		}
 		int roll = m_random.Next(100), prize = 0;

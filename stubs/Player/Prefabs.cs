@@ -105,6 +105,7 @@ static class Prefabs
 		{ "Prefab/Duobao/WinRecord_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("involved", new[] { typeof(Text) }), ("lookNum", new[] { typeof(Button) }), ("totalNeed", new[] { typeof(Text) }), ("lotteryTime", new[] { typeof(Text) }), ("prizeNo", new[] { typeof(Text) }) } },
 		{ "Prefab/Duobao/ExchangeRecord_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("lotteryTime", new[] { typeof(Text) }), ("prizeNo", new[] { typeof(Text) }) } },
 		{ "Prefab/Duobao/db_phone_item", new[] { ("time", new[] { typeof(Text) }), ("num", new[] { typeof(Text) }) } },
+		{ "Prefab/Lottery/reward_item", new[] { ("item", new[] { typeof(Image) }), ("num", new[] { typeof(Text) }), ("beike_animation", new[] { typeof(Spine.Unity.SkeletonAnimation) }) } },
 		{ "Prefab/Duobao/db_wangqi_item", new[] { ("number", new[] { typeof(Text) }), ("name", new[] { typeof(Text) }), ("nick", new[] { typeof(Text) }), ("num", new[] { typeof(Text) }), ("time", new[] { typeof(Text) }) } },
 	};
 
@@ -125,12 +126,15 @@ static class Prefabs
 		{ "Prefab/Duobao/DuobaoRecord", new[] { ("m_Layout", "content") } },
 		{ "Prefab/Duobao/DuobaoPhone", new[] { ("m_Group", "content") } },
 		{ "Prefab/Duobao/DuobaoWangqi", new[] { ("m_Group", "content") } },
+		{ "Prefab/Lottery/lottery", new[] { ("m_Layout", "content") } },
 	};
 
 	// Arrays of objects the prefab fills in the Inspector: path -> (field, size, children of each element); element i is the child <field><i>.
 	static readonly Dictionary<string, (string, int, (string, Type[])[])[]> s_Arrays = new Dictionary<string, (string, int, (string, Type[])[])[]>
 	{
 		{ "Prefab/Backpack/backpack", new[] { ("m_Grid", 10, new[] { ("icon", new[] { typeof(Image) }), ("num", new[] { typeof(Text) }) }) } },
+		{ "Prefab/Lottery/lottery", new[] { ("m_ToggleList", 6, new (string, Type[])[0]) } },
+		{ "Prefab/Lottery/select", new[] { ("m_Shell", 6, new[] { ("beike", new[] { typeof(Spine.Unity.SkeletonAnimation) }) }), ("m_Item", 6, new (string, Type[])[0]), ("m_Num", 6, new (string, Type[])[0]) } },
 	};
 
 	// Panels the prefab holds hidden until the code shows them: prefab path/child.
@@ -177,16 +181,21 @@ static class Prefabs
 				template.transform.Find(hidden.Substring(path.Length + 1)).gameObject.SetActive(false);
 		if (s_Arrays.TryGetValue(path, out var arrays))
 			foreach (var (field, size, parts) in arrays)
-			{
-				GameObject[] items = new GameObject[size];
-				for (int i = 0; i < size; i++)
-				{
-					items[i] = template.transform.Find(field + i).gameObject;
-					AddChildren(items[i], parts, false);
-				}
 				foreach (MonoBehaviour script in template.GetComponents<MonoBehaviour>())
-					script.GetType().GetField(field)?.SetValue(script, items);
-			}
+				{
+					System.Reflection.FieldInfo f = script.GetType().GetField(field);
+					if (f == null)
+						continue;
+					Type et = f.FieldType.GetElementType();
+					Array items = Array.CreateInstance(et, size);
+					for (int i = 0; i < size; i++)
+					{
+						GameObject item = template.transform.Find(field + i).gameObject;
+						AddChildren(item, parts, false);
+						items.SetValue(et == typeof(GameObject) ? item : (object)item.GetComponent(et), i);
+					}
+					f.SetValue(script, items);
+				}
 	}
 
 	static void AddChildren(GameObject template, (string, Type[])[] children, bool nested)

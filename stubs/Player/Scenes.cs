@@ -53,6 +53,7 @@ static class Scenes
 			("UIGameMain/UiGetCoinBtn", new[] { typeof(UiGetCoinBtn) }),
 			("UIGameMain/UiYuJBtn", new[] { typeof(UiYuJBtn) }),
 			("UIGameMain/UiShareBtn", new[] { typeof(UiShareBtn) }),
+			("UIGameMain/m_DialogParent", new Type[0]),
 			("UIGameMain/UiChouJBtn", new[] { typeof(UiChouJBtn) }),
 			("UIGameMain/UiChouJDialogBtn", new[] { typeof(UiChouJDialogBtn) }),
 			("UIGameMain/UiHuafeiBtn", new[] { typeof(UiHuafeiBtn) }),
@@ -85,6 +86,8 @@ static class Scenes
 		["GameMainView"] = new (string, int, string)[] { ("m_wifiLogo", 4, null), ("m_AmiLines", 8, null) },
 		["UIGameMain/UiUnlockGunBtn"] = new[] { ("m_UnlockDialog", -1, "UIGameMain/UIUnlockGunDialogBtn") },
 		["UIGameMain/UIUnlockGunDialogBtn"] = new[] { ("m_UnlockGunBtn", -1, "UIGameMain/UiUnlockGunBtn") },
+		["UIGameMain/UiChouJBtn"] = new[] { ("m_ChouJDialog", -1, "UIGameMain/UiChouJDialogBtn") },
+		["UIGameMain/UiChouJDialogBtn"] = new[] { ("m_ChouJBtn", -1, "UIGameMain/UiChouJBtn"), ("m_DialogParent", -1, "UIGameMain/m_DialogParent") },
 		["HallView/ChatHallView"] = new[] { ("m_Layout", -1, "HallView/ChatHallView/chat_content") },
 		["WuxinghonghuiViews"] = new[] { ("m_AllText", 6, null), ("m_PaiSe", 2, null), ("m_Paixing", 2, null), ("m_AllBet", 5, null), ("m_MyBet", 5, null), ("m_BetBtn", 5, "OnClickBet"), ("m_BetChipTip", 5, null), ("m_PaiAnimation", 5, null) },
 	};
@@ -99,7 +102,7 @@ static class Scenes
 	static readonly HashSet<string> s_Asleep = new HashSet<string> { "GameMainView" };
 
 	// Panels the scene holds hidden until the code shows them.
-	static readonly HashSet<string> s_Hidden = new HashSet<string> { "ShzGameView/m_BetBigSmall", "ShzGameView/m_LittleMary" };
+	static readonly HashSet<string> s_Hidden = new HashSet<string> { "ShzGameView/m_BetBigSmall", "ShzGameView/m_LittleMary", "UIGameMain/UiChouJDialogBtn" };
 
 	static (string, Type[])[] Hall()
 	{

@@ -63,4 +63,34 @@ public class EggDuobaoTests
             Assert.Contains("consignee_address=\"长安街1号\"", run.ServerLog);
         }
     }
+
+    [Fact]
+    public void TheRoomLotteryDrawsOnceTenFishAreCaught()
+    {
+        const string Lottery = "UIGameMain/m_DialogParent/lottery(Clone)";
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("u1");
+            run.Login();
+            RoomTests.Enter(run);
+            run.Type("click UIGameMain/UiChouJBtn", "wait 1", "click UIGameMain/UiChouJDialogBtn", "wait 1");
+            Assert.Contains("m_slider_num text=\"0-10\"", run.Ask("dump " + Lottery));
+            // The first tier asks for ten lottery fish: none yet, so the draw isn't sent.
+            run.Type("send " + Lottery + " getLottery", "wait 0.5");
+            Assert.Contains("快去多打一些奖金鱼", run.Ask("dump SecPageCanvas"));
+            RoomTests.ShootFishUntil(run, () => run.ServerLog.Contains("send 10041"), "ten fish", 120);
+            run.Type("wait 2", "send " + Lottery + " getLottery");
+            GameRun.WaitFor(() => run.ServerLog.Contains("send 10028"), 10, "the draw");
+            Assert.DoesNotContain("send 10029", run.ServerLog);
+            // The shell picked shows the server's prize, and so does the reward dialog.
+            System.Text.RegularExpressions.Match prize = System.Text.RegularExpressions.Regex.Match(run.ServerLog, "send 10028 .*player_id=10001, lottery=(\\d+), diamonds=(\\d+), gold=(\\d+)");
+            string icon = prize.Groups[2].Value != "0" ? "dl_1003" : prize.Groups[3].Value != "0" ? "dl_1001" : "dl_1002";
+            string num = prize.Groups[2].Value != "0" ? prize.Groups[2].Value : prize.Groups[3].Value != "0" ? prize.Groups[3].Value : prize.Groups[1].Value;
+            run.Type("send UIGameMain/m_DialogParent/select(Clone) ClickLottery 2", "wait 4");
+            Assert.Contains("m_Item2 sprite=" + icon, run.Ask("dump UIGameMain/m_DialogParent/select(Clone)"));
+            string reward = run.Ask("dump Game_Dialog/reward(Clone)");
+            Assert.Contains("icon sprite=" + icon, reward);
+            Assert.Contains("num text=\"" + num + "\"", reward);
+        }
+    }
 }

@@ -68,7 +68,7 @@ public sealed class GameRun : IDisposable
         int from = Screen.Length;
         string marker = "> " + command;
         Type(command, "wait 0.1", "scene");
-        WaitFor(() => Screen.IndexOf("> scene ", Screen.IndexOf(marker, from) + 1) > 0 && Screen.IndexOf(marker, from) >= 0, seconds, command);
+        WaitFor(() => Screen.IndexOf("> scene ", Screen.IndexOf(marker, from) + 1) > 0 && Screen.IndexOf(marker, from) >= 0, seconds, command, 20);
         string after = Screen.Substring(Screen.IndexOf(marker, from));
         return after.Substring(0, after.IndexOf("> wait 0.1"));
     }
@@ -98,14 +98,14 @@ public sealed class GameRun : IDisposable
         WaitFor(() => Ask("dump HallView/m_labCoin").Contains("text=\"") && !Ask("dump HallView/m_labCoin").Contains("text=\"\""), 20, "the hall's gold");
     }
 
-    public static void WaitFor(Func<bool> done, int seconds, string what)
+    public static void WaitFor(Func<bool> done, int seconds, string what, int poll = 500)
     {
         DateTime end = DateTime.Now.AddSeconds(seconds);
         while (!done())
         {
             if (DateTime.Now > end)
                 throw new TimeoutException("waited for " + what);
-            Thread.Sleep(500);
+            Thread.Sleep(poll);
         }
     }
 

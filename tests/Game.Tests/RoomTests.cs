@@ -11,7 +11,7 @@ public class RoomTests
     const string Me = "GameMainView/Seat04/m_PlayerInfo/";
 
     // From the hall into the room, until the server's seat shows the player.
-    static void Enter(GameRun run)
+    internal static void Enter(GameRun run)
     {
         run.Type("send HallView onClickMainGame");
         run.WaitScene("GameView");
@@ -36,7 +36,7 @@ public class RoomTests
     }
 
     // Touches a fish above the gun (which sits at the screen's centre) until the server's log shows what is awaited.
-    static void ShootFishUntil(GameRun run, Func<bool> done, string what)
+    internal static void ShootFishUntil(GameRun run, Func<bool> done, string what, int seconds = 40)
     {
         GameRun.WaitFor(() =>
         {
@@ -44,13 +44,10 @@ public class RoomTests
             {
                 int[] p = Pos(run, "GameMainView/m_parent/" + fish.Groups[1].Value);
                 if (p != null && p[1] > 60 && Math.Abs(p[0]) < 500)
-                {
-                    run.Ask("touch " + (p[0] + 640) + " " + (p[1] + 360));
-                    break;
-                }
+                    run.Type("touch " + (p[0] + 640) + " " + (p[1] + 360));
             }
             return done();
-        }, 40, what);
+        }, seconds, what);
     }
 
     [Fact]

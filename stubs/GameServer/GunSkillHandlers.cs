@@ -20,6 +20,7 @@ public static class GunSkillHandlers
 	{
 		Program.Reg(10024, UnlockInfo);
 		Program.Reg(10020, Unlock);
+		Program.Reg(10022, UnlockMinGun);
 		Program.Reg(10030, UseCard);
 		Program.Reg(754, NewTask);
 		Program.Reg(755, NewTaskComplete);
@@ -199,6 +200,21 @@ public static class GunSkillHandlers
 		res.gun_lv = player.m_unlockGunLv;
 		res.recharge_money = 0;
 		conn.Send(res);
+	}
+
+	// 双炮模式 (the small gun) comes with VIP 1; below it the client is sent to the shop (10023).
+	static void UnlockMinGun(Conn conn, object msg)
+	{
+		Player player = conn.m_player;
+		Room room = player.m_room;
+		if (room == null)
+			return;
+		if (player.m_vip < 1)
+		{
+			conn.Send(new m_10023_toc { roomId = room.m_roomId, tableId = room.m_tableId, seat_index = player.m_seat, player_id = player.m_id, er_reason = "成为VIP即可开启双炮模式" });
+			return;
+		}
+		room.SendAll(new m_10022_toc { roomId = room.m_roomId, tableId = room.m_tableId, seat_index = player.m_seat, player_id = player.m_id, little_gun_id = player.m_gunId }, null);
 	}
 
 	// Only the level after the unlocked one, paid in diamonds.

@@ -56,6 +56,7 @@ public class Player
 	public string m_smsPhone;
 	public int m_lotteryScore;    // 房间抽奖: 积分 and fish since the last draw
 	public int m_lotteryFish;
+	public int m_bombs;    // 全屏炸弹 caught and not yet set off (10034)
 	public DateTime m_almsDay;
 	public int m_almsUsed;
 	public List<int> m_equipments = new List<int>();    // 拥有的炮台皮肤

@@ -46,6 +46,9 @@ public static class RoomHandlers
 	// Fish kinds 1..FISH_KIND_NUM and paths 1..FISH_PATH_NUM, as in the game's fish and path data.
 	public const int FISH_KIND_NUM = 6;
 	public const int FISH_PATH_NUM = 4;
+	// 全屏炸弹: every BOMB_EVERY-th fish is of kind 30; it dies on its first hit, and its catcher's 10034 catches the fish on screen.
+	const int BOMB_KIND = 30;
+	const int BOMB_EVERY = 12;
 	// The fish table's multiples (src/Resources/duobao_yulei.json, min_beishu), by kind.
 	static readonly int[] m_multiples = { 2, 5, 10, 20, 50, 100 };
 	// Their speeds: the middle of min_speed..max_speed; the client moves a fish 10 x speed a second along its path.
@@ -63,6 +66,7 @@ public static class RoomHandlers
 		Program.Reg(10003, Shoot);
 		Program.Reg(10006, Hit);
 		Program.Reg(10025, GunLv);
+		Program.Reg(10034, FullScreenBomb);
 		Program.Reg(10038, AutoShoot);
 		Program.Reg(10040, ReconnectFishDead);
 	}
@@ -70,7 +74,7 @@ public static class RoomHandlers
 	// A fish of kind k is worth its table multiple times the gun level and dies on its k-th hit.
 	static int Multiple(int kind)
 	{
-		return m_multiples[kind - 1];
+		return kind == BOMB_KIND ? 0 : m_multiples[kind - 1];
 	}
 
 	static void CanEnter(Conn conn, object msg)
@@ -223,7 +227,7 @@ public static class RoomHandlers
 		res.fish_path_type = 0;
 		res.fish_path_index = fish.m_path;
 		res.flip_y = fish.m_flip;
-		res.speedNum = m_speeds[fish.m_kind - 1];
+		res.speedNum = m_speeds[Math.Min(fish.m_kind, FISH_KIND_NUM) - 1];
 		res.liveTime = (int)((DateTime.Now - fish.m_born).TotalSeconds * 100 * res.speedNum);
 		res.liveMaxTime = FISH_LIFE_SECONDS * 100;
 		res.mulNum = Multiple(fish.m_kind);
@@ -261,7 +265,7 @@ public static class RoomHandlers
 			{
 				RoomFish fish = new RoomFish();
 				fish.m_id = ++room.m_nextFishId;
-				fish.m_kind = (fish.m_id - 1) % FISH_KIND_NUM + 1;
+				fish.m_kind = fish.m_id % BOMB_EVERY == 0 ? BOMB_KIND : (fish.m_id - 1) % FISH_KIND_NUM + 1;
 				fish.m_path = (fish.m_id * 3 - 1) % FISH_PATH_NUM + 1;
 				fish.m_flip = (fish.m_id - 1) / 3 % 2;
 				fish.m_born = DateTime.Now.AddSeconds(i);
@@ -370,7 +374,7 @@ public static class RoomHandlers
 			RoomFish fish;
 			if (!room.m_fish.TryGetValue(id, out fish))
 				continue;
-			if (++fish.m_hits < fish.m_kind)
+			if (++fish.m_hits < fish.m_kind && fish.m_kind != BOMB_KIND)
 			{
 				if (fish.m_kind >= 3)
 					drop.v_fall_items.Add(Drop(player, id, 1002));
@@ -380,6 +384,8 @@ public static class RoomHandlers
 			dead.szfish_id.Add(id);
 			GunSkillHandlers.NoviceKill(player, fish.m_kind);
 			multiple += Multiple(fish.m_kind);
+			if (fish.m_kind == BOMB_KIND)
+				player.m_bombs++;
 			dead.v_fall_items.Add(Drop(player, id, 2001));
 			if (fish.m_kind >= 4)
 				dead.v_fall_items.Add(Drop(player, id, 2002));
@@ -392,6 +398,36 @@ public static class RoomHandlers
 			drop.player_id = player.m_id;
 			room.SendAll(drop, null);
 		}
+		Pay(player, dead, multiple);
+	}
+
+	// The bomb's catcher names the fish on their screen: those still alive die, paid as a hit's kills are.
+	static void FullScreenBomb(Conn conn, object msg)
+	{
+		m_10034_tos req = (m_10034_tos)msg;
+		Player player = conn.m_player;
+		Room room = player.m_room;
+		if (room == null || player.m_bombs == 0)
+			return;
+		player.m_bombs--;
+		m_10007_toc dead = new m_10007_toc();
+		int multiple = 0;
+		foreach (int id in req.szfish_id)
+		{
+			RoomFish fish;
+			if (!room.m_fish.TryGetValue(id, out fish) || fish.m_kind == BOMB_KIND)
+				continue;
+			room.m_fish.Remove(id);
+			dead.szfish_id.Add(id);
+			GunSkillHandlers.NoviceKill(player, fish.m_kind);
+			multiple += Multiple(fish.m_kind);
+		}
+		Pay(player, dead, multiple);
+	}
+
+	static void Pay(Player player, m_10007_toc dead, int multiple)
+	{
+		Room room = player.m_room;
 		if (dead.szfish_id.Count == 0)
 			return;
 		int reward = multiple * player.m_gunLv;

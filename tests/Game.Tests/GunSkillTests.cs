@@ -130,4 +130,43 @@ public class GunSkillTests
             Assert.Contains("send 10007", run.ServerLog);
         }
     }
+
+    // Every 12th fish is the bomb (kind 30): caught, the game names the fish on screen (10034) and the server's 10007 catches them.
+    [Fact]
+    public void TheBombFishCatchesTheFishOnScreen()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("g1");
+            run.Login();
+            Enter(run);
+            RoomTests.ShootFishUntil(run, () => run.ServerLog.Contains("recv 10034"), "the bomb", 90, "30");
+            GameRun.WaitFor(() => Regex.IsMatch(run.ServerLog, "recv 10034 [^\\n]*\\n[^\\n]*send 10007"), 10, "the bomb's kills");
+            System.Text.RegularExpressions.Match bomb = Regex.Match(run.ServerLog, "recv 10034 m_10034_tos \\{roomId=2, tableId=1, seat_index=1, player_id=10001, full_bomb_fish_id=0, szfish_id=\\[([\\d, ]+)\\]\\}\\n[^\\n]*send 10007 [^\\n]*gold=(\\d+), [^\\n]*szfish_id=\\[([\\d, ]+)\\][^\\n]*total_gold=\\d+\\}");
+            Assert.True(bomb.Success, run.ServerLog);
+            string[] named = bomb.Groups[1].Value.Split(", "), caught = bomb.Groups[3].Value.Split(", ");
+            Assert.True(caught.Length >= 2 && Array.TrueForAll(caught, id => Array.IndexOf(named, id) >= 0), bomb.Value);
+            Assert.True(int.Parse(bomb.Groups[2].Value) >= 2 * caught.Length, bomb.Value);
+            GameRun.WaitFor(() => RoomTests.Gold(run) == RoomTests.ServerGold(run), 10, "the gold shown");
+        }
+    }
+
+    [Fact]
+    public void TheSmallGunWaitsForAVipLevelAndSendsToTheShop()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("g1");
+            run.Login();
+            Enter(run);
+            Assert.Contains("m_LockBtn", run.Ask("dump GameMainView/Seat04"));
+            run.Type("send GameMainView/Seat04 ClickUnlockMinGun", "wait 1");
+            Assert.Contains("成为VIP即可开启", run.Ask("dump GameMainView/Seat04/SecCanvas/samlllock(Clone)"));
+            run.Type("send GameMainView/Seat04/SecCanvas/samlllock(Clone) OnClickButton");
+            GameRun.WaitFor(() => run.ServerLog.Contains("send 10023"), 10, "the refusal");
+            Assert.Contains("send 10023 m_10023_toc {roomId=2, tableId=1, seat_index=1, player_id=10001, little_gun_id=0, er_reason=\"成为VIP即可开启双炮模式\"}", run.ServerLog);
+            run.Type("click TrdPageCanvas/TipsDialog(Clone)/sure", "wait 1");
+            Assert.Contains("m_current_vip text=\"0\"", run.Ask("dump Game_Dialog/shop(Clone)"));
+        }
+    }
 }

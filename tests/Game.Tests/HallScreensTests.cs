@@ -83,8 +83,8 @@ public class HallScreensTests
             run.Type("send " + Sec + "activity(Clone) onClickSelect 1");
             Until(run, Sec + "activity(Clone)", "ContenText text=\"完成新手引导即可领取金币和奖券\"");
             Assert.Contains("Text text=\"2026-12-10\"", run.Ask("dump " + Sec + "activity(Clone)"));
-            Assert.Contains("send 761", run.ServerLog);
             Until(run, "PmdPanel", "m_Text2 text=\"完成新手引导即可领取金币和奖券\"", 20);
+            Assert.Contains("send 761", run.ServerLog);
         }
     }
 

@@ -18,29 +18,29 @@ public class RoomTests
         GameRun.WaitFor(() => Regex.IsMatch(run.Ask("dump GameMainView"), "Seat0\\d"), 30, "the seat");
     }
 
-    static int Gold(GameRun run)
+    internal static int Gold(GameRun run)
     {
         return int.Parse(Regex.Match(run.Ask("dump " + Me + "label_coin"), "text=\"(\\d+)\"").Groups[1].Value);
     }
 
     // The gold the server last told the room player 10001 holds: after a shot of theirs (10003) or a kill (10007).
-    static int ServerGold(GameRun run)
+    internal static int ServerGold(GameRun run)
     {
         return int.Parse(Regex.Match(run.ServerLog, "send 1000[37] [^\\n]*player_id=10001,[^\\n]*gold=(\\d+)\\}", RegexOptions.RightToLeft).Groups[1].Value);
     }
 
-    static int[] Pos(GameRun run, string path)
+    internal static int[] Pos(GameRun run, string path)
     {
         RxMatch m = Regex.Match(run.Ask("pos " + path), "> pos (-?\\d+) (-?\\d+)");
         return m.Success ? new[] { int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value) } : null;
     }
 
     // Touches a fish above the gun (which sits at the screen's centre) until the server's log shows what is awaited.
-    internal static void ShootFishUntil(GameRun run, Func<bool> done, string what, int seconds = 40)
+    internal static void ShootFishUntil(GameRun run, Func<bool> done, string what, int seconds = 40, string kind = "\\d+")
     {
         GameRun.WaitFor(() =>
         {
-            foreach (RxMatch fish in Regex.Matches(run.Ask("dump GameMainView/m_parent"), ">   (Fish_\\d+\\(Clone\\))"))
+            foreach (RxMatch fish in Regex.Matches(run.Ask("dump GameMainView/m_parent"), ">   (Fish_" + kind + "\\(Clone\\))"))
             {
                 int[] p = Pos(run, "GameMainView/m_parent/" + fish.Groups[1].Value);
                 if (p != null && p[1] > 60 && Math.Abs(p[0]) < 500)

@@ -68,8 +68,9 @@ public sealed class GameRun : IDisposable
         int from = Screen.Length;
         string marker = "> " + command;
         Type(command, "wait 0.1", "scene");
-        WaitFor(() => Screen.IndexOf("> scene ", Screen.IndexOf(marker, from) + 1) > 0 && Screen.IndexOf(marker, from) >= 0, seconds, command, 20);
-        string after = Screen.Substring(Screen.IndexOf(marker, from));
+        string screen = null;
+        WaitFor(() => (screen = Screen).IndexOf("> scene ", screen.IndexOf(marker, from) + 1) > 0 && screen.IndexOf(marker, from) >= 0, seconds, command, 20);
+        string after = screen.Substring(screen.IndexOf(marker, from));
         return after.Substring(0, after.IndexOf("> wait 0.1"));
     }
 

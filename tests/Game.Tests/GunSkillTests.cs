@@ -108,7 +108,7 @@ public class GunSkillTests
     }
 
     [Fact]
-    public void TheNoviceTaskCountsTheClownfishCaught()
+    public void TheNoviceTaskCountsTheClownfishCaughtAndPaysOnceTenAre()
     {
         using (GameRun run = new GameRun())
         {
@@ -120,14 +120,14 @@ public class GunSkillTests
             Assert.Contains("m_scheduleMax text=\"/10\"", task);
             Assert.Contains("m_reward_num text=\"2000\"", task);
             // Kind 1 dies on its first hit; other kinds don't count.
-            GameRun.WaitFor(() =>
-            {
-                string p = run.Ask("pos GameMainView/m_parent/Fish_1(Clone)");
-                if (p.Contains("> pos ") && X(p) > -500 && X(p) < 500)
-                    run.Ask("touch " + (X(p) + 640) + " " + (int.Parse(Regex.Match(p, "> pos -?\\d+ (-?\\d+)").Groups[1].Value) + 360));
-                return run.Ask("dump GameMainView/m_TaskView").Contains("m_schedule text=\"1\"");
-            }, 40, "a clownfish caught");
+            RoomTests.ShootFishUntil(run, () => run.Ask("dump GameMainView/m_TaskView").Contains("m_schedule text=\"1\""), "a clownfish caught", 40, "1");
             Assert.Contains("send 10007", run.ServerLog);
+            RoomTests.ShootFishUntil(run, () => run.ServerLog.Contains("send 755"), "ten clownfish caught", 150, "1");
+            Assert.Contains("send 755 m_755_toc {is_succ=True, fail_index=0, fail_reason=\"\", prop_list=[{prop_id=1001, prop_type=1, prop_action=1, prop_num=2000,", run.ServerLog);
+            Assert.Contains("icon sprite=dl_1001", run.Ask("dump Game_Dialog/reward(Clone)"));
+            // The next task follows: ten of kind 2 for 5000.
+            GameRun.WaitFor(() => run.Ask("dump GameMainView/m_TaskView").Contains("m_reward_num text=\"5000\""), 10, "the next task");
+            Assert.Contains("m_schedule text=\"0\"", run.Ask("dump GameMainView/m_TaskView"));
         }
     }
 

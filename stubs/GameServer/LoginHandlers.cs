@@ -22,7 +22,7 @@ public static class LoginHandlers
 		});
 	}
 
-	static cut_recome_maro Maro()
+	public static cut_recome_maro Maro()
 	{
 		cut_recome_maro maro = new cut_recome_maro();
 		maro.max_sign_val = 5;
@@ -47,6 +47,7 @@ public static class LoginHandlers
 		bool isNew;
 		Player player = Player.Get(uid, playerType, out isNew);
 		Attach(conn, player);
+		RoomHandlers.Leave(player);
 		player.m_logonNum++;
 
 		m_263_toc res = new m_263_toc();
@@ -107,10 +108,19 @@ public static class LoginHandlers
 			return;
 		}
 		player = Player.Get(req.account, req.logon_type, out isNew);
+		// The game reconnects when its heartbeats go unanswered: the connection it left is let go, not kicked, and the seat kept.
+		Conn old = player.m_conn;
+		if (old != null && old != conn)
+		{
+			player.m_conn = null;
+			old.Close();
+		}
 		Attach(conn, player);
 		res.reason_index = 0;
 		res.reason_str = "";
 		conn.Send(res);
+		if (player.m_room != null)
+			RoomHandlers.SendRoom(conn, player);
 	}
 
 	// A logout the user started is answered with 290 as well; the client swallows that one.

@@ -68,6 +68,7 @@ public class Player
 	public Room m_room;
 	public int m_seat;
 	public DateTime m_roomActive;    // 最后一次在房间里开炮 (or entering it)
+	public DateTime m_dropped;    // when its connection dropped
 	public Conn m_conn;
 	public DateTime m_loginTime;
 

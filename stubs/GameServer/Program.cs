@@ -272,7 +272,8 @@ public class Conn
 		}
 	}
 
-	// Drops the socket; the player, if any, leaves its room and keeps its state for the next login.
+	// Drops the socket; the player, if any, keeps its state for the next login, and its seat for a reconnect (268)
+	// until connect_over_time_when_sock_closed has passed.
 	public void Close()
 	{
 		if (m_closed)
@@ -282,7 +283,7 @@ public class Conn
 		Program.Log("conn " + m_id + " closed");
 		if (m_player != null && m_player.m_conn == this)
 		{
-			RoomHandlers.Leave(m_player);
+			m_player.m_dropped = DateTime.Now;
 			m_player.m_conn = null;
 		}
 		m_player = null;

@@ -107,15 +107,19 @@ public static class RoomHandlers
 			room.SendAll(SeatInfo(player), player);
 			room.SendAll(GunInfo(player), player);
 		}
-		Room cur = player.m_room;
-
 		m_781_toc enter = new m_781_toc();
 		enter.is_me = true;
 		enter.is_succ = true;
 		enter.reason = "";
-		enter.room_id = cur.m_roomId;
+		enter.room_id = player.m_room.m_roomId;
 		conn.Send(enter);
+		SendRoom(conn, player);
+	}
 
+	// The seat, the scene, the room's players, guns and fish, and the cards: on entering, and on a reconnect (268) to a seat kept.
+	public static void SendRoom(Conn conn, Player player)
+	{
+		Room cur = player.m_room;
 		m_1089_toc seatRes = new m_1089_toc();
 		seatRes.is_me = true;
 		seatRes.is_succ = true;
@@ -243,7 +247,9 @@ public static class RoomHandlers
 		int idle = Program.EnvInt("GAME_ROOM_IDLE_SECONDS", 300);
 		foreach (Room room in new List<Room>(m_rooms))
 			foreach (Player player in room.Players())
-				if ((DateTime.Now - player.m_roomActive).TotalSeconds >= idle)
+				if (player.m_conn == null && (DateTime.Now - player.m_dropped).TotalMilliseconds >= LoginHandlers.Maro().connect_over_time_when_sock_closed)
+					Leave(player);
+				else if ((DateTime.Now - player.m_roomActive).TotalSeconds >= idle)
 				{
 					m_810_toc kick = new m_810_toc();
 					kick.room_id = room.m_roomId;

@@ -169,4 +169,37 @@ public class GunSkillTests
             Assert.Contains("m_current_vip text=\"0\"", run.Ask("dump Game_Dialog/shop(Clone)"));
         }
     }
+
+    // The server stops answering: five heartbeats unanswered drop the wifi icon and the game logs in again (268) on a new
+    // connection. The server kept the seat, sends the room again, and the game asks which of its fish died meanwhile (10040).
+    [Fact]
+    public void AfterTheConnectionDropsTheGameReconnectsToItsSeat()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("g1");
+            run.Login();
+            Enter(run);
+            run.Ask("touch 640 600");
+            GameRun.WaitFor(() => run.ServerLog.Contains("send 10003"), 10, "a shot");
+            run.Signal("STOP");
+            try
+            {
+                GameRun.WaitFor(() => run.Ask("dump Game_Dialog").Contains("reLoading(Clone)"), 30, "the reconnect overlay");
+                Assert.Contains("m_wifiLogo3", run.Ask("dump GameMainView"));
+            }
+            finally
+            {
+                run.Signal("CONT");
+            }
+            GameRun.WaitFor(() => Regex.IsMatch(run.ServerLog, "recv 268 [^\\n]*\\n(.*\\n)*.*recv 10040 m_10040_tos \\{[^\\n]*szfish_id=\\[\\d"), 20, "the fish asked after");
+            Assert.Matches("recv 268 m_268_tos \\{[^\\n]*account=\"g1\"[\\s\\S]*send 269 m_269_toc \\{reason_index=0,[^\\n]*\\n[^\\n]*send 1089 m_1089_toc \\{is_me=True, is_succ=True, reason=\"\", room_id=2, table_id=1, seat_index=1,", run.ServerLog);
+            Assert.DoesNotContain("send 1092", run.ServerLog);
+            GameRun.WaitFor(() => !run.Ask("dump Game_Dialog").Contains("reLoading(Clone)"), 10, "the overlay to go");
+            Assert.Equal("GameView", run.Scene());
+            GameRun.WaitFor(() => RoomTests.Gold(run) == RoomTests.ServerGold(run), 10, "the seat's gold");
+            run.Ask("touch 640 600");
+            GameRun.WaitFor(() => Regex.Matches(run.ServerLog, "send 10003").Count == 2, 10, "a shot on the new connection");
+        }
+    }
 }

@@ -386,10 +386,7 @@ public static class RoomHandlers
 					drop.v_fall_items.Add(Drop(player, id, 1002));
 				continue;
 			}
-			room.m_fish.Remove(id);
-			dead.szfish_id.Add(id);
-			GunSkillHandlers.NoviceKill(player, fish.m_kind);
-			multiple += Multiple(fish.m_kind);
+			multiple += Kill(player, fish, dead);
 			if (fish.m_kind == BOMB_KIND)
 				player.m_bombs++;
 			dead.v_fall_items.Add(Drop(player, id, 2001));
@@ -423,12 +420,18 @@ public static class RoomHandlers
 			RoomFish fish;
 			if (!room.m_fish.TryGetValue(id, out fish) || fish.m_kind == BOMB_KIND)
 				continue;
-			room.m_fish.Remove(id);
-			dead.szfish_id.Add(id);
-			GunSkillHandlers.NoviceKill(player, fish.m_kind);
-			multiple += Multiple(fish.m_kind);
+			multiple += Kill(player, fish, dead);
 		}
 		Pay(player, dead, multiple);
+	}
+
+	// A fish dies: out of the room, into the 10007, counted for the novice task; its multiple is returned.
+	static int Kill(Player player, RoomFish fish, m_10007_toc dead)
+	{
+		player.m_room.m_fish.Remove(fish.m_id);
+		dead.szfish_id.Add(fish.m_id);
+		GunSkillHandlers.NoviceKill(player, fish.m_kind);
+		return Multiple(fish.m_kind);
 	}
 
 	static void Pay(Player player, m_10007_toc dead, int multiple)

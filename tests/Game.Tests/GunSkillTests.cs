@@ -9,13 +9,6 @@ public class GunSkillTests
 {
     const string Score = "GameMainView/Seat04/m_GunParent/Gun_100(Clone)/label_score";
 
-    static void Enter(GameRun run)
-    {
-        run.Type("send HallView onClickMainGame");
-        run.WaitScene("GameView");
-        GameRun.WaitFor(() => Regex.IsMatch(run.Ask("dump GameMainView"), "Seat0\\d"), 30, "the seat");
-    }
-
     [Fact]
     public void TheGunLevelStaysWithinTheUnlockedLevelsAndUnlockingCostsDiamonds()
     {
@@ -23,7 +16,7 @@ public class GunSkillTests
         {
             run.StartGame("g1");
             run.Login();
-            Enter(run);
+            RoomTests.Enter(run);
             run.Type("click UIGameMain/UiAddPaoBtn");
             GameRun.WaitFor(() => run.Ask("dump " + Score).Contains("text=\"10\""), 10, "level 10");
             run.Type("click UIGameMain/UiAddPaoBtn");
@@ -62,7 +55,7 @@ public class GunSkillTests
         {
             run.StartGame("g1");
             run.Login();
-            Enter(run);
+            RoomTests.Enter(run);
             GameRun.WaitFor(() => run.Ask("dump GameMainView/m_parent").Contains("Fish_1(Clone)"), 20, "a fish");
             BuyAndUse(run, "m_IceBtn", "冰冻卡");
             Assert.Contains("send 10032 m_10032_toc {roomId=2, tableId=1, seat_index=1, player_id=10001, frozen_time=5000, szfish_id=[1,", run.ServerLog);
@@ -86,25 +79,20 @@ public class GunSkillTests
         {
             run.StartGame("g1");
             run.Login();
-            Enter(run);
+            RoomTests.Enter(run);
             GameRun.WaitFor(() => run.Ask("dump GameMainView/m_parent").Contains("Fish_1(Clone)"), 20, "a fish");
             GameRun.WaitFor(() => run.ServerLog.Contains("send 10035 m_10035_toc {roomId=2, tableId=1, scence_id=2}"), 20, "the tide");
             Assert.Contains("send 10000 m_10000_toc {roomId=2, tableId=1, game_status=1, stage=3}", run.ServerLog);
-            string from = run.Ask("pos GameMainView/m_parent/Fish_1(Clone)");
+            int[] from = RoomTests.Pos(run, "GameMainView/m_parent/Fish_1(Clone)");
             run.Type("wait 0.2");
-            string to = run.Ask("pos GameMainView/m_parent/Fish_1(Clone)");
+            int[] to = RoomTests.Pos(run, "GameMainView/m_parent/Fish_1(Clone)");
             // At speed 7 a fish swims 14 in 0.2 s; the tide makes it four times faster and more.
-            Assert.True(!to.Contains("> pos ") || Math.Abs(X(from) - X(to)) > 40, from + " " + to);
+            Assert.True(to == null || Math.Abs(from[0] - to[0]) > 40, from[0] + " " + to?[0]);
             string screen = run.Ask("dump UIGameMain");
             Assert.Contains("m_Texture_NewMap sprite=bg-2", screen);
             Assert.Contains("m_SenceBubble_02", screen);
             Assert.DoesNotContain("m_SenceBubble_01", screen);
         }
-    }
-
-    static int X(string pos)
-    {
-        return int.Parse(Regex.Match(pos, "> pos (-?\\d+)").Groups[1].Value);
     }
 
     [Fact]
@@ -114,7 +102,7 @@ public class GunSkillTests
         {
             run.StartGame("g1");
             run.Login();
-            Enter(run);
+            RoomTests.Enter(run);
             string task = run.Ask("dump GameMainView/m_TaskView");
             Assert.Contains("m_schedule text=\"0\"", task);
             Assert.Contains("m_scheduleMax text=\"/10\"", task);
@@ -139,7 +127,7 @@ public class GunSkillTests
         {
             run.StartGame("g1");
             run.Login();
-            Enter(run);
+            RoomTests.Enter(run);
             RoomTests.ShootFishUntil(run, () => run.ServerLog.Contains("recv 10034"), "the bomb", 90, "30");
             GameRun.WaitFor(() => Regex.IsMatch(run.ServerLog, "recv 10034 [^\\n]*\\n[^\\n]*send 10007"), 10, "the bomb's kills");
             System.Text.RegularExpressions.Match bomb = Regex.Match(run.ServerLog, "recv 10034 m_10034_tos \\{roomId=2, tableId=1, seat_index=1, player_id=10001, full_bomb_fish_id=0, szfish_id=\\[([\\d, ]+)\\]\\}\\n[^\\n]*send 10007 [^\\n]*gold=(\\d+), [^\\n]*szfish_id=\\[([\\d, ]+)\\][^\\n]*total_gold=\\d+\\}");
@@ -158,7 +146,7 @@ public class GunSkillTests
         {
             run.StartGame("g1");
             run.Login();
-            Enter(run);
+            RoomTests.Enter(run);
             Assert.Contains("m_LockBtn", run.Ask("dump GameMainView/Seat04"));
             run.Type("send GameMainView/Seat04 ClickUnlockMinGun", "wait 1");
             Assert.Contains("成为VIP即可开启", run.Ask("dump GameMainView/Seat04/SecCanvas/samlllock(Clone)"));
@@ -179,7 +167,7 @@ public class GunSkillTests
         {
             run.StartGame("g1");
             run.Login();
-            Enter(run);
+            RoomTests.Enter(run);
             run.Ask("touch 640 600");
             GameRun.WaitFor(() => run.ServerLog.Contains("send 10003"), 10, "a shot");
             run.Signal("STOP");

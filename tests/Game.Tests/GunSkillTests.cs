@@ -113,9 +113,18 @@ public class GunSkillTests
             RoomTests.ShootFishUntil(run, () => run.ServerLog.Contains("send 755"), "ten clownfish caught", 150, "1");
             Assert.Contains("send 755 m_755_toc {is_succ=True, fail_index=0, fail_reason=\"\", prop_list=[{prop_id=1001, prop_type=1, prop_action=1, prop_num=2000,", run.ServerLog);
             Assert.Contains("icon sprite=dl_1001", run.Ask("dump Game_Dialog/reward(Clone)"));
-            // The next task follows: ten of kind 2 for 5000.
+            // The next task follows: ten of kind 2 for 5000, counted from the 755 on. Bullets still in flight may catch some:
+            // the server's kinds run 1..6 by fish id, every 12th a bomb.
             GameRun.WaitFor(() => run.Ask("dump GameMainView/m_TaskView").Contains("m_reward_num text=\"5000\""), 10, "the next task");
-            Assert.Contains("m_schedule text=\"0\"", run.Ask("dump GameMainView/m_TaskView"));
+            GameRun.WaitFor(() =>
+            {
+                string after = run.ServerLog.Substring(run.ServerLog.IndexOf("send 755 m_755_toc {is_succ=True"));
+                int kind2 = 0;
+                foreach (System.Text.RegularExpressions.Match kill in Regex.Matches(after, "send 10007 [^\\n]*player_id=10001,[^\\n]*szfish_id=\\[([\\d, ]+)\\]"))
+                    foreach (string id in kill.Groups[1].Value.Split(", "))
+                        kind2 += int.Parse(id) % 12 != 0 && (int.Parse(id) - 1) % 6 + 1 == 2 ? 1 : 0;
+                return run.Ask("dump GameMainView/m_TaskView").Contains("m_schedule text=\"" + kind2 + "\"");
+            }, 10, "the kind 2 caught since");
         }
     }
 

@@ -129,12 +129,26 @@ static class Prefabs
 		{ "Prefab/Lottery/lottery", new[] { ("m_Layout", "content") } },
 	};
 
-	// Arrays of objects the prefab fills in the Inspector: path -> (field, size, children of each element); element i is the child <field><i>.
+	// Arrays and lists of objects the prefab fills in the Inspector: path -> (field, size, children of each element); element i is the child <field><i>.
 	static readonly Dictionary<string, (string, int, (string, Type[])[])[]> s_Arrays = new Dictionary<string, (string, int, (string, Type[])[])[]>
 	{
 		{ "Prefab/Backpack/backpack", new[] { ("m_Grid", 10, new[] { ("icon", new[] { typeof(Image) }), ("num", new[] { typeof(Text) }) }) } },
+		// The record's four tabs: joined, draw results, wins, exchanges (ClickTagBtn 0-3, a mail's m_GotoTag).
+		{ "Prefab/Duobao/DuobaoRecord", new[] { ("ToggleList", 4, new (string, Type[])[0]) } },
 		{ "Prefab/Lottery/lottery", new[] { ("m_ToggleList", 6, new (string, Type[])[0]) } },
 		{ "Prefab/Lottery/select", new[] { ("m_Shell", 6, new[] { ("beike", new[] { typeof(Spine.Unity.SkeletonAnimation) }) }), ("m_Item", 6, new (string, Type[])[0]), ("m_Num", 6, new (string, Type[])[0]) } },
+	};
+
+	// Sprite-frame prefabs: path -> the blank sprites of their SpriteFrame.m_SpriteFrame, as many as the indexes their callers use.
+	static readonly Dictionary<string, int> s_SpriteFrames = new Dictionary<string, int>
+	{
+		{ "Prefab/Pool/UI_Image/7tian/7tian_Sprite", 2 }, // LoginRewardsViews: 0 a claimed day, 1 an unclaimed one
+		{ "Prefab/Pool/UI_Image/Backpack/Backpack_Sprite", 2 }, // GameView_Backpack: the use button, 0 or 1 by the item's action
+		{ "Prefab/Pool/UI_Image/Dbp/Dbp_Sprite", 4 }, // DuobaoRecordViews: a draw result's badge 1 or 3 (won), a win's and an exchange's 0 or 2 (delivered)
+		{ "Prefab/Pool/UI_Image/Egg/Egg_Sprite", 3 }, // EggViews: the tip of tiers 1-3, as type - 1
+		// EquipmentViews: the buy button 0, 2-4 by status; tip 5 and 15-19; names 6-14 by slot; the background 20 + the icon frame, up to 27.
+		{ "Prefab/Pool/UI_Image/Equipment/Equipment_Spite", 28 },
+		{ "Prefab/Pool/UI_Image/Props/Props_Spite", 8 }, // EquipmentViews: the icon frame 0-7 by the Mall table's ziyuan
 	};
 
 	// Panels the prefab holds hidden until the code shows them: prefab path/child.
@@ -151,6 +165,12 @@ static class Prefabs
 		// A fish is hit through the collider on its sprite.
 		if (path.StartsWith(FishPrefix))
 			template.AddComponent<Fish>().m_sprite.gameObject.AddComponent<BoxCollider>().size = new Vector3(120, 80, 0);
+		if (s_SpriteFrames.TryGetValue(path, out int frames))
+		{
+			SpriteFrame sprites = template.AddComponent<SpriteFrame>();
+			for (int i = 0; i < frames; i++)
+				sprites.m_SpriteFrame.Add(Resources.Load<Sprite>(template.name + "_" + i));
+		}
 		if (path.StartsWith(GunPrefix))
 			foreach (var (field, size) in s_GunArrays)
 			{
@@ -186,7 +206,7 @@ static class Prefabs
 					System.Reflection.FieldInfo f = script.GetType().GetField(field);
 					if (f == null)
 						continue;
-					Type et = f.FieldType.GetElementType();
+					Type et = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.GetGenericArguments()[0];
 					Array items = Array.CreateInstance(et, size);
 					for (int i = 0; i < size; i++)
 					{
@@ -194,7 +214,7 @@ static class Prefabs
 						AddChildren(item, parts, false);
 						items.SetValue(et == typeof(GameObject) ? item : (object)item.GetComponent(et), i);
 					}
-					f.SetValue(script, items);
+					f.SetValue(script, f.FieldType.IsArray ? items : Activator.CreateInstance(f.FieldType, items));
 				}
 	}
 

@@ -121,6 +121,10 @@ public class ShopTests
             run.WaitScene("GameView");
             run.Type("click UIGameMain/UiEqmpBtn");
             Until(run, "dump " + Equip, "item(Clone)");
+            // Each of the page's four cannons shows its name and its status button.
+            string page = Until(run, "dump " + Equip + "/content", "buyBtn sprite=");
+            Assert.Equal(4, Regex.Matches(page, "name sprite=Equipment_Spite_").Count);
+            Assert.Equal(4, Regex.Matches(page, "buyBtn sprite=Equipment_Spite_").Count);
             run.Type("send " + Equip + " OnClickRightPage", "wait 0.5", "click " + Equip + "/content/item(Clone)/tianshu/openBtn", "click " + Equip + "/content/item(Clone)/c_tianshu/seven", "click " + Equip + "/content/item(Clone)/buyBtn", "wait 1");
             Assert.Contains("7天", run.Ask("dump " + Equip + "/content/item(Clone)"));
             Assert.DoesNotContain("send 680", run.ServerLog);

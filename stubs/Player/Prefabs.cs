@@ -36,7 +36,8 @@ static class Prefabs
 		{ "Prefab/NoviceGuild/NoviceGuildtwo", new[] { typeof(NoviceGuildViews) } },
 		{ "Prefab/Personal_Data/SureName", new[] { typeof(SureNameViews) } },
 		{ "Prefab/Public/Alms", new[] { typeof(AlmsView) } },
-		{ "Prefab/Public/TipsDialog", new[] { typeof(TipsDialogView) } },
+		// The tip closes itself: a SecPageClose on the image of each of its buttons, named in s_Names.
+		{ "Prefab/Public/TipsDialog", new[] { typeof(TipsDialogView), typeof(SecPageClose), typeof(SecPageClose) } },
 		{ "Prefab/Public/newPMD", new[] { typeof(PMDView) } },
 		{ "Prefab/Reward/reward", new[] { typeof(RewardDialogView) } },
 		{ "Prefab/Rank/rank", new[] { typeof(RankViews) } },
@@ -79,10 +80,10 @@ static class Prefabs
 	// Children the code finds by name among the prefab's children (not by Find, which makes what it misses).
 	static readonly Dictionary<string, (string, Type[])[]> s_Children = new Dictionary<string, (string, Type[])[]>
 	{
-		{ "Prefab/Public/TipsDialog", new[] { ("sure", new[] { typeof(Button) }), ("close", new[] { typeof(Button) }) } },
 		{ "Prefab/Chat/chat_club_item", new[] { ("head", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("time", new[] { typeof(Text) }), ("Text", new[] { typeof(Text) }) } },
 		{ "Prefab/Chat/chat_hall_item", new[] { ("head", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("time", new[] { typeof(Text) }), ("content", new[] { typeof(Image) }), ("content/text", new[] { typeof(Text) }) } },
 		{ "Prefab/Match/item", new[] { ("id", new[] { typeof(Text) }), ("lock", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("num", new[] { typeof(Text) }), ("money", new[] { typeof(Text) }), ("button", new[] { typeof(Button) }) } },
+		{ "Prefab/UnlockGun/item", new[] { ("times", new[] { typeof(Text) }), ("already", new[] { typeof(Image) }), ("meng", new[] { typeof(Image) }), ("unlockBtn", new[] { typeof(Button) }), ("suo", new[] { typeof(Image) }) } },
 		{ "Prefab/Task/TaskItem", new[] { ("t_description", new[] { typeof(Text) }), ("t_progress", new[] { typeof(Text) }), ("t_icon", new[] { typeof(Image) }), ("reward_num", new[] { typeof(Text) }), ("state", new[] { typeof(Image) }), ("getState", new[] { typeof(Image) }), ("t_button", new[] { typeof(Button) }) } },
 		{ "Prefab/Mail/SelectBtn", new[] { ("name", new[] { typeof(Image) }), ("data", new[] { typeof(Text) }), ("sender", new[] { typeof(Text) }), ("close", new[] { typeof(Button) }) } },
 		{ "Prefab/Shop/s_item1", new[] { ("s_jinbi", new[] { typeof(Text) }), ("s_money", new[] { typeof(Image) }), ("s_double", new[] { typeof(Image) }), ("s_double_tip", new[] { typeof(Text) }), ("s_doubleicon", new[] { typeof(Image) }), ("s_pirce", new[] { typeof(Text) }), ("s_buy_btn", new[] { typeof(Button) }) } },
@@ -112,6 +113,7 @@ static class Prefabs
 	// Objects the scripts hold in fields that the prefab names otherwise, and that the code finds by that name: path -> (field, name).
 	static readonly Dictionary<string, (string, string)[]> s_Names = new Dictionary<string, (string, string)[]>
 	{
+		{ "Prefab/Public/TipsDialog", new[] { ("SecPage", "sure"), ("SecPage", "close") } },
 		{ "Prefab/Mail/mail", new[] { ("m_MailLayout", "m_content"), ("m_ItemLayout", "m_itemLayout") } },
 		{ "Prefab/Rank/rank", new[] { ("m_RankLisk", "rank_content") } },
 		{ "Prefab/Activity/activity", new[] { ("m_ItemGroup", "m_content") } },
@@ -126,6 +128,7 @@ static class Prefabs
 		{ "Prefab/Duobao/DuobaoRecord", new[] { ("m_Layout", "content") } },
 		{ "Prefab/Duobao/DuobaoPhone", new[] { ("m_Group", "content") } },
 		{ "Prefab/Duobao/DuobaoWangqi", new[] { ("m_Group", "content") } },
+		{ "Prefab/UnlockGun/unlockgun", new[] { ("m_Content", "content") } },
 		{ "Prefab/Lottery/lottery", new[] { ("m_Layout", "content") } },
 	};
 

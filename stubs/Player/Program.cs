@@ -1,7 +1,7 @@
 // Stand-in for the Unity player: loads the first scene, runs the frame loop at 30 frames a second and plays a player's commands from standard input.
 //   click PATH | send PATH METHOD [ARG] | type PATH TEXT | touch X Y | wait SECONDS | dump [PATH] | pos PATH | scene | quit
 // ARG is passed as the method's parameter type, as the Inspector keeps it: an int for an int parameter (a tab or shop type), else a string.
-// PATH is a hierarchy path from the roots (Root/Child/Grandchild). Command output lines start with "> ".
+// PATH is a hierarchy path from the roots (Root/Child/Grandchild); a step name[n] is the n-th object of that name, from 0. Command output lines start with "> ".
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -178,16 +178,19 @@ static class Program
 			handler.OnPointerClick(pointer);
 	}
 
-	// The object at a hierarchy path, the active one where names repeat. Looks only: never makes objects.
+	// The object at a hierarchy path, the active one where names repeat, or with a step name[n] the n-th of that name from 0. Looks only: never makes objects.
 	static GameObject Find(string path)
 	{
 		IEnumerable<Transform> level = new List<GameObject>(PlayerLoop.Roots()).ConvertAll(g => g.transform);
 		Transform found = null;
-		foreach (string part in path.Split('/'))
+		foreach (string step in path.Split('/'))
 		{
+			System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(step, @"^(.+)\[(\d+)\]$");
+			string part = m.Success ? m.Groups[1].Value : step;
+			int nth = m.Success ? int.Parse(m.Groups[2].Value) : -1, seen = 0;
 			found = null;
 			foreach (Transform t in level)
-				if (t.name == part && (found == null || (!found.gameObject.activeInHierarchy && t.gameObject.activeInHierarchy)))
+				if (t.name == part && (nth >= 0 ? seen++ == nth : found == null || (!found.gameObject.activeInHierarchy && t.gameObject.activeInHierarchy)))
 					found = t;
 			if (found == null)
 			{

@@ -85,7 +85,7 @@ static class Scenes
 		["ShzGameView/m_LittleMary"] = new[] { ("m_TurnImg", 24, null), ("m_ResultImg", 4, null), ("m_SHZ", -1, "ShzGameView") },
 		["GameMainView"] = new (string, int, string)[] { ("m_wifiLogo", 4, null), ("m_AmiLines", 8, null) },
 		["UIGameMain/UiUnlockGunBtn"] = new[] { ("m_UnlockDialog", -1, "UIGameMain/UIUnlockGunDialogBtn") },
-		["UIGameMain/UIUnlockGunDialogBtn"] = new[] { ("m_UnlockGunBtn", -1, "UIGameMain/UiUnlockGunBtn") },
+		["UIGameMain/UIUnlockGunDialogBtn"] = new[] { ("m_UnlockGunBtn", -1, "UIGameMain/UiUnlockGunBtn"), ("m_DialogParent", -1, "UIGameMain/m_DialogParent") },
 		["UIGameMain/UiChouJBtn"] = new[] { ("m_ChouJDialog", -1, "UIGameMain/UiChouJDialogBtn") },
 		["UIGameMain/UiChouJDialogBtn"] = new[] { ("m_ChouJBtn", -1, "UIGameMain/UiChouJBtn"), ("m_DialogParent", -1, "UIGameMain/m_DialogParent") },
 		["HallView/ChatHallView"] = new[] { ("m_Layout", -1, "HallView/ChatHallView/chat_content") },

@@ -49,9 +49,28 @@ public class HallScreensTests
             run.Type("click " + Sec + "mail(Clone)/m_Getbtn");
             Until(run, "HallView/m_labCoin", "110000");
             Assert.Contains("num text=\"10000\"", run.Ask("dump HallView/TrdPageCanvas"));
+            run.Type("click " + Sec + "mail(Clone)/m_content/SelectBtn(Clone)[1]", "click " + Sec + "mail(Clone)/m_Getbtn");
+            Until(run, "HallView/m_labDiamond", "120");
             run.Type("click " + Sec + "mail(Clone)/m_DeleteBtn", "wait 1", "click " + Sec + "mail(Clone)/m_DeleteBtn");
             Until(run, Sec + "mail(Clone)/m_backgound", "tip");
             Assert.Contains("mail_list=[]", run.ServerLog);
+        }
+    }
+
+    [Fact]
+    public void ATipWithoutACallbackClosesAndTheNextRefusalShowsOneTip()
+    {
+        using (GameRun run = Hall("u1"))
+        {
+            // Hammers for more gold than the player has: the purchase is refused.
+            string[] refused = { "send HallView onClickSecPage Prefab/Egg/eggbug", "wait 0.5", "send " + Sec + "eggbug(Clone) ChangeNum 200", "send " + Sec + "eggbug(Clone) onClickBuy" };
+            run.Type(refused);
+            Until(run, "HallView/TrdPageCanvas", "金币不足");
+            run.Type("click HallView/TrdPageCanvas/TipsDialog(Clone)/close", "wait 0.5");
+            Assert.DoesNotContain("TipsDialog", run.Ask("dump HallView/TrdPageCanvas"));
+            run.Type(refused);
+            Until(run, "HallView/TrdPageCanvas", "金币不足");
+            Assert.Single(Regex.Matches(run.Ask("dump HallView/TrdPageCanvas"), "TipsDialog"));
         }
     }
 

@@ -88,7 +88,7 @@ public static class GunSkillHandlers
 	}
 
 	// A card costs one of its props and is shown to the room: 锁定 locks, 冰冻 stops the room's fish for ICE_SECONDS (10032),
-	// 召唤 brings a fish of the biggest kind. Without one the client offers to buy it (er_index 10).
+	// 召唤 brings a fish of the biggest kind, the boss (its catcher gets the boss cannon). Without one the client offers to buy it (er_index 10).
 	static void UseCard(Conn conn, object msg)
 	{
 		m_10030_tos req = (m_10030_tos)msg;
@@ -138,6 +138,7 @@ public static class GunSkillHandlers
 			boss.m_kind = RoomHandlers.FISH_KIND_NUM;
 			boss.m_path = boss.m_id % RoomHandlers.FISH_PATH_NUM + 1;
 			boss.m_born = DateTime.Now;
+			room.m_bosses.Add(boss.m_id);
 			room.m_fish.Add(boss.m_id, boss);
 			m_10002_toc fish = new m_10002_toc();
 			fish.roomId = room.m_roomId;

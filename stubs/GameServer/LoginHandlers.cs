@@ -158,7 +158,7 @@ public static class LoginHandlers
 		res.gold = player.m_gold;
 		res.diamonds = player.m_diamonds;
 		res.lottery = player.m_lottery;
-		res.usercount = Player.m_players.Count;
+		res.usercount = new List<Player>(Player.m_players.Values).FindAll(p => p.m_conn != null).Count;    // 在线: the players connected now
 		res.is_mail_read = player.m_mails.Exists(m => !m.m_read) ? 0 : 1;
 		return res;
 	}

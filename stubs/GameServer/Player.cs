@@ -62,6 +62,7 @@ public class Player
 	public List<int> m_equipments = new List<int>();    // 拥有的炮台皮肤
 	public int m_gunId = 1;
 	public int m_gunLv = 1;
+	public int m_specialGun;    // 特殊炮 (21 the boss cannon) given and not yet fired; 0 none
 	public int m_noviceTask = 1;    // 新手任务 id (task.json); 0 once all are done
 	public int m_noviceFish;    // its fish caught so far
 	public int m_unlockGunLv = Program.EnvInt("GAME_GUN_UNLOCK_LV", 1000);

@@ -23,6 +23,8 @@ public class Room
 	public Dictionary<int, RoomFish> m_fish = new Dictionary<int, RoomFish>();
 	public int m_nextFishId;
 	public int m_tick;
+	public int m_hitNum;    // hits on live fish reported in the room
+	public HashSet<int> m_bosses = new HashSet<int>();    // fish the boss card summoned
 
 	public List<Player> Players()
 	{
@@ -49,6 +51,11 @@ public static class RoomHandlers
 	// 全屏炸弹: every BOMB_EVERY-th fish is of kind 30; it dies on its first hit, and its catcher's 10034 catches the fish on screen.
 	const int BOMB_KIND = 30;
 	const int BOMB_EVERY = 12;
+	// 双倍伤害: every DOUBLE_EVERY-th hit on live fish in a room counts twice on its fish, shown to the room (10015).
+	const int DOUBLE_EVERY = 5;
+	// 特殊炮: the catcher of the boss the boss card summons gets the boss cannon for one shot (10008 gun 21);
+	// that shot's report is paid as a hit's, then the player's own gun comes back (10008).
+	const int BOSS_GUN = 21;
 	// The fish table's multiples (src/Resources/duobao_yulei.json, min_beishu), by kind.
 	static readonly int[] m_multiples = { 2, 5, 10, 20, 50, 100 };
 	// Their speeds: the middle of min_speed..max_speed; the client moves a fish 10 x speed a second along its path.
@@ -215,7 +222,7 @@ public static class RoomHandlers
 		res.tableId = player.m_room.m_tableId;
 		res.seat_index = player.m_seat;
 		res.player_id = player.m_id;
-		res.gun_id = player.m_gunId;
+		res.gun_id = player.m_specialGun > 0 ? player.m_specialGun : player.m_gunId;
 		res.gun_lv = player.m_gunLv;
 		res.little_gun_id = 0;
 		res.lock_gun_lv = player.m_unlockGunLv;
@@ -353,7 +360,7 @@ public static class RoomHandlers
 		room.SendAll(res, null);
 	}
 
-	// Each hit counts on its fish; a fish of kind k dies on its k-th hit, paying multiple x gun level.
+	// Each hit counts on its fish (a double-damage one twice); a fish of kind k dies on its k-th hit, paying multiple x gun level.
 	// 掉落: a hit that leaves a fish of kind 3 or more alive drops a lottery ticket (10039); a kill drops a lock card,
 	// of kind 4 or more also an ice card (in the 10007). Drops go to the player's props.
 	static void Hit(Conn conn, object msg)
@@ -374,13 +381,24 @@ public static class RoomHandlers
 
 		m_10007_toc dead = new m_10007_toc();
 		m_10039_toc drop = new m_10039_toc();
+		m_10015_toc twice = new m_10015_toc();
+		twice.szfish_id.AddRange(req.szfish_id.FindAll(id => room.m_fish.ContainsKey(id)));
+		twice.double_damage = twice.szfish_id.Count > 0 && ++room.m_hitNum % DOUBLE_EVERY == 0 ? 2 : 1;
+		if (twice.double_damage > 1)
+		{
+			twice.roomId = room.m_roomId;
+			twice.tableId = room.m_tableId;
+			twice.seat_index = player.m_seat;
+			twice.player_id = player.m_id;
+			room.SendAll(twice, null);
+		}
 		int multiple = 0;
 		foreach (int id in req.szfish_id)
 		{
 			RoomFish fish;
 			if (!room.m_fish.TryGetValue(id, out fish))
 				continue;
-			if (++fish.m_hits < fish.m_kind && fish.m_kind != BOMB_KIND)
+			if ((fish.m_hits += twice.double_damage) < fish.m_kind && fish.m_kind != BOMB_KIND)
 			{
 				if (fish.m_kind >= 3)
 					drop.v_fall_items.Add(Drop(player, id, 1002));
@@ -401,7 +419,10 @@ public static class RoomHandlers
 			drop.player_id = player.m_id;
 			room.SendAll(drop, null);
 		}
-		Pay(player, dead, multiple);
+		bool spent = player.m_specialGun > 0 && req.gun_id == player.m_specialGun;
+		Pay(player, dead, multiple, spent ? player.m_specialGun : player.m_gunId);
+		if (spent)
+			SpecialGun(player, 0);
 	}
 
 	// The bomb's catcher names the fish on their screen: those still alive die, paid as a hit's kills are.
@@ -422,7 +443,7 @@ public static class RoomHandlers
 				continue;
 			multiple += Kill(player, fish, dead);
 		}
-		Pay(player, dead, multiple);
+		Pay(player, dead, multiple, player.m_gunId);
 	}
 
 	// A fish dies: out of the room, into the 10007, counted for the novice task; its multiple is returned.
@@ -434,7 +455,8 @@ public static class RoomHandlers
 		return Multiple(fish.m_kind);
 	}
 
-	static void Pay(Player player, m_10007_toc dead, int multiple)
+	// The 10007 names the gun that caught: 20 and up show the special gun's catch.
+	static void Pay(Player player, m_10007_toc dead, int multiple, int gunId)
 	{
 		Room room = player.m_room;
 		if (dead.szfish_id.Count == 0)
@@ -446,7 +468,7 @@ public static class RoomHandlers
 		dead.seat_id = player.m_seat;
 		dead.player_id = player.m_id;
 		dead.gold = reward;
-		dead.gun_id = player.m_gunId;
+		dead.gun_id = gunId;
 		dead.gun_lv = player.m_gunLv;
 		dead.multiple = multiple;
 		dead.trigger_property = 0;
@@ -454,6 +476,15 @@ public static class RoomHandlers
 		room.SendAll(dead, null);
 		AddExp(player, multiple);
 		EggDuobaoHandlers.LotteryAdd(player, dead.szfish_id.Count, reward);
+		if (player.m_specialGun == 0 && dead.szfish_id.FindAll(id => room.m_bosses.Remove(id)).Count > 0)
+			SpecialGun(player, BOSS_GUN);
+	}
+
+	// The seat's gun to the room (10008): the special gun given, or with 0 the player's own.
+	static void SpecialGun(Player player, int gunId)
+	{
+		player.m_specialGun = gunId;
+		player.m_room.SendAll(GunInfo(player), null);
 	}
 
 	static fall_item_toc Drop(Player player, int fishId, int itemId)

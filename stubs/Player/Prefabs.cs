@@ -73,6 +73,7 @@ static class Prefabs
 	// Guns are loaded by id: Prefab/Pool/Gun/Gun_<id>.
 	const string GunPrefix = "Prefab/Pool/Gun/Gun_";
 	const string FishPrefix = "Prefab/Pool/Fish/Fish_";
+	const string BulletPrefix = "Prefab/Pool/Bullet/zidan_";
 	// A gun's barrels (up to 3), their animations and muzzles, and the 6 muzzles of the VIP guns: field -> size.
 	static readonly (string, int)[] s_GunArrays = { ("mGunObjs", 3), ("mGunDefautlAnimation", 3), ("mGunShotAnimation", 3), ("_SprShipBg", 3), ("gun_point", 3), ("specVipGunPoints", 6) };
 
@@ -151,6 +152,9 @@ static class Prefabs
 		// A fish is hit through the collider on its sprite.
 		if (path.StartsWith(FishPrefix))
 			template.AddComponent<Fish>().m_sprite.gameObject.AddComponent<BoxCollider>().size = new Vector3(120, 80, 0);
+		// A bullet hits through the collider on its root (the normal bullet sizes it when fired).
+		if (path.StartsWith(BulletPrefix))
+			template.AddComponent<BoxCollider>().size = new Vector3(50, 32, 0);
 		if (path.StartsWith(GunPrefix))
 			foreach (var (field, size) in s_GunArrays)
 			{

@@ -34,6 +34,11 @@ public class HallScreensTests
             Assert.DoesNotContain("m_SmallGameBtn", hall);
             Assert.DoesNotContain("m_CustomerBtn", hall);
             Assert.Contains("m_MailRed", hall);
+            Assert.Contains("m_OnlineNum text=\"在线:1\"", hall);
+            // 在线 counts the players connected now: u1's game has ended when u2 logs in.
+            run.StartGame("u2");
+            run.Login();
+            Assert.Contains("m_OnlineNum text=\"在线:1\"", run.Ask("dump HallView"));
         }
     }
 

@@ -35,15 +35,18 @@ public class RoomTests
         return m.Success ? new[] { int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value) } : null;
     }
 
-    // Touches a fish above the gun (which sits at the screen's centre) until the server's log shows what is awaited.
-    internal static void ShootFishUntil(GameRun run, Func<bool> done, string what, int seconds = 40, string kind = "\\d+")
+    // Touches a fish above the gun (which sits at the screen's centre), within reach of it, until the server's log shows what
+    // is awaited; alone, that is awaited before each touch too, so that no touch follows it.
+    internal static void ShootFishUntil(GameRun run, Func<bool> done, string what, int seconds = 40, string kind = "\\d+", bool alone = false, int reach = 1000)
     {
         GameRun.WaitFor(() =>
         {
             foreach (RxMatch fish in Regex.Matches(run.Ask("dump GameMainView/m_parent"), ">   (Fish_" + kind + "\\(Clone\\))"))
             {
                 int[] p = Pos(run, "GameMainView/m_parent/" + fish.Groups[1].Value);
-                if (p != null && p[1] > 60 && Math.Abs(p[0]) < 500)
+                if (alone && done())
+                    return true;
+                if (p != null && p[1] > 60 && Math.Abs(p[0]) < 500 && p[0] * p[0] + p[1] * p[1] < reach * reach)
                     run.Type("touch " + (p[0] + 640) + " " + (p[1] + 360));
             }
             return done();
@@ -164,6 +167,48 @@ public class RoomTests
             run.Type("click GameMainView/m_LockShotBtn");
             GameRun.WaitFor(() => run.Ask("dump GameMainView").Contains("m_FirshAmi"), 10, "the lock");
             Assert.Matches("send 10030 m_10030_toc \\{roomId=2, tableId=1, seat_index=1, player_id=10001, card_type=0, card_count=\\d+\\}", run.ServerLog);
+        }
+    }
+
+    // Every fifth hit on live fish in a room does double damage: the server names its fish (10015) and the game marks them.
+    [Fact]
+    public void ADoubleDamageHitShowsOnItsFish()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("r1");
+            run.Login();
+            Enter(run);
+            ShootFishUntil(run, () => run.Ask("dump GameMainView/m_parent").Contains("double_effect_01(Clone)"), "the double hit shown", 60, "[3-6]", true);
+            Assert.Matches("send 10015 m_10015_toc \\{roomId=2, tableId=1, seat_index=1, player_id=10001, double_damage=2, szfish_id=\\[\\d+\\]\\}", run.ServerLog);
+        }
+    }
+
+    // The boss the boss card summons, caught, gives its catcher the boss cannon (gun 21) for one shot. Its shell bursts about
+    // 300 from the gun; the fish it gathered are paid as the cannon's catch (the big gold panel), then the own gun comes back.
+    [Fact]
+    public void TheSummonedBossCaughtGivesTheBossCannonForOneShotThenTheGunComesBack()
+    {
+        using (GameRun run = new GameRun())
+        {
+            run.StartGame("r1");
+            run.Login();
+            Enter(run);
+            run.Type("click GameMainView/m_BossBtn");
+            GameRun.WaitFor(() => run.Ask("dump Game_Dialog").Contains("m_Name text=\"召唤卡\""), 10, "the card offer");
+            run.Type("send Game_Dialog/PropCardBuy(Clone) onClickBuy", "wait 1", "click GameMainView/m_BossBtn");
+            GameRun.WaitFor(() => run.ServerLog.Contains("card_type=2, card_count=4}"), 10, "the summons");
+            string boss = Regex.Match(run.ServerLog, "card_type=2, card_count=4\\}\\n[^\\n]*\\n[^\\n]*send 10002 [^\\n]*fish_id=(\\d+), fish_type=6,").Groups[1].Value;
+            ShootFishUntil(run, () => run.ServerLog.Contains("gun_id=21, gun_lv="), "the boss caught", 120, "\\d+", true);
+            Assert.Matches("send 10007 [^\\n]*szfish_id=\\[([\\d, ]+, )?" + boss + "[,\\]][\\s\\S]*send 10008 m_10008_toc \\{roomId=2, tableId=1, seat_index=1, player_id=10001, gun_id=21,", run.ServerLog);
+            GameRun.WaitFor(() => run.Ask("dump GameMainView/Seat04/m_GunParent").Contains("Gun_10035(Clone)"), 10, "the cannon");
+
+            // Its shot goes at a clownfish within the shell's reach: its one hit catches that.
+            ShootFishUntil(run, () => run.ServerLog.Contains("gun_id=21, gun_direction="), "the cannon's shot", 90, "1", true, 250);
+            GameRun.WaitFor(() => run.Ask("dump GameMainView").Contains("CaiJin(Clone)"), 10, "the cannon's catch");
+            GameRun.WaitFor(() => run.Ask("dump GameMainView/Seat04/m_GunParent").Contains("Gun_100(Clone)"), 10, "the own gun back");
+            Assert.Single(Regex.Matches(run.ServerLog, "recv 10003 [^\\n]*gun_id=21,"));
+            Assert.Matches("recv 10006 [^\\n]*gun_id=21, szfish_id=\\[[\\d, ]+\\][\\s\\S]*send 10007 [^\\n]*player_id=10001, gold=[1-9]\\d*, gun_id=21,[^\\n]*\\n[\\s\\S]*send 10008 [^\\n]*player_id=10001, gun_id=1,", run.ServerLog);
         }
     }
 

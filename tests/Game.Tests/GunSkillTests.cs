@@ -38,7 +38,7 @@ public class GunSkillTests
     }
 
     // A card with none left is offered for diamonds (5 for 25); bought, it is used.
-    static void BuyAndUse(GameRun run, string button, string card)
+    internal static void BuyAndUse(GameRun run, string button, string card)
     {
         run.Type("click GameMainView/" + button);
         GameRun.WaitFor(() => run.Ask("dump Game_Dialog").Contains("m_Name text=\"" + card + "\""), 10, "the offer");

@@ -194,10 +194,7 @@ public class RoomTests
             run.StartGame("r1");
             run.Login();
             Enter(run);
-            run.Type("click GameMainView/m_BossBtn");
-            GameRun.WaitFor(() => run.Ask("dump Game_Dialog").Contains("m_Name text=\"召唤卡\""), 10, "the card offer");
-            run.Type("send Game_Dialog/PropCardBuy(Clone) onClickBuy", "wait 1", "click GameMainView/m_BossBtn");
-            GameRun.WaitFor(() => run.ServerLog.Contains("card_type=2, card_count=4}"), 10, "the summons");
+            GunSkillTests.BuyAndUse(run, "m_BossBtn", "召唤卡");
             string boss = Regex.Match(run.ServerLog, "card_type=2, card_count=4\\}\\n[^\\n]*\\n[^\\n]*send 10002 [^\\n]*fish_id=(\\d+), fish_type=6,").Groups[1].Value;
             ShootFishUntil(run, () => run.ServerLog.Contains("gun_id=21, gun_lv="), "the boss caught", 120, "\\d+", true);
             Assert.Matches("send 10007 [^\\n]*szfish_id=\\[([\\d, ]+, )?" + boss + "[,\\]][\\s\\S]*send 10008 m_10008_toc \\{roomId=2, tableId=1, seat_index=1, player_id=10001, gun_id=21,", run.ServerLog);

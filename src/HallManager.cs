@@ -405,14 +405,15 @@ public class HallManager : Singleton<HallManager>
             case (int)Constants.CMD_Jaldafen_Platform.ACT_MSG_SHOP_GET_BOX_AWARD:
                 {
                     ResponseShopBoxReciverMsg msg = (ResponseShopBoxReciverMsg)msgBase;
-                    // A reason index of 0 means success here. The reward string then feeds both
-                    // the first-charge event and the dialog, and box info is re-requested so
-                    // claimed boxes update.
+                    // A reason index of 0 means success here. The reward string is credited
+                    // through the item-get event and shown in the dialog, the hall is redrawn with
+                    // the new values, and box info is re-requested so claimed boxes update.
                     if (msg.getReasonIndex() == 0)
                     {
                         string results = ItemControls.Instance.getRewardsInfoStr(msg.getPropList());
 
-                        EventsMgr.Instance.TriggerEvent(HALL_EVENT_TYPE.HALL_FIRSTCHARGE_GET.ToString(), results);
+                        EventsMgr.Instance.TriggerEvent(HALL_EVENT_TYPE.HALL_ITEM_GET.ToString(), results);
+                        EventsMgr.Instance.TriggerEvent(HALL_EVENT_TYPE.HALL_REFRESHUI.ToString(), null);
                         HallControl.Instance.PopRewardDialog(results, "恭喜获得", null);
                         ShopControl.Instance.Send_Box_Info();
                     }

@@ -105,7 +105,6 @@ namespace BestHTTP
 		{
 			if (s_Instance != null) return;
 			GameObject go = new GameObject("HTTP Update Delegator");
-			go.hideFlags = HideFlags.HideAndDontSave;
 			DontDestroyOnLoad(go);
 			s_Instance = go.AddComponent<HTTPUpdateDelegator>();
 		}

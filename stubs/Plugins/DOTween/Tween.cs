@@ -244,10 +244,7 @@ namespace DG.Tweening
 		{
 			if (s_Instance == null)
 			{
-				// A new frame loop (the engine was reset): the tweens of the old one are dropped.
-				s_Tweens.Clear();
 				GameObject go = new GameObject("[DOTween]");
-				go.hideFlags = HideFlags.HideAndDontSave;
 				DontDestroyOnLoad(go);
 				s_Instance = go.AddComponent<DOTweenComponent>();
 			}

@@ -7,9 +7,6 @@ namespace quicksdk
 {
 	public class QuickSDK
 	{
-		// Set only by a test: pay() then answers onPaySuccess with it. Left null, every purchase is answered unpaid.
-		public static PayResult TestPayResult;
-
 		static QuickSDK s_Instance;
 		QuickSDKListener m_Listener;
 
@@ -31,7 +28,7 @@ namespace quicksdk
 			string token = Environment.GetEnvironmentVariable("QUICKSDK_TOKEN");
 			Debug.Log("QuickSDK login: uid " + uid);
 			if (uid == null)
-				Answer(l => l.onLoginFailed(new ErrorMsg { errMsg = "QUICKSDK_UID is not set" }));
+				Answer(l => l.onLoginFailed(new ErrorMsg()));
 			else
 				Answer(l => l.onLoginSuccess(new UserInfo { uid = uid, token = token ?? "" }));
 		}
@@ -42,14 +39,11 @@ namespace quicksdk
 			Answer(l => l.onLogoutSuccess());
 		}
 
+		// No shop takes the money: every purchase is answered unpaid.
 		public void pay(OrderInfo orderInfo, GameRoleInfo roleInfo)
 		{
-			Debug.Log("QuickSDK pay: goods " + orderInfo.goodsID + " " + orderInfo.goodsName + ", amount " + orderInfo.amount + ", order " + orderInfo.cpOrderID);
-			PayResult paid = TestPayResult;
-			if (paid != null)
-				Answer(l => l.onPaySuccess(paid));
-			else
-				Answer(l => l.onPayFailed(new PayResult { cpOrderId = orderInfo.cpOrderID, extraParam = orderInfo.extrasParams }));
+			Debug.Log("QuickSDK pay: goods " + orderInfo.goodsID + " " + orderInfo.goodsName + ", amount " + orderInfo.amount + ", order " + orderInfo.cpOrderID + ": unpaid");
+			Answer(l => l.onPayFailed(new PayResult()));
 		}
 
 		public void exit()
@@ -105,7 +99,6 @@ namespace quicksdk
 			if (s_Instance == null)
 			{
 				GameObject go = new GameObject("QuickSDKCallbacks");
-				go.hideFlags = HideFlags.HideAndDontSave;
 				DontDestroyOnLoad(go);
 				s_Instance = go.AddComponent<QuickSDKCallbacks>();
 			}
@@ -143,16 +136,9 @@ namespace quicksdk
 		public string token;
 	}
 
-	public class ErrorMsg
-	{
-		public string errMsg;
-	}
+	public class ErrorMsg { }
 
-	public class PayResult
-	{
-		public string cpOrderId;
-		public string extraParam;
-	}
+	public class PayResult { }
 
 	public class OrderInfo
 	{

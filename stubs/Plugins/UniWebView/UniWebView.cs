@@ -13,7 +13,7 @@ public class UniWebView : MonoBehaviour
 	public event EvalJavaScriptFinishedDelegate OnEvalJavaScriptFinished;
 
 	public string url;
-	public UniWebViewEdgeInsets insets = new UniWebViewEdgeInsets(0, 0, 0, 0);
+	public UniWebViewEdgeInsets insets;
 
 	public void Load()
 	{
@@ -29,17 +29,10 @@ public class UniWebView : MonoBehaviour
 	}
 }
 
+// The page is never drawn, so the margins are not kept.
 public class UniWebViewEdgeInsets
 {
-	public int top, left, bottom, right;
-
-	public UniWebViewEdgeInsets(int aTop, int aLeft, int aBottom, int aRight)
-	{
-		top = aTop;
-		left = aLeft;
-		bottom = aBottom;
-		right = aRight;
-	}
+	public UniWebViewEdgeInsets(int aTop, int aLeft, int aBottom, int aRight) { }
 }
 
 public class UniWebViewMessage

@@ -20,8 +20,6 @@ namespace UnityEngine.EventSystems
 	{
 		public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
 		public Vector2 position { get; set; }
-		public InputButton button { get; set; }
-		public enum InputButton { Left = 0, Right = 1, Middle = 2 }
 	}
 
 	public interface IEventSystemHandler { }

@@ -5,8 +5,6 @@ namespace UnityEngine.SceneManagement
 	{
 		internal string m_Name;
 		public string name { get { return m_Name; } }
-		public bool isLoaded { get { return m_Name != null; } }
-		public bool IsValid() { return m_Name != null; }
 	}
 
 	public static class SceneManager
@@ -17,7 +15,7 @@ namespace UnityEngine.SceneManagement
 
 		// done at the start of the next frame, as in Unity
 		public static void LoadScene(string sceneName) { PlayerLoop.s_PendingScene = sceneName; }
-		// progress climbs over a few frames to 0.9, where it waits for allowSceneActivation
+		// progress climbs over a few frames to 0.9, and the scene comes the frame after
 		public static AsyncOperation LoadSceneAsync(string sceneName)
 		{
 			var op = new AsyncOperation { m_Finish = () => Load(sceneName) };
@@ -32,6 +30,5 @@ namespace UnityEngine.SceneManagement
 			s_Active = sceneName;
 			PlayerLoop.SceneBuilder?.Invoke(sceneName);
 		}
-		internal static void Reset() { s_Active = null; }
 	}
 }

@@ -50,22 +50,13 @@ namespace UnityEngine
 			return null;
 		}
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { m_Done = true, m_Progress = 1f }; }
-		public static void UnloadAsset(Object assetToUnload) { }
-		internal static void Reset()
-		{
-			foreach (Object o in s_Cache.Values) if (o is GameObject go) go.DestroyTree(false);
-			s_Cache.Clear();
-		}
 	}
 
 	public class TextAsset : Object
 	{
 		readonly byte[] m_Bytes;
-		public TextAsset() : this(new byte[0]) { }
 		internal TextAsset(byte[] bytes) { m_Bytes = bytes; }
-		public byte[] bytes { get { return m_Bytes; } }
 		public string text { get { return new StreamReader(new MemoryStream(m_Bytes), true).ReadToEnd(); } }
-		public override string ToString() { return text; }
 	}
 
 	public class Texture : Object
@@ -76,7 +67,6 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		public Texture2D(int width, int height) { this.width = width; this.height = height; }
 		internal Texture2D() { }
 	}
 
@@ -85,49 +75,25 @@ namespace UnityEngine
 		internal Sprite() { }
 		public Texture2D texture { get; } = new Texture2D();
 		public Rect rect { get { return new Rect(0f, 0f, texture.width, texture.height); } }
-		public Bounds bounds { get { return new Bounds(Vector3.zero, new Vector3(texture.width, texture.height, 0f)); } }
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { name = texture.name }; }
 	}
 
-	public sealed class AudioClip : Object
-	{
-		internal AudioClip() { }
-		public float length { get { return 0f; } }
-	}
+	public sealed class AudioClip : Object { }
 
-	// Plays nothing: records what would play.
+	// Plays nothing.
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1f;
 		public bool loop;
-		public bool isPlaying { get; private set; }
-		public AudioClip lastPlayed { get; private set; }
-		public void Play() { isPlaying = clip != null; lastPlayed = clip; }
-		public void Stop() { isPlaying = false; }
-		public void PlayOneShot(AudioClip clip, float volumeScale) { lastPlayed = clip; }
+		public void Play() { }
+		public void Stop() { }
+		public void PlayOneShot(AudioClip clip, float volumeScale) { }
 	}
 
-	public sealed class Font : Object
-	{
-		public Font() { }
-		public Font(string name) { this.name = name; }
-	}
+	public sealed class Font : Object { }
 
-	public class Shader : Object
-	{
-		public static Shader Find(string name) { return new Shader { name = name }; }
-	}
-
-	public class Material : Object
-	{
-		internal Material() { }
-		public Material(Shader shader) { this.shader = shader; }
-		public Material(Material source) { shader = source.shader; color = source.color; }
-		public Shader shader { get; set; }
-		public Color color { get; set; } = Color.white;
-		public Texture mainTexture { get; set; }
-	}
+	public class Material : Object { }
 
 	public class AsyncOperation : YieldInstruction
 	{
@@ -136,16 +102,14 @@ namespace UnityEngine
 		internal Action m_Finish;
 		public bool isDone { get { return m_Done; } }
 		public float progress { get { return m_Progress; } }
-		public bool allowSceneActivation { get; set; } = true;
-		public int priority { get; set; }
 		public event Action<AsyncOperation> completed;
 
-		// a scene load: 0.3 a frame up to 0.9, then it waits for allowSceneActivation
+		// a scene load: 0.3 a frame up to 0.9, then the scene comes
 		internal void Step()
 		{
 			if (m_Done) return;
 			if (m_Progress < 0.9f) m_Progress = Mathf.Min(0.9f, m_Progress + 0.3f);
-			else if (allowSceneActivation)
+			else
 			{
 				m_Finish?.Invoke();
 				m_Progress = 1f;
@@ -158,28 +122,22 @@ namespace UnityEngine
 	public class AssetBundleManifest : Object
 	{
 		public string[] GetAllAssetBundles() { return new string[0]; }
-		public string[] GetAllDependencies(string assetBundleName) { return new string[0]; }
-		public string[] GetDirectDependencies(string assetBundleName) { return new string[0]; }
 	}
 
 	// A bundle holds no data here: its assets are what Resources.Load gives for their names.
 	public class AssetBundle : Object
 	{
-		public static AssetBundle LoadFromFile(string path) { return System.IO.File.Exists(path) ? new AssetBundle { name = Path.GetFileName(path) } : null; }
-		public static AssetBundle LoadFromMemory(byte[] binary) { return new AssetBundle(); }
-		public Object LoadAsset(string name) { return LoadAsset(name, typeof(GameObject)); }
 		public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
 		public Object LoadAsset(string name, Type type)
 		{
 			if (type == typeof(AssetBundleManifest)) return new AssetBundleManifest { name = name };
 			return Resources.Load(Path.ChangeExtension(name, null), type);
 		}
-		public string[] GetAllAssetNames() { return new string[0]; }
 		public void Unload(bool unloadAllLoadedObjects) { m_Destroyed = true; }
 	}
 
 	// Downloads http(s) in the background, reads file URLs and paths from disk.
-	public class WWW : CustomYieldInstruction, IDisposable
+	public class WWW : CustomYieldInstruction
 	{
 		volatile bool m_Done;
 		byte[] m_Bytes;
@@ -215,12 +173,9 @@ namespace UnityEngine
 		public string url { get; }
 		public override bool keepWaiting { get { return !m_Done; } }
 		public bool isDone { get { return m_Done; } }
-		public float progress { get { return m_Done ? 1f : 0f; } }
 		public string error { get { return m_Done ? m_Error : null; } }
 		public byte[] bytes { get { return m_Done ? m_Bytes ?? new byte[0] : new byte[0]; } }
-		public string text { get { return new StreamReader(new MemoryStream(bytes), true).ReadToEnd(); } }
 		public Texture2D texture { get { return new Texture2D(); } }
 		public AssetBundle assetBundle { get { return m_Done && m_Error == null ? new AssetBundle { name = Path.GetFileName(url) } : null; } }
-		public void Dispose() { }
 	}
 }

@@ -12,29 +12,18 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return m_GameObject; } }
 		public Transform transform { get { return m_GameObject.transform; } }
-		public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
 		internal override string GetName() { return m_GameObject.name; }
 		internal override void SetName(string value) { m_GameObject.name = value; }
 		public bool CompareTag(string tag) { return m_GameObject.tag == tag; }
 
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }
-		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
-		public Component[] GetComponents(Type type) { return m_GameObject.GetComponents(type); }
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
-		public T GetComponentInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentInChildren<T>(includeInactive); }
-		public Component GetComponentInChildren(Type type) { return m_GameObject.GetComponentInChildren(type); }
 		public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
-		public Component[] GetComponentsInChildren(Type type) { return m_GameObject.GetComponentsInChildren(type); }
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive) { return m_GameObject.GetComponentsInChildren(type, includeInactive); }
 		public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
 
-		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, SendMessageOptions options) { m_GameObject.SendMessage(methodName, options); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessage(methodName, value, options); }
 	}
 
 	public class Behaviour : Component
@@ -58,9 +47,6 @@ namespace UnityEngine
 		internal bool m_Awoken, m_OnEnabled, m_Started;
 		static int s_FillDepth;
 		static readonly Dictionary<(Type, string), MethodInfo[]> s_Methods = new Dictionary<(Type, string), MethodInfo[]>();
-
-		public bool useGUILayout { get; set; } = true;
-		public static void print(object message) { Debug.Log(message); }
 
 		// ---- lifecycle ----
 		internal void UpdateState()
@@ -168,23 +154,10 @@ namespace UnityEngine
 		// ---- Invoke ----
 		public void Invoke(string methodName, float time) { PlayerLoop.s_Invokes.Add(new PlayerLoop.InvokeEntry { m_Owner = this, m_Name = methodName, m_Due = Time.time + time, m_Rate = -1f }); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { PlayerLoop.s_Invokes.Add(new PlayerLoop.InvokeEntry { m_Owner = this, m_Name = methodName, m_Due = Time.time + time, m_Rate = repeatRate }); }
-		public void CancelInvoke() { PlayerLoop.s_Invokes.RemoveAll(i => i.m_Owner == (object)this); }
 		public void CancelInvoke(string methodName) { PlayerLoop.s_Invokes.RemoveAll(i => i.m_Owner == (object)this && i.m_Name == methodName); }
-		public bool IsInvoking() { return PlayerLoop.s_Invokes.Exists(i => i.m_Owner == (object)this); }
-		public bool IsInvoking(string methodName) { return PlayerLoop.s_Invokes.Exists(i => i.m_Owner == (object)this && i.m_Name == methodName); }
 
 		// ---- coroutines ----
-		public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutine(routine, null); }
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-		public Coroutine StartCoroutine(string methodName, object value)
-		{
-			foreach (MethodInfo m in Methods(GetType(), methodName))
-				if (typeof(IEnumerator).IsAssignableFrom(m.ReturnType))
-					return StartCoroutine((IEnumerator)Run(m, m.GetParameters().Length == 1 ? new[] { value } : null), methodName);
-			Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
-			return null;
-		}
-		Coroutine StartCoroutine(IEnumerator routine, string name)
+		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			if (routine == null) return null;
 			if (!m_GameObject.activeInHierarchy)
@@ -192,15 +165,13 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
 				return null;
 			}
-			var co = new Coroutine { m_Owner = this, m_Root = routine, m_Name = name };
+			var co = new Coroutine { m_Owner = this, m_Root = routine };
 			co.m_Stack.Push(routine);
 			PlayerLoop.s_Coroutines.Add(co);
 			PlayerLoop.Advance(co);
 			return co;
 		}
 		public void StopCoroutine(IEnumerator routine) { PlayerLoop.s_Coroutines.ForEach(c => { if (c.m_Owner == (object)this && c.m_Root == routine) c.m_Done = true; }); }
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.m_Done = true; }
-		public void StopCoroutine(string methodName) { PlayerLoop.s_Coroutines.ForEach(c => { if (c.m_Owner == (object)this && c.m_Name == methodName) c.m_Done = true; }); }
 		public void StopAllCoroutines() { PlayerLoop.s_Coroutines.ForEach(c => { if (c.m_Owner == (object)this) c.m_Done = true; }); }
 	}
 
@@ -210,7 +181,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour m_Owner;
 		internal IEnumerator m_Root;
-		internal string m_Name;
 		internal readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
 		internal object m_Wait;
 		internal float m_WaitUntil;

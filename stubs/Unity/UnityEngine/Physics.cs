@@ -7,8 +7,6 @@ namespace UnityEngine
 	{
 		static HashSet<(Collider, Collider)> s_Touching = new HashSet<(Collider, Collider)>();
 
-		public bool enabled { get; set; } = true;
-		public bool isTrigger { get; set; }
 		internal virtual Vector3 LocalCenter { get { return Vector3.zero; } }
 		internal virtual Vector3 LocalSize { get { return Vector3.zero; } }
 		public Bounds bounds
@@ -19,7 +17,7 @@ namespace UnityEngine
 				return new Bounds(transform.TransformPoint(LocalCenter), new Vector3(Mathf.Abs(s.x), Mathf.Abs(s.y), Mathf.Abs(s.z)));
 			}
 		}
-		internal bool Live { get { return !m_Destroyed && enabled && gameObject.activeInHierarchy; } }
+		internal bool Live { get { return !m_Destroyed && gameObject.activeInHierarchy; } }
 
 		internal static List<Collider> All()
 		{
@@ -66,26 +64,21 @@ namespace UnityEngine
 		internal override Vector3 LocalSize { get { return size; } }
 	}
 
+	// kept 2D: a ray is the point it starts from
 	public struct Ray
 	{
-		public Vector3 origin { get; set; }
-		public Vector3 direction { get; set; }
-		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
-		public Vector3 GetPoint(float distance) { return origin + direction * distance; }
+		public Vector3 origin { get; }
+		internal Ray(Vector3 origin) { this.origin = origin; }
 	}
 
 	public struct RaycastHit
 	{
 		public Collider collider { get; internal set; }
-		public Transform transform { get { return collider != null ? collider.transform : null; } }
-		public Vector3 point { get; internal set; }
-		public float distance { get; internal set; }
 	}
 
 	public static class Physics
 	{
-		public const int DefaultRaycastLayers = -5;
-		// kept 2D: the first collider whose box holds the ray's origin in x and y, on a layer of the mask
+		// the first collider whose box holds the ray's origin in x and y, on a layer of the mask
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
 		{
 			hitInfo = new RaycastHit();
@@ -95,12 +88,10 @@ namespace UnityEngine
 				Bounds b = c.bounds;
 				Vector3 p = ray.origin;
 				if (p.x < b.min.x || p.x > b.max.x || p.y < b.min.y || p.y > b.max.y) continue;
-				hitInfo = new RaycastHit { collider = c, point = new Vector3(p.x, p.y, b.center.z), distance = Mathf.Abs(b.center.z - p.z) };
+				hitInfo = new RaycastHit { collider = c };
 				return true;
 			}
 			return false;
 		}
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, Mathf.Infinity, DefaultRaycastLayers); }
 	}
 }

@@ -3,9 +3,9 @@
 //   PlayerLoop.PrefabBuilder (Action<string, GameObject>): puts the scripts and children on the template of the prefab Resources.Load(path) gives (unset: a plain object).
 //   PlayerLoop.ResourcesFolder: folder of the TextAssets (default <app folder>/Resources).
 //   PlayerLoop.Step(float deltaTime): runs one frame: pending scene load, Start, Update, invokes, coroutines, LateUpdate, triggers, end of frame, destroys.
-//   PlayerLoop.QuitRequested: set by Application.Quit.  PlayerLoop.Reset(): destroys everything and clears time and state.
+//   PlayerLoop.QuitRequested: set by Application.Quit.
 //   PlayerLoop.Roots(): root objects of the loaded scenes (DontDestroyOnLoad ones included).
-//   Input.SetMouse(Vector3 position, bool buttonDown), Input.SetKey(KeyCode key, bool down): input feeding.
+//   Input.SetMouse(Vector3 position, bool buttonDown): input feeding.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -66,7 +66,6 @@ namespace UnityEngine
 				s_Destroys.Clear();
 				foreach (Object o in batch) Object.DestroyNow(o);
 			}
-			Input.EndFrame();
 		}
 
 		static void RunInvokes()
@@ -120,24 +119,6 @@ namespace UnityEngine
 				if (y is WaitForSeconds ws) co.m_WaitUntil = Time.time + ws.m_Seconds;
 				return;
 			}
-		}
-
-		public static void Reset()
-		{
-			foreach (GameObject root in s_Roots.ToArray()) root.DestroyTree(true);
-			s_Roots.Clear();
-			s_Behaviours.Clear();
-			s_Invokes.Clear();
-			s_Coroutines.Clear();
-			s_Destroys.Clear();
-			s_DelayedDestroys.Clear();
-			s_Operations.Clear();
-			s_PendingScene = null;
-			QuitRequested = false;
-			Time.Reset();
-			Input.Reset();
-			Resources.Reset();
-			SceneManagement.SceneManager.Reset();
 		}
 	}
 }

@@ -16,25 +16,14 @@ namespace UnityEngine
 		static readonly Stopwatch s_Clock = Stopwatch.StartNew();
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
-		public static float unscaledTime { get; private set; }
-		public static float unscaledDeltaTime { get; private set; }
-		public static float timeScale { get; set; } = 1f;
 		public static int frameCount { get; private set; }
 		public static float realtimeSinceStartup { get { return (float)s_Clock.Elapsed.TotalSeconds; } }
 
 		internal static void Advance(float dt)
 		{
 			frameCount++;
-			unscaledDeltaTime = dt;
-			unscaledTime += dt;
-			deltaTime = dt * timeScale;
-			time += deltaTime;
-		}
-		internal static void Reset()
-		{
-			time = deltaTime = unscaledTime = unscaledDeltaTime = 0f;
-			timeScale = 1f;
-			frameCount = 0;
+			deltaTime = dt;
+			time += dt;
 		}
 	}
 
@@ -54,7 +43,7 @@ namespace UnityEngine
 		public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed"); }
 	}
 
-	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17 }
+	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
 
 	public static class Application
 	{
@@ -98,25 +87,19 @@ namespace UnityEngine
 		}
 		static void Set(string key, object value) { Values[key] = JsonSerializer.SerializeToElement(value); Save(); }
 		public static void Save() { File.WriteAllText(FilePath, JsonSerializer.Serialize(Values)); }
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
-		public static void DeleteAll() { Values.Clear(); Save(); }
 		public static void SetInt(string key, int value) { Set(key, value); }
 		public static void SetFloat(string key, float value) { Set(key, value); }
 		public static void SetString(string key, string value) { Set(key, value); }
-		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue)
 		{
 			JsonElement e;
 			return Values.TryGetValue(key, out e) && e.ValueKind == JsonValueKind.Number && e.TryGetInt32(out int v) ? v : defaultValue;
 		}
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
 		public static float GetFloat(string key, float defaultValue)
 		{
 			JsonElement e;
 			return Values.TryGetValue(key, out e) && e.ValueKind == JsonValueKind.Number ? e.GetSingle() : defaultValue;
 		}
-		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue)
 		{
 			JsonElement e;
@@ -160,67 +143,17 @@ namespace UnityEngine
 		public static void Vibrate() { }
 	}
 
-	public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Mouse0 = 323, Mouse1 = 324, Mouse2 = 325 }
+	public enum KeyCode { Escape = 27 }
 
-	public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
-
-	public struct Touch
-	{
-		public int fingerId { get; set; }
-		public Vector2 position { get; set; }
-		public Vector2 deltaPosition { get; set; }
-		public TouchPhase phase { get; set; }
-		public int tapCount { get; set; }
-	}
-
-	// Fed by the Player: Input.SetMouse(position, buttonDown) drives mouse button 0 and a single touch; Input.SetKey(key, down).
+	// Fed by the Player: Input.SetMouse(position, buttonDown) moves the pointer (the scripts read its position, and no button); it has no keyboard.
 	public static class Input
 	{
-		static Vector3 s_Mouse, s_LastMouse;
-		static bool s_Held, s_Down, s_Up;
-		static readonly HashSet<KeyCode> s_Keys = new HashSet<KeyCode>(), s_KeysDown = new HashSet<KeyCode>(), s_KeysUp = new HashSet<KeyCode>();
+		static Vector3 s_Mouse;
 
-		public static void SetMouse(Vector3 position, bool buttonDown)
-		{
-			s_Mouse = position;
-			if (buttonDown && !s_Held) s_Down = true;
-			if (!buttonDown && s_Held) s_Up = true;
-			s_Held = buttonDown;
-		}
-		public static void SetKey(KeyCode key, bool down)
-		{
-			if (down && s_Keys.Add(key)) s_KeysDown.Add(key);
-			if (!down && s_Keys.Remove(key)) s_KeysUp.Add(key);
-		}
-		internal static void EndFrame()
-		{
-			s_Down = s_Up = false;
-			s_LastMouse = s_Mouse;
-			s_KeysDown.Clear();
-			s_KeysUp.Clear();
-		}
-		internal static void Reset()
-		{
-			EndFrame();
-			s_Held = false;
-			s_Mouse = s_LastMouse = Vector3.zero;
-			s_Keys.Clear();
-		}
+		public static void SetMouse(Vector3 position, bool buttonDown) { s_Mouse = position; }
 
 		public static Vector3 mousePosition { get { return s_Mouse; } }
-		public static bool GetMouseButton(int button) { return button == 0 && s_Held; }
-		public static bool GetMouseButtonDown(int button) { return button == 0 && s_Down; }
-		public static bool GetMouseButtonUp(int button) { return button == 0 && s_Up; }
-		public static bool GetKey(KeyCode key) { return s_Keys.Contains(key); }
-		public static bool GetKeyDown(KeyCode key) { return s_KeysDown.Contains(key); }
-		public static bool GetKeyUp(KeyCode key) { return s_KeysUp.Contains(key); }
-		public static int touchCount { get { return s_Held || s_Up ? 1 : 0; } }
-		public static Touch GetTouch(int index)
-		{
-			TouchPhase phase = s_Down ? TouchPhase.Began : s_Up ? TouchPhase.Ended : s_Mouse != s_LastMouse ? TouchPhase.Moved : TouchPhase.Stationary;
-			return new Touch { position = s_Mouse, deltaPosition = s_Mouse - s_LastMouse, phase = phase, tapCount = 1 };
-		}
-		public static Touch[] touches { get { return touchCount == 0 ? new Touch[0] : new[] { GetTouch(0) }; } }
+		public static bool GetKeyDown(KeyCode key) { return false; }
 	}
 
 	// Public fields only, as Unity serializes them; handed on to System.Text.Json.
@@ -258,13 +191,7 @@ namespace UnityEngine
 		// A Java object asked for is another logging object; any other value is the type's default.
 		T Answer<T>(string name) { return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(m_ClassName + "." + name) : default(T); }
 		public void Call(string methodName, params object[] args) { Trace("Call", methodName); }
-		public T Call<T>(string methodName, params object[] args) { Trace("Call", methodName); return Answer<T>(methodName); }
-		public void CallStatic(string methodName, params object[] args) { Trace("CallStatic", methodName); }
-		public T CallStatic<T>(string methodName, params object[] args) { Trace("CallStatic", methodName); return Answer<T>(methodName); }
-		public T Get<T>(string fieldName) { Trace("Get", fieldName); return Answer<T>(fieldName); }
-		public void Set<T>(string fieldName, T val) { Trace("Set", fieldName); }
 		public T GetStatic<T>(string fieldName) { Trace("GetStatic", fieldName); return Answer<T>(fieldName); }
-		public void SetStatic<T>(string fieldName, T val) { Trace("SetStatic", fieldName); }
 		public void Dispose() { }
 	}
 
@@ -275,22 +202,14 @@ namespace UnityEngine
 
 	public class GUIContent
 	{
-		public string text;
-		public GUIContent() { }
-		public GUIContent(string text) { this.text = text; }
+		public GUIContent(string text) { }
 	}
 
-	public static class GUIUtility
-	{
-		public static string systemCopyBuffer { get; set; } = "";
-	}
-
+	// Copies to a clipboard that nothing here reads.
 	public class TextEditor
 	{
-		public GUIContent content = new GUIContent();
-		public string text { get { return content.text; } set { content.text = value; } }
+		public GUIContent content;
 		public void OnFocus() { }
-		public void SelectAll() { }
-		public void Copy() { GUIUtility.systemCopyBuffer = content.text ?? ""; }
+		public void Copy() { }
 	}
 }

@@ -20,6 +20,7 @@ public sealed class GameRun : IDisposable
     readonly Process m_server;
     readonly StringBuilder m_serverLog = new StringBuilder();
     readonly StringBuilder m_screen = new StringBuilder();
+    readonly StringBuilder m_log = new StringBuilder();
     readonly string m_dataHome = Path.Combine(Path.GetTempPath(), "gamerun-" + Guid.NewGuid().ToString("N"));
     readonly int m_httpPort = FreePort(), m_tcpPort = FreePort();
     Process m_player;
@@ -41,7 +42,10 @@ public sealed class GameRun : IDisposable
 
     public string ServerLog { get { lock (m_serverLog) return m_serverLog.ToString(); } }
     public string Screen { get { lock (m_screen) return m_screen.ToString(); } }
-    public int ServerPid { get { return m_server.Id; } }
+    /// <summary>The game's log (its standard error, where Debug.Log writes).</summary>
+    public string Log { get { lock (m_log) return m_log.ToString(); } }
+    /// <summary>Whether the game has quit: its process ended of itself, with exit code 0.</summary>
+    public bool Quit { get { return m_player.HasExited && m_player.ExitCode == 0; } }
 
     /// <summary>Starts the game, ending the one before; QuickSDK signs in as uid (null: it has no account).</summary>
     public void StartGame(string uid)
@@ -50,8 +54,10 @@ public sealed class GameRun : IDisposable
             Stop(m_player);
         lock (m_screen)
             m_screen.Clear();
+        lock (m_log)
+            m_log.Clear();
         string[] settings = { "GAME_UPDATE_URL=http://127.0.0.1:" + m_httpPort + "/", "QUICKSDK_UID=" + uid, "QUICKSDK_TOKEN=token-" + uid };
-        m_player = Start("Player.dll", uid == null ? new[] { settings[0] } : settings, m_screen);
+        m_player = Start("Player.dll", uid == null ? new[] { settings[0] } : settings, m_screen, m_log);
     }
 
     /// <summary>Types player commands, one a line.</summary>
@@ -110,7 +116,7 @@ public sealed class GameRun : IDisposable
         }
     }
 
-    Process Start(string dll, string[] settings, StringBuilder output)
+    Process Start(string dll, string[] settings, StringBuilder output, StringBuilder errors = null)
     {
         ProcessStartInfo info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(Dir, dll) + "\"")
         {
@@ -128,7 +134,7 @@ public sealed class GameRun : IDisposable
             info.Environment[setting.Substring(0, setting.IndexOf('='))] = setting.Substring(setting.IndexOf('=') + 1);
         Process process = new Process { StartInfo = info };
         process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.AppendLine(e.Data); };
-        process.ErrorDataReceived += (s, e) => { };
+        process.ErrorDataReceived += (s, e) => { if (e.Data != null && errors != null) lock (errors) errors.AppendLine(e.Data); };
         process.Start();
         process.BeginOutputReadLine();
         process.BeginErrorReadLine();

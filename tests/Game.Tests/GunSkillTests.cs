@@ -83,11 +83,18 @@ public class GunSkillTests
             GameRun.WaitFor(() => run.Ask("dump GameMainView/m_parent").Contains("Fish_1(Clone)"), 20, "a fish");
             GameRun.WaitFor(() => run.ServerLog.Contains("send 10035 m_10035_toc {roomId=2, tableId=1, scence_id=2}"), 20, "the tide");
             Assert.Contains("send 10000 m_10000_toc {roomId=2, tableId=1, game_status=1, stage=3}", run.ServerLog);
-            int[] from = RoomTests.Pos(run, "GameMainView/m_parent/Fish_1(Clone)");
-            run.Type("wait 0.2");
-            int[] to = RoomTests.Pos(run, "GameMainView/m_parent/Fish_1(Clone)");
-            // At speed 7 a fish swims 14 in 0.2 s; the tide makes it four times faster and more.
-            Assert.True(to == null || Math.Abs(from[0] - to[0]) > 40, from[0] + " " + to?[0]);
+            // At speed 7 a fish swims 7 in the 0.1 s between two looks; the tide makes it four times faster and more.
+            // A fish that swims off the screen is parked at (0, -1000): the looks are taken again until both find
+            // the first fish on screen still swimming.
+            int[] from = null, to = null;
+            GameRun.WaitFor(() =>
+            {
+                string fish = "GameMainView/m_parent/" + Regex.Match(run.Ask("dump GameMainView/m_parent"), ">   (Fish_\\d+\\(Clone\\))").Groups[1].Value;
+                from = RoomTests.Pos(run, fish);
+                to = RoomTests.Pos(run, fish);
+                return from != null && to != null && from[1] != -1000 && to[1] != -1000;
+            }, 10, "a fish seen swimming twice", 0);
+            Assert.True(Math.Abs(from[0] - to[0]) + Math.Abs(from[1] - to[1]) > 40, string.Join(",", from) + " " + string.Join(",", to));
             string screen = run.Ask("dump UIGameMain");
             Assert.Contains("m_Texture_NewMap sprite=bg-2", screen);
             Assert.Contains("m_SenceBubble_02", screen);

@@ -18,6 +18,12 @@ public class ShopTests
         return screen;
     }
 
+    // The purchase of the goods ("<pay id> <name>, amount <yuan>") was asked of QuickSDK, which answered it unpaid: its pay line in the game's log.
+    static void Unpaid(GameRun run, string goods)
+    {
+        GameRun.WaitFor(() => Regex.IsMatch(run.Log, "QuickSDK pay: goods " + Regex.Escape(goods) + ", order -?\\d+: unpaid"), 20, "the unpaid purchase of " + goods);
+    }
+
     static GameRun LoggedIn(string uid, params string[] settings)
     {
         GameRun run = new GameRun(settings);
@@ -34,6 +40,7 @@ public class ShopTests
             run.Type("send HallView onClickSecPage Prefab/Shop/shop");
             Assert.Contains("text=\"-648\"", Until(run, "dump " + Shop + "/s_scroll", "x60000"));
             run.Type("click " + Shop + "/s_scroll/m_content/s_item1(Clone)/s_buy_btn", "wait 1");
+            Unpaid(run, "1 一份金币, amount 6");
             Assert.Contains("text=\"100000\"", run.Ask("dump HallView/m_labCoin"));
 
             run.StartGame("shop1");
@@ -87,6 +94,7 @@ public class ShopTests
         {
             const string card = "HallView/SecPageCanvas/MonthCard(Clone)";
             run.Type("send HallView onClickSecPage Prefab/month_card/MonthCard", "wait 0.5", "send " + card + " onClickBuy", "wait 1");
+            Unpaid(run, "23 至尊星卡, amount 68");
             Assert.DoesNotContain("send 732", run.ServerLog);
             run.Type("send " + card + " onClickRecive");
             Until(run, "dump HallView/TrdPageCanvas", "没有月卡");
@@ -107,6 +115,7 @@ public class ShopTests
             run.Type("send HallView onClickSecPage Prefab/Mining/mining");
             Until(run, "dump " + mining, "您将花费￥6，获得60000金币");
             run.Type("send " + mining + " onClickGet", "wait 1");
+            Unpaid(run, "29 每日收费挖矿vip1, amount 6");
             Assert.DoesNotContain("send 770", run.ServerLog);
             Assert.Contains("text=\"105000\"", run.Ask("dump HallView/m_labCoin"));
         }
@@ -123,6 +132,7 @@ public class ShopTests
             Until(run, "dump " + Equip, "item(Clone)");
             run.Type("send " + Equip + " OnClickRightPage", "wait 0.5", "click " + Equip + "/content/item(Clone)/tianshu/openBtn", "click " + Equip + "/content/item(Clone)/c_tianshu/seven", "click " + Equip + "/content/item(Clone)/buyBtn", "wait 1");
             Assert.Contains("7天", run.Ask("dump " + Equip + "/content/item(Clone)"));
+            Unpaid(run, "16 炼狱（7天）, amount 98");
             Assert.DoesNotContain("send 680", run.ServerLog);
             Assert.DoesNotContain("gun_id=2", run.ServerLog);
         }

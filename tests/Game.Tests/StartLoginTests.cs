@@ -24,9 +24,8 @@ public class StartLoginTests
             run.StartGame("u1");
             GameRun.WaitFor(() => run.Ask("dump TrdPageCanvas").Contains("停服"), 20, "the closed dialog");
             Assert.Equal("Loading", run.Scene());
-            run.Type("click TrdPageCanvas/TipsDialog(Clone)/sure", "wait 1", "scene");
-            GameRun.WaitFor(() => run.Screen.Contains("> wait 1"), 20, "the click");
-            Assert.DoesNotContain("> scene Login", run.Screen);
+            run.Type("click TrdPageCanvas/TipsDialog(Clone)/sure");
+            GameRun.WaitFor(() => run.Quit, 20, "the game to quit");
         }
     }
 

@@ -49,6 +49,8 @@ public class ShopTests
             Assert.Contains("随机获得1000-5000金币", Until(run, "dump " + Shop + "/z_scroll", "拥有数量:1"));
             run.Type("click " + Shop + "/z_scroll/z_content/b_item1(Clone)/s_money");
             Until(run, "dump HallView/TrdPageCanvas", "恭喜获得");
+            int gold = int.Parse(Regex.Match(run.ServerLog, "send 543 [^\\n]*prop_id=1001, [^\\n]*prop_num=(\\d+)").Groups[1].Value);
+            Until(run, "dump HallView/m_labCoin", "text=\"" + (100000 + gold) + "\"");
             run.Type("click " + Shop + "/z_scroll/z_content/b_item1(Clone)/s_money");
             Until(run, "dump HallView/TrdPageCanvas", "没有可领取的宝箱");
             Assert.DoesNotContain("send 540", run.ServerLog);

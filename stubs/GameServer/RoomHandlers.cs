@@ -54,7 +54,7 @@ public static class RoomHandlers
 	// 双倍伤害: every DOUBLE_EVERY-th hit on live fish in a room counts twice on its fish, shown to the room (10015).
 	const int DOUBLE_EVERY = 5;
 	// 特殊炮: the catcher of the boss the boss card summons gets the boss cannon for one shot (10008 gun 21);
-	// that shot's report is paid as a hit's, then the player's own gun comes back (10008).
+	// that shot's report is paid as a hit's and ends it; the game then asks for its gun (10011) and gets its own back (10008).
 	const int BOSS_GUN = 21;
 	// The fish table's multiples (src/Resources/duobao_yulei.json, min_beishu), by kind.
 	static readonly int[] m_multiples = { 2, 5, 10, 20, 50, 100 };
@@ -72,6 +72,7 @@ public static class RoomHandlers
 		Program.Reg(10000, GameState);
 		Program.Reg(10003, Shoot);
 		Program.Reg(10006, Hit);
+		Program.Reg(10011, GunBack);
 		Program.Reg(10025, GunLv);
 		Program.Reg(10034, FullScreenBomb);
 		Program.Reg(10038, AutoShoot);
@@ -422,7 +423,14 @@ public static class RoomHandlers
 		bool spent = player.m_specialGun > 0 && req.gun_id == player.m_specialGun;
 		Pay(player, dead, multiple, spent ? player.m_specialGun : player.m_gunId);
 		if (spent)
-			SpecialGun(player, 0);
+			player.m_specialGun = 0;
+	}
+
+	// The game asks for the seat's gun once a special cannon has gone: the room gets it (10008).
+	static void GunBack(Conn conn, object msg)
+	{
+		if (conn.m_player.m_room != null)
+			conn.m_player.m_room.SendAll(GunInfo(conn.m_player), null);
 	}
 
 	// The bomb's catcher names the fish on their screen: those still alive die, paid as a hit's kills are.
@@ -480,7 +488,7 @@ public static class RoomHandlers
 			SpecialGun(player, BOSS_GUN);
 	}
 
-	// The seat's gun to the room (10008): the special gun given, or with 0 the player's own.
+	// The seat's gun to the room (10008): the special gun given.
 	static void SpecialGun(Player player, int gunId)
 	{
 		player.m_specialGun = gunId;

@@ -39,7 +39,8 @@ static class Prefabs
 		// The tip closes itself: a SecPageClose on the image of each of its buttons, named in s_Names.
 		{ "Prefab/Public/TipsDialog", new[] { typeof(TipsDialogView), typeof(SecPageClose), typeof(SecPageClose) } },
 		{ "Prefab/Public/newPMD", new[] { typeof(PMDView) } },
-		{ "Prefab/Reward/reward", new[] { typeof(RewardDialogView) } },
+		// The reward closes itself when clicked: a SecPageClose whose SecPage is the dialog's own image (s_Own).
+		{ "Prefab/Reward/reward", new[] { typeof(RewardDialogView), typeof(SecPageClose) } },
 		{ "Prefab/Rank/rank", new[] { typeof(RankViews) } },
 		{ "Prefab/Setting/setting", new[] { typeof(SettingViews) } },
 		{ "Prefab/Setting/bind_phone", new[] { typeof(BindPhoneViews) } },
@@ -78,6 +79,10 @@ static class Prefabs
 	// A gun's barrels (up to 3), their animations and muzzles, and the 6 muzzles of the VIP guns: field -> size.
 	static readonly (string, int)[] s_GunArrays = { ("mGunObjs", 3), ("mGunDefautlAnimation", 3), ("mGunShotAnimation", 3), ("_SprShipBg", 3), ("gun_point", 3), ("specVipGunPoints", 6) };
 
+	// The special cannons come and go with their ship's and gun's appear animations, each a pass of blank frames
+	// (battery.json's ziyuanid: 10034 gun 20, 10035 gun 21); only the end of the going asks for the gun back.
+	static readonly HashSet<string> s_AppearingGuns = new HashSet<string> { GunPrefix + "10034", GunPrefix + "10035" };
+
 	// Children the code finds by name among the prefab's children (not by Find, which makes what it misses).
 	static readonly Dictionary<string, (string, Type[])[]> s_Children = new Dictionary<string, (string, Type[])[]>
 	{
@@ -103,9 +108,9 @@ static class Prefabs
 		{ "Prefab/Duobao/duobao_item", new[] { ("num", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("fill", new[] { typeof(Image) }), ("progressnum", new[] { typeof(Text) }), ("tipText", new[] { typeof(Text) }), ("luck", new[] { typeof(Image) }), ("luckText", new[] { typeof(Text) }) } },
 		{ "Prefab/Duobao/countdown_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("time", new[] { typeof(Text), typeof(TextTimer) }) } },
 		{ "Prefab/Duobao/Joining_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("involved", new[] { typeof(Text) }), ("lookNum", new[] { typeof(Button) }), ("totalNeed", new[] { typeof(Text) }), ("surplus", new[] { typeof(Text) }), ("fill", new[] { typeof(Image) }) } },
-		{ "Prefab/Duobao/LotteryResult_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("lotteryTime", new[] { typeof(Text) }), ("lookNum", new[] { typeof(Button) }), ("totalNeed", new[] { typeof(Text) }), ("winName", new[] { typeof(Text) }), ("involved", new[] { typeof(Text) }), ("joinCount", new[] { typeof(Text) }), ("prizeNo", new[] { typeof(Text) }) } },
-		{ "Prefab/Duobao/WinRecord_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("involved", new[] { typeof(Text) }), ("lookNum", new[] { typeof(Button) }), ("totalNeed", new[] { typeof(Text) }), ("lotteryTime", new[] { typeof(Text) }), ("prizeNo", new[] { typeof(Text) }) } },
-		{ "Prefab/Duobao/ExchangeRecord_item", new[] { ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("lotteryTime", new[] { typeof(Text) }), ("prizeNo", new[] { typeof(Text) }) } },
+		{ "Prefab/Duobao/LotteryResult_item", new[] { ("image", new[] { typeof(Image) }), ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("lotteryTime", new[] { typeof(Text) }), ("lookNum", new[] { typeof(Button) }), ("totalNeed", new[] { typeof(Text) }), ("winName", new[] { typeof(Text) }), ("involved", new[] { typeof(Text) }), ("joinCount", new[] { typeof(Text) }), ("prizeNo", new[] { typeof(Text) }) } },
+		{ "Prefab/Duobao/WinRecord_item", new[] { ("image", new[] { typeof(Image) }), ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("involved", new[] { typeof(Text) }), ("lookNum", new[] { typeof(Button) }), ("totalNeed", new[] { typeof(Text) }), ("lotteryTime", new[] { typeof(Text) }), ("prizeNo", new[] { typeof(Text) }) } },
+		{ "Prefab/Duobao/ExchangeRecord_item", new[] { ("image", new[] { typeof(Image) }), ("number", new[] { typeof(Text) }), ("icon", new[] { typeof(Image) }), ("name", new[] { typeof(Text) }), ("lotteryTime", new[] { typeof(Text) }), ("prizeNo", new[] { typeof(Text) }) } },
 		{ "Prefab/Duobao/db_phone_item", new[] { ("time", new[] { typeof(Text) }), ("num", new[] { typeof(Text) }) } },
 		{ "Prefab/Lottery/reward_item", new[] { ("item", new[] { typeof(Image) }), ("num", new[] { typeof(Text) }), ("beike_animation", new[] { typeof(Spine.Unity.SkeletonAnimation) }) } },
 		{ "Prefab/Duobao/db_wangqi_item", new[] { ("number", new[] { typeof(Text) }), ("name", new[] { typeof(Text) }), ("nick", new[] { typeof(Text) }), ("num", new[] { typeof(Text) }), ("time", new[] { typeof(Text) }) } },
@@ -132,6 +137,9 @@ static class Prefabs
 		{ "Prefab/UnlockGun/unlockgun", new[] { ("m_Content", "content") } },
 		{ "Prefab/Lottery/lottery", new[] { ("m_Layout", "content") } },
 	};
+
+	// Fields the prefab points at its root's own component rather than at a child: path -> field.
+	static readonly Dictionary<string, string> s_Own = new Dictionary<string, string> { { "Prefab/Reward/reward", "SecPage" } };
 
 	// Arrays and lists of objects the prefab fills in the Inspector: path -> (field, size, children of each element); element i is the child <field><i>.
 	static readonly Dictionary<string, (string, int, (string, Type[])[])[]> s_Arrays = new Dictionary<string, (string, int, (string, Type[])[])[]>
@@ -191,6 +199,23 @@ static class Prefabs
 					items.SetValue(et == typeof(GameObject) ? item : (object)item.GetComponent(et), i);
 				}
 				typeof(UIGun).GetField(field).SetValue(gun, items);
+			}
+		if (s_AppearingGuns.Contains(path))
+		{
+			UIGun gun = template.GetComponent<UIGun>();
+			gun.bHasShipApperAnim = gun.bHasGunApperAnim = true;
+			foreach (UGUISpriteAnimation animation in new[] { gun.shipApperAnim, gun.gunApperAnima })
+				for (int k = 0; k < 8; k++)
+					animation.SpriteFrames.Add(Resources.Load<Sprite>(animation.name + "_" + k));
+		}
+		if (s_Own.TryGetValue(path, out string own))
+			foreach (MonoBehaviour script in template.GetComponents<MonoBehaviour>())
+			{
+				System.Reflection.FieldInfo f = script.GetType().GetField(own);
+				if (f == null)
+					continue;
+				UnityEngine.Object.DestroyImmediate(template.transform.Find(own).gameObject, false);
+				f.SetValue(script, template.GetComponent(f.FieldType));
 			}
 		AddChildren(template, children, true);
 		if (s_Names.TryGetValue(path, out var names))

@@ -49,7 +49,10 @@ public class EggDuobaoTests
             Assert.Contains("奖券不足", tips);
             Assert.Contains("m_TicketNum text=\"5\"", run.Ask("dump " + Sel));
             run.Type("wait 5", "send " + Sec + "DuobaoHall(Clone) ClickDuobaoRecord", "wait 1", "send " + Sec + "DuobaoRecord(Clone) ClickTagBtn 2", "wait 1");
-            Assert.Contains("我参与的:10", run.Ask("dump " + Sec + "DuobaoRecord(Clone)"));
+            string wins = run.Ask("dump " + Sec + "DuobaoRecord(Clone)");
+            Assert.Contains("我参与的:10", wins);
+            // The win's badge: not delivered yet.
+            Assert.Contains("image sprite=Dbp_Sprite_0", wins);
             run.Type("send " + Sec + "DuobaoRecord(Clone) ClickTagBtn 3", "wait 1");
             Assert.Contains("奖券:10", run.Ask("dump " + Sec + "DuobaoRecord(Clone)"));
             Assert.Contains("绑定收货地址", run.Ask("dump HallView/TrdPageCanvas"));

@@ -54,8 +54,13 @@ public class HallScreensTests
             run.Type("click " + Sec + "mail(Clone)/m_Getbtn");
             Until(run, "HallView/m_labCoin", "110000");
             Assert.Contains("num text=\"10000\"", run.Ask("dump HallView/TrdPageCanvas"));
+            // A reward closes when clicked, and the next one shows alone.
+            run.Type("click HallView/TrdPageCanvas/reward(Clone)", "wait 0.5");
+            Assert.DoesNotContain("reward(Clone)", run.Ask("dump HallView/TrdPageCanvas"));
             run.Type("click " + Sec + "mail(Clone)/m_content/SelectBtn(Clone)[1]", "click " + Sec + "mail(Clone)/m_Getbtn");
             Until(run, "HallView/m_labDiamond", "120");
+            Assert.Single(Regex.Matches(run.Ask("dump HallView/TrdPageCanvas"), "reward\\(Clone\\)"));
+            Assert.DoesNotContain("two instances", run.Log);
             run.Type("click " + Sec + "mail(Clone)/m_DeleteBtn", "wait 1", "click " + Sec + "mail(Clone)/m_DeleteBtn");
             Until(run, Sec + "mail(Clone)/m_backgound", "tip");
             Assert.Contains("mail_list=[]", run.ServerLog);

@@ -205,7 +205,7 @@ public class RoomTests
             GameRun.WaitFor(() => run.Ask("dump GameMainView").Contains("CaiJin(Clone)"), 10, "the cannon's catch");
             GameRun.WaitFor(() => run.Ask("dump GameMainView/Seat04/m_GunParent").Contains("Gun_100(Clone)"), 10, "the own gun back");
             Assert.Single(Regex.Matches(run.ServerLog, "recv 10003 [^\\n]*gun_id=21,"));
-            Assert.Matches("recv 10006 [^\\n]*gun_id=21, szfish_id=\\[[\\d, ]+\\][\\s\\S]*send 10007 [^\\n]*player_id=10001, gold=[1-9]\\d*, gun_id=21,[^\\n]*\\n[\\s\\S]*send 10008 [^\\n]*player_id=10001, gun_id=1,", run.ServerLog);
+            Assert.Matches("recv 10006 [^\\n]*gun_id=21, szfish_id=\\[[\\d, ]+\\][\\s\\S]*send 10007 [^\\n]*player_id=10001, gold=[1-9]\\d*, gun_id=21,[^\\n]*\\n[\\s\\S]*recv 10011 [\\s\\S]*send 10008 [^\\n]*player_id=10001, gun_id=1,", run.ServerLog);
         }
     }
 

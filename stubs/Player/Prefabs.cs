@@ -204,9 +204,8 @@ static class Prefabs
 		{
 			UIGun gun = template.GetComponent<UIGun>();
 			gun.bHasShipApperAnim = gun.bHasGunApperAnim = true;
-			foreach (UGUISpriteAnimation animation in new[] { gun.shipApperAnim, gun.gunApperAnima })
-				for (int k = 0; k < 8; k++)
-					animation.SpriteFrames.Add(Resources.Load<Sprite>(animation.name + "_" + k));
+			Scenes.BlankFrames(gun.shipApperAnim, "shipApperAnim");
+			Scenes.BlankFrames(gun.gunApperAnima, "gunApperAnima");
 		}
 		if (s_Own.TryGetValue(path, out string own))
 			foreach (MonoBehaviour script in template.GetComponents<MonoBehaviour>())

@@ -176,14 +176,19 @@ static class Scenes
 						array.SetValue(et == typeof(GameObject) ? child : (object)child.GetComponent(et), i);
 						if (method != null)
 							Wire(child.GetComponent<Button>(), script, method, i);
-						// A frame animation has its frames: one pass ends its Play(callback).
 						if (array.GetValue(i) is UGUISpriteAnimation animation)
-							for (int k = 0; k < 8; k++)
-								animation.SpriteFrames.Add(Resources.Load<Sprite>(name + "_" + k));
+							BlankFrames(animation, name);
 					}
 					f.SetValue(script, f.FieldType.IsArray ? array : Activator.CreateInstance(f.FieldType, array));
 				}
 			}
+	}
+
+	// A frame animation has its frames, blank ones named after its field: one pass ends its Play(callback).
+	public static void BlankFrames(UGUISpriteAnimation animation, string name)
+	{
+		for (int k = 0; k < 8; k++)
+			animation.SpriteFrames.Add(Resources.Load<Sprite>(name + "_" + k));
 	}
 
 	static void Wire(Button button, MonoBehaviour script, string method, object arg)

@@ -22,6 +22,7 @@ public class CoinNumAnim : MonoBehaviour
             label = GetComponent<Text>();
         }
         label.gameObject.SetActive(true);
+        label.enabled = true;
 
         
         m_changScale = scale;  
@@ -39,7 +40,7 @@ public class CoinNumAnim : MonoBehaviour
         // run.
         if (gunId >= 20)
         {
-            label.gameObject.SetActive(false);
+            label.enabled = false;
         }
     }
     private void OnRecycle()

@@ -166,10 +166,14 @@ public class DuobaoHallView : ViewBase<DuobaoHallView> {
         List<DuobaoGoodsInfo> tmpInfosTimes = ControlsBase<DuobaoControl>.Instance.getGoodsInfoTimesList();
 
         #region  更新物品
-        // Updates the existing rows by position; this assumes the timed list has at least as many
-        // entries, in the same order, as the rows built by RefreshView.
-        for (int i = 0; i < m_ItemGameObejct.Count; i++)
+        // Updates the existing rows by position; a row is left as it is when the timed list has no
+        // entry for it or its entry is for a different prize than the row built by RefreshView.
+        for (int i = 0; i < m_ItemGameObejct.Count && i < tmpInfosTimes.Count; i++)
         {
+            if (i >= m_GoodsInfoList.Count || tmpInfosTimes[i].shangpin_id != m_GoodsInfoList[i].shangpin_id)
+            {
+                continue;
+            }
             GameObject item = m_ItemGameObejct[i];
             Transform[] trans = item.transform.GetComponentsInChildren<Transform>();
             int index = i;

@@ -328,19 +328,28 @@ public class EggViews : ViewBase<EggViews>
         if (type == 1)
         {
             if (m_LeftEgg)
+            {
+                m_isClickEgg = true;
                 return;
+            }
             m_LeftEgg = true;
         }
         else if (type == 2)
         {
             if (m_MiddleEgg)
+            {
+                m_isClickEgg = true;
                 return;
+            }
             m_MiddleEgg = true;
         }
         else if (type == 3)
         {
             if (m_RightEgg)
+            {
+                m_isClickEgg = true;
                 return;
+            }
             m_RightEgg = true;
         }
 

@@ -90,5 +90,6 @@ public class EveryDayGiftView : ViewBase<EveryDayGiftView>
     public void onClickClose()
     {
         RemoveEventListener();
+        Destroy(gameObject);
     }
 }

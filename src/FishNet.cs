@@ -53,10 +53,7 @@ public class FishNet : MonoBehaviour
             {
                 for (int i = 0; i < fishNetAnima.Length; i++)
                 {
-                    if (i <= weaponConfig.gunNum - 1)
-                    {
-                        fishNetAnima[i].gameObject.SetActive(i == weaponConfig.gunNum - 1);
-                    }
+                    fishNetAnima[i].gameObject.SetActive(i == weaponConfig.gunNum - 1);
                 }
                 fishNetAnima[weaponConfig.gunNum-1].Play(OnFinish);
             }

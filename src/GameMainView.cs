@@ -565,9 +565,9 @@ public class GameMainView : MonoBehaviour
     {
         CMD_S_PlayerInfo2 treasure = (CMD_S_PlayerInfo2)data;
         MainGameUserModel muserModelInfo = UserInfoMgr.Instance.GetUserByUserID(treasure.dwUserID);
-        short pivotPos = (short)GameMainMgr.Instance.ChairIDToMapChairID(muserModelInfo.SeatId);
         if (muserModelInfo != null)
         {
+            short pivotPos = (short)GameMainMgr.Instance.ChairIDToMapChairID(muserModelInfo.SeatId);
             m_listSeatInfo[pivotPos].UpdateTreasure();
         }
     }
@@ -1214,7 +1214,10 @@ public class GameMainView : MonoBehaviour
         {
             Fish fishb = FishInfoMgr.Instance.GetFishObj(msg.getFishId()[i]);
 
-            fishb.DestoryFishObj(false);
+            if (fishb != null)
+            {
+                fishb.DestoryFishObj(false);
+            }
 
         }
     }

@@ -730,7 +730,7 @@ public class GamePoolManager : MonoBehaviour
 
         // Never true for a value handed in here: CreateFishPool passes -2, and every later call is
         // the previous index plus one.
-        if (index == -1)
+        if (index < -2)
             index++;
         // -2 and -1 are fixed extra prefabs loaded before the list. Example: with a list of 3 ids
         // the chain runs -2, -1, 0, 1, 2, then 3 ends it, giving five load requests.

@@ -176,5 +176,10 @@ public class HttpClient
             }
 
         }
+        else
+        {
+            MyDebug.LogError("请求error");
+            ControlsBase<PopDialogControl>.Instance.popTipsDialog("网络错误", delegate () { Init(request.Uri.ToString()); }, null, false);
+        }
     }
 }

@@ -30,6 +30,20 @@ public class StartLoginTests
     }
 
     [Fact]
+    public void UnreachableUpdateServerShowsTheNetworkErrorWhoseOkAsksAgain()
+    {
+        GameRun down = new GameRun();
+        using (GameRun run = new GameRun(down))
+        {
+            down.Dispose();
+            run.StartGame("u1");
+            GameRun.WaitFor(() => run.Ask("dump TrdPageCanvas").Contains("网络错误"), 20, "the network error");
+            run.Type("click TrdPageCanvas/TipsDialog(Clone)/sure");
+            GameRun.WaitFor(() => run.Log.Split("failed").Length > 2, 20, "the second request");
+        }
+    }
+
+    [Fact]
     public void LoginShowsThePlayerInTheHallAndTwoUidsAreTwoPlayers()
     {
         using (GameRun run = new GameRun())

@@ -22,6 +22,8 @@ namespace BestHTTP
 		readonly HTTPMethods m_MethodType;
 		readonly OnRequestFinishedDelegate m_Callback;
 
+		public Uri Uri { get { return m_Uri; } }
+
 		public byte[] RawData { get; set; }
 
 		public HTTPRequest(Uri uri, HTTPMethods methodType, OnRequestFinishedDelegate callback)

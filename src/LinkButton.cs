@@ -31,6 +31,12 @@ public class LinkButton : MonoBehaviour
         // style.
         Text clone = GameObject.Instantiate(text) as Text;
         clone.name = "Underline";
+        LinkButton copiedLink = clone.GetComponent<LinkButton>();
+        if (copiedLink != null)
+        {
+            copiedLink.enabled = false;
+            Destroy(copiedLink);
+        }
 
         clone.transform.SetParent(text.transform);
         RectTransform rectTransform = clone.rectTransform;

@@ -12,7 +12,7 @@ public class LocalDataDefine
 
     //----------------------------->存储数据的Key
     public static String LOCAL_KEY_USER_LOGINNAME = "loginusername";   //用户帐号，Key为此字段的一级存储跟MainPlayer.userName要保持一致
-    public static String LOCAL_KEY_USER_PASSWORD = "loginusername";    //告警
+    public static String LOCAL_KEY_USER_PASSWORD = "loginpassword";    //告警
     public static String LOCAL_KEY_USER_NAME = "name";           //用户昵称
     public static String LOCAL_KEY_USER_COIN = "coin";           //用户金币
     public static String LOCAL_KEY_USER_TICKET = "ticket";         //用户奖券

@@ -105,6 +105,7 @@ public class LotteryViews : MonoBehaviour
             return;
         }
         m_Tag = tag;
+        DOTween.Kill(this);
         ControlsBase<LotteryControls>.Instance.setTag(m_Tag);
         m_Mask.gameObject.SetActive(true);
         MyDebug.Log(tag);
@@ -157,7 +158,7 @@ public class LotteryViews : MonoBehaviour
         m_slider.GetComponent<Image>().fillAmount = 0.1f;
         m_slider_num.GetComponent<Text>().text = 20 + "-" + 200;
         // The mask blocks input for one second while the chests open.
-        Sequence delayPopTips = DOTween.Sequence().AppendInterval(1f);
+        Sequence delayPopTips = DOTween.Sequence().SetId(this).AppendInterval(1f);
         delayPopTips.AppendCallback(delegate
         {
             m_Mask.gameObject.SetActive(false);
@@ -182,12 +183,12 @@ public class LotteryViews : MonoBehaviour
             int index = i;
             // Chests open in sequence, 0.08 s apart: slot 5 starts at 0.4 s, and its reward shows
             // 0.5 s after that.
-            Sequence popReward = DOTween.Sequence().AppendInterval(0.08f * i);
+            Sequence popReward = DOTween.Sequence().SetId(this).AppendInterval(0.08f * i);
             popReward.AppendCallback(delegate
             {
                 m_Shell[index].gameObject.SetActive(true);
                 m_Shell[index].state.SetAnimation(0, "open_04", false);
-                Sequence popTips = DOTween.Sequence().AppendInterval(0.5f);
+                Sequence popTips = DOTween.Sequence().SetId(this).AppendInterval(0.5f);
                 popTips.AppendCallback(delegate
                 {
                     imageType[index].gameObject.SetActive(true);

@@ -57,6 +57,11 @@ namespace DG.Tweening
 			return DOTweenComponent.Kill(null, complete);
 		}
 
+		public static int Kill(object targetOrId, bool complete = false)
+		{
+			return DOTweenComponent.Kill(targetOrId, complete);
+		}
+
 		// Kills every tween; the stand-in keeps no settings or pools to reset.
 		public static void Clear(bool destroy = false)
 		{

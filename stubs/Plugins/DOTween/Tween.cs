@@ -16,6 +16,7 @@ namespace DG.Tweening
 		internal bool m_IsRelative;
 		internal TweenCallback m_OnComplete;
 		internal Object m_Target;
+		internal object m_Id;
 		internal bool m_IsActive = true;
 		internal bool m_IsPlaying = true;
 		internal bool m_IsSequenced;
@@ -252,13 +253,14 @@ namespace DG.Tweening
 		}
 
 		// Kills the running tweens of the target, or all of them when target is null.
-		internal static int Kill(Object target, bool complete)
+		// A null target kills every tween; otherwise the tweens with that target or id.
+		internal static int Kill(object target, bool complete)
 		{
 			int count = 0;
 			foreach (Tween t in s_Tweens.ToArray())
 			{
 				if (!t.m_IsActive || t.m_IsSequenced) continue;
-				if ((object)target != null && !ReferenceEquals(t.m_Target, target)) continue;
+				if (target != null && !ReferenceEquals(t.m_Target, target) && !Equals(t.m_Id, target)) continue;
 				t.Kill(complete);
 				count++;
 			}

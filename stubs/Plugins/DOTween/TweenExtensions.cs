@@ -31,6 +31,12 @@ namespace DG.Tweening
 			return t;
 		}
 
+		public static T SetId<T>(this T t, object id) where T : Tween
+		{
+			t.m_Id = id;
+			return t;
+		}
+
 		public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween
 		{
 			t.m_OnComplete = action;

@@ -179,8 +179,8 @@ public class LuckyWheelViews : MonoBehaviour
             {
                 ControlsBase<LuckyWheelControl>.Instance.setLastCount(ControlsBase<LuckyWheelControl>.Instance.getLastCount() - 1);
                 RefreshView();
-                // The int Range excludes its max, so the result is 0-14.
-                m_RandId = UnityEngine.Random.Range(0, 15);
+                // The int Range excludes its max, so the result is 0-15.
+                m_RandId = UnityEngine.Random.Range(0, 16);
                 MyDebug.Log(m_RandId);
                 isLottery = true;
                 round = 0;

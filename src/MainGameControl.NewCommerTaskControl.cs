@@ -88,7 +88,7 @@ public class NewCommerTaskControl : ControlsBase<NewCommerTaskControl> {
     public NewCommerTaskData InitDoTaskData() {
         this.tmpData = null;
         this.tmpData = this.m_taskData.GetNewCommerTaskDataById(this.m_doTaskInd);
-        if (this.tmpData.TaskDataTp != 1) {
+        if (this.tmpData != null && this.tmpData.TaskDataTp != 1) {
             this.tmpData = null;
         }
         return this.tmpData;
@@ -106,7 +106,7 @@ public class NewCommerTaskControl : ControlsBase<NewCommerTaskControl> {
     /// type 1.
     /// </summary>
     public void setDoTaskDataFish(int fish) {
-        if (this.tmpData.TaskDataTp != 1) {
+        if (this.tmpData != null && this.tmpData.TaskDataTp != 1) {
             this.tmpData = null;
         }
         if (this.tmpData != null) {

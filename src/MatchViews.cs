@@ -265,9 +265,9 @@ public class MatchViews : ViewBase<MatchViews> {
                     }
                 }
                 MyDebug.Log(testInfos.Count % 8);
-                // 60 units per row times Count % 8. With 10 matches that is 2*60 = 120. When Count
-                // is a multiple of 8 the remainder is 0, so the height becomes 0.
-                m_Layout.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, 54 * (testInfos.Count % 8) + 6 * (testInfos.Count % 8));
+                // 60 units per row times the rows on the last page. With 10 matches that is 2*60 = 120. A
+                // full last page gets all 8 rows.
+                m_Layout.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, 54 * (testInfos.Count - (m_CurrentYeShu - 1) * 8) + 6 * (testInfos.Count - (m_CurrentYeShu - 1) * 8));
                 m_Layout.GetComponent<RectTransform>().localPosition = new Vector3(0, 239.5f, 0);
             }
         }

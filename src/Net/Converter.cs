@@ -79,7 +79,7 @@ namespace Net
 		public static float GetBigEndian(float value)
 		{
 			if (BitConverter.IsLittleEndian)   
-				return (float) swapByteOrder((int) value);
+				return BitConverter.ToSingle(BitConverter.GetBytes(swapByteOrder(BitConverter.ToInt32(BitConverter.GetBytes(value), 0))), 0);
 			else
 				return value;
 		}

@@ -127,7 +127,9 @@ public class PersonalDataViews : ViewBase<PersonalDataViews>
             {
                 if (item.level == UserBaseInfoControl.Instance.GetLv())
                 {
-                    m_iNeedExp = tmpList[item.level].exp;
+                    // Each row holds the exp that reaches its level, so the next level's row is
+                    // at index level; the top level keeps its own row.
+                    m_iNeedExp = tmpList[Mathf.Min(item.level, tmpList.Count - 1)].exp;
                 }
             }
         }

@@ -53,7 +53,7 @@ public class ShakeCamera : MonoBehaviour
         {
             if (m_instance == null)
             {
-                m_instance = new ShakeCamera();
+                m_instance = FindObjectOfType<ShakeCamera>();
             }
             return m_instance;
         }
@@ -104,10 +104,10 @@ public class ShakeCamera : MonoBehaviour
 
         m_curDuration -= Time.deltaTime;
         m_currentTime += Time.deltaTime;
-        // The component disables itself when time runs out; positions stay at the last offset,
-        // since only EndShake restores them.
+        // The component disables itself when time runs out and restores the recorded positions.
         if (m_curDuration < 0)
         {
+            ResetCameraPos();
             enabled = false;
             m_delay = 0;
             return;

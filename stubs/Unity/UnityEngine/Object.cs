@@ -174,6 +174,10 @@ namespace UnityEngine
 			foreach (Object o in FindObjectsOfType(type)) return o;
 			return null;
 		}
+		public static T FindObjectOfType<T>() where T : Object
+		{
+			return (T)FindObjectOfType(typeof(T));
+		}
 		public static Object[] FindObjectsOfType(Type type)
 		{
 			var list = new List<Object>();

@@ -789,6 +789,11 @@ public class ShzGameView : MonoBehaviour {
     //游戏开始
     private void GameStart()
     {
+        if (ControlsBase<UserBaseInfoControl>.Instance.GetCoins () < m_TotalBetScore) {
+            m_isPlaying = false;
+            GameManual ();
+            return;
+        }
         m_AddBtn.interactable = false;
         m_ReduceBtn.interactable = false;
         m_StopBtn.interactable = false;

@@ -115,7 +115,7 @@ public class TimerManager
     /// </summary>
     public bool IsTimeFinished()
     {
-        return b_IsTricking;
+        return !b_IsTricking;
     }
 
 

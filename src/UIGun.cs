@@ -133,8 +133,9 @@ public class UIGun : MonoBehaviour
         }
         else
         {
-            // No gun animation here, and LoadGunByWeaponConfig is not called on this path.
+            // No gun animation here, so barrels load directly on this path.
             canShot = true;
+            LoadGunByWeaponConfig();
         }
     }
 
@@ -192,6 +193,11 @@ public class UIGun : MonoBehaviour
                 OnGunDisApperFinish();
             }
         }
+        else if (bHasShipApperAnim)
+        {
+            canShot = false;
+            OnGunDisApperFinish();
+        }
     }
 
     void OnGunDisApperFinish()
@@ -203,6 +209,10 @@ public class UIGun : MonoBehaviour
             if (shipApperAnim != null && shipApperAnim.gameObject!=null&& !shipApperAnim.gameObject.activeSelf)
                 shipApperAnim.gameObject.SetActive(true);
             shipApperAnim.PlayReverse(OnShipDisApperFinish);
+        }
+        else
+        {
+            OnShipDisApperFinish();
         }
         
     }
@@ -385,7 +395,7 @@ public class UIGun : MonoBehaviour
 
                     mGunObjs[0].transform.localPosition = new Vector3(0, mGunObjs[0].transform.localPosition.y, mGunObjs[0].transform.localPosition.z);
                     mGunObjs[1].transform.localPosition = new Vector3(-30, mGunObjs[1].transform.localPosition.y, mGunObjs[1].transform.localPosition.z);
-                    if (mGunObjs[2])
+                    if (mGunObjs.Length > 2 && mGunObjs[2])
                     {
                         mGunObjs[2].transform.localPosition = new Vector3(30, mGunObjs[2].transform.localPosition.y, mGunObjs[2].transform.localPosition.z);
                     }

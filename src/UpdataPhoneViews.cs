@@ -18,7 +18,6 @@ public class UpdataPhoneViews : ViewBase<UpdataPhoneViews> {
 
 	public void onClickSure()
 	{
-		phoneNum.GetComponent<Text>().text = "123";
 		string phoneNumStr = phoneNum.GetComponent<Text>().text;  
 		string codeStr = code.GetComponent<Text>().text;  
 		string newPhoneNumStr = newPhoneNum.GetComponent<Text>().text; 

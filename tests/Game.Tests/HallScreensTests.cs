@@ -154,7 +154,9 @@ public class HallScreensTests
             run.Type("send " + Sec + "setting(Clone) bindPhoneNum");
             Until(run, Sec + "setting_phonetip(Clone)", "13800138000");
             string change = Sec + "updata_phone(Clone)";
-            run.Type("send " + Sec + "setting(Clone) updataPhoneNum", "wait 0.5", "type " + change + "/code 1234", "type " + change + "/newPhoneNum 13900139000",
+            run.Type("send " + Sec + "setting(Clone) updataPhoneNum", "wait 0.5", "send " + change + " onClickSure");
+            GameRun.WaitFor(() => run.Log.Contains("手机号码不能为空"), 20, "the missing number refused");
+            run.Type("type " + change + "/phoneNum 13800138000", "type " + change + "/code 1234", "type " + change + "/newPhoneNum 13900139000",
                 "type " + change + "/sureNewPhoneNum 13900139000", "send " + change + " onClickSure");
             Until(run, Sec + "setting_tip(Clone)", "13800138000");
         }

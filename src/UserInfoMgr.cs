@@ -112,13 +112,18 @@ public class UserInfoMgr
             }
         }
         // For the local player user is non-null by this point, so this branch adds only other
-        // players; an existing entry is not replaced in the list.
+        // players; an existing entry is replaced in the list.
         if (user == null)
         {
             m_lstUserList.Add(userInfo);
         }
         else
         {
+            int index = m_lstUserList.FindIndex(item => item.UserId == userInfo.UserId);
+            if (index >= 0)
+            {
+                m_lstUserList[index] = userInfo;
+            }
             user = userInfo;
         }
 

@@ -1,7 +1,7 @@
 using Xunit;
 
 /// <summary>
-/// Issue 14: egg smashing, the Duobao treasure draw and the room's lottery, run as a player runs them.
+/// Egg smashing, the Duobao treasure draw and the room's lottery, run as a player runs them.
 /// </summary>
 public class EggDuobaoTests
 {

@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
-/// Issue 16: the room's guns and skills, run as a player runs them.
+/// The room's guns and skills, run as a player runs them.
 /// </summary>
 public class GunSkillTests
 {

@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
-/// Issue 12: the hall's information screens, each opened from the hall and run as a player runs it.
+/// The hall's information screens, each opened from the hall and run as a player runs it.
 /// </summary>
 public class HallScreensTests
 {

@@ -4,7 +4,7 @@ using System.Threading;
 using Xunit;
 
 /// <summary>
-/// Issue 17: the little games and the hall's local screens, played as a player plays them.
+/// The little games and the hall's local screens, played as a player plays them.
 /// </summary>
 public class LittleGamesTests
 {

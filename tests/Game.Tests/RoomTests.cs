@@ -4,7 +4,7 @@ using Xunit;
 using RxMatch = System.Text.RegularExpressions.Match;
 
 /// <summary>
-/// Issue 15: the fishing room, run as a player runs it: enter, seats, fish, shots, hits, drops, leave.
+/// The fishing room, run as a player runs it: enter, seats, fish, shots, hits, drops, leave.
 /// </summary>
 public class RoomTests
 {

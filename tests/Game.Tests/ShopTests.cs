@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
-/// Issue 13: the hall's shop and belongings, run as a player runs them. Real-money purchases go to
+/// The hall's shop and belongings, run as a player runs them. Real-money purchases go to
 /// QuickSDK, whose stand-in answers unpaid: the server never grants them.
 /// </summary>
 public class ShopTests

@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 5: a reply frame that reaches SocketClient in two reads is dispatched once, whole.
+/// A reply frame that reaches SocketClient in two reads is dispatched once, whole.
 /// </summary>
 public class SocketFramingTests
 {

@@ -1,7 +1,7 @@
 using Xunit;
 
 /// <summary>
-/// Issue 8: start-up, login, logout, heartbeat, reconnect and kick, run as a player runs them.
+/// Start-up, login, logout, heartbeat, reconnect and kick, run as a player runs them.
 /// </summary>
 public class StartLoginTests
 {

@@ -259,60 +259,60 @@ public class NetworkMsgManager : MonoBehaviour
         { 
             #region 户外收
             case 35:
-                ResponseBroadcastMsg RB3 = new ResponseBroadcastMsg();
-                RB3.setData(proto);
-                RB3.setActionId(tmpId);
-                m_listRecMsg.Add(RB3);
+                ResponseBroadcastMsg broadcastMsg = new ResponseBroadcastMsg();
+                broadcastMsg.setData(proto);
+                broadcastMsg.setActionId(tmpId);
+                m_listRecMsg.Add(broadcastMsg);
                 break;
             case 40:
                 // The heartbeat reply gets no action id and goes to the separate heartbeat queue.
-                ResponseHeartbeatMsg HB3 = new ResponseHeartbeatMsg();
-                HB3.setData(proto);
-                m_heartRecMsg.Add(HB3);
+                ResponseHeartbeatMsg heartbeatMsg = new ResponseHeartbeatMsg();
+                heartbeatMsg.setData(proto);
+                m_heartRecMsg.Add(heartbeatMsg);
                 break;
             case 41:
                 // Ids 41 and 269 both produce ResponseReconnectMsg, and the id set here tells the
                 // handler which one arrived.
-                ResponseReconnectMsg HC2 = new ResponseReconnectMsg();
-                HC2.setData(proto);
-                HC2.setActionId(tmpId);
-                m_listRecMsg.Add(HC2);
+                ResponseReconnectMsg reconnectMsg41 = new ResponseReconnectMsg();
+                reconnectMsg41.setData(proto);
+                reconnectMsg41.setActionId(tmpId);
+                m_listRecMsg.Add(reconnectMsg41);
                 break;
             case 263:
-                ResponseLoginSucMsg Kl = new ResponseLoginSucMsg();
-                Kl.setData(proto);
-                Kl.setActionId(tmpId);
-                m_listRecMsg.Add(Kl);
+                ResponseLoginSucMsg loginSucMsg = new ResponseLoginSucMsg();
+                loginSucMsg.setData(proto);
+                loginSucMsg.setActionId(tmpId);
+                m_listRecMsg.Add(loginSucMsg);
                 break;
             case 262:
-                ResponseLoginFailMsg kk = new ResponseLoginFailMsg();
-                kk.setData(proto);
-                kk.setActionId(tmpId);
-                m_listRecMsg.Add(kk);
+                ResponseLoginFailMsg loginFailMsg = new ResponseLoginFailMsg();
+                loginFailMsg.setData(proto);
+                loginFailMsg.setActionId(tmpId);
+                m_listRecMsg.Add(loginFailMsg);
                 break;
             case 266:
-                ResponseRegisterMsg ll = new ResponseRegisterMsg();
-                ll.setData(proto);
-                ll.setActionId(tmpId);
-                m_listRecMsg.Add(ll);
+                ResponseRegisterMsg registerMsg = new ResponseRegisterMsg();
+                registerMsg.setData(proto);
+                registerMsg.setActionId(tmpId);
+                m_listRecMsg.Add(registerMsg);
                 break;
             case 269:
-                ResponseReconnectMsg ll_10 = new ResponseReconnectMsg();
-                ll_10.setData(proto);
-                ll_10.setActionId(tmpId);
-                m_listRecMsg.Add(ll_10);
+                ResponseReconnectMsg reconnectMsg269 = new ResponseReconnectMsg();
+                reconnectMsg269.setData(proto);
+                reconnectMsg269.setActionId(tmpId);
+                m_listRecMsg.Add(reconnectMsg269);
                 break;
             case 280:
-                ResponseExitMsg RE280 = new ResponseExitMsg();
-                RE280.setData(proto);
-                RE280.setActionId(tmpId);
-                m_listRecMsg.Add(RE280);
+                ResponseExitMsg exitMsg = new ResponseExitMsg();
+                exitMsg.setData(proto);
+                exitMsg.setActionId(tmpId);
+                m_listRecMsg.Add(exitMsg);
                 break;
             case 290:
-                ResponseSClosePlayerMsg eek = new ResponseSClosePlayerMsg();
-                eek.setData(proto);
-                eek.setActionId(tmpId);
-                m_listRecMsg.Add(eek);
+                ResponseSClosePlayerMsg sClosePlayerMsg = new ResponseSClosePlayerMsg();
+                sClosePlayerMsg.setData(proto);
+                sClosePlayerMsg.setActionId(tmpId);
+                m_listRecMsg.Add(sClosePlayerMsg);
                 break;
             case 301:
                 ResponseMamaLoginMsg loginMama = new ResponseMamaLoginMsg();
@@ -335,815 +335,815 @@ public class NetworkMsgManager : MonoBehaviour
             #endregion
             #region 系统消息
             case 519:
-                ResponseUserInfosMsg R5R2_9 = new ResponseUserInfosMsg();
-                R5R2_9.setData(proto);
-                R5R2_9.setActionId(tmpId);
-                m_listRecMsg.Add(R5R2_9);
+                ResponseUserInfosMsg userInfosMsg = new ResponseUserInfosMsg();
+                userInfosMsg.setData(proto);
+                userInfosMsg.setActionId(tmpId);
+                m_listRecMsg.Add(userInfosMsg);
                 break;
             case 520:
-                ResponseHallMsg R5R2_0 = new ResponseHallMsg();
-                R5R2_0.setData(proto);
-                R5R2_0.setActionId(tmpId);
-                m_listRecMsg.Add(R5R2_0);
+                ResponseHallMsg hallMsg = new ResponseHallMsg();
+                hallMsg.setData(proto);
+                hallMsg.setActionId(tmpId);
+                m_listRecMsg.Add(hallMsg);
                 break;
             case 523:
-                ResponseShareMsg R5R2_3 = new ResponseShareMsg();
-                R5R2_3.setData(proto);
-                R5R2_3.setActionId(tmpId);
-                m_listRecMsg.Add(R5R2_3);
+                ResponseShareMsg shareMsg = new ResponseShareMsg();
+                shareMsg.setData(proto);
+                shareMsg.setActionId(tmpId);
+                m_listRecMsg.Add(shareMsg);
                 break;
             case 532:
-                ResponseBabaLoveMsg R5R3_2 = new ResponseBabaLoveMsg();
-                R5R3_2.setData(proto);
-                R5R3_2.setActionId(tmpId);
-                m_listRecMsg.Add(R5R3_2);
+                ResponseBabaLoveMsg babaLoveMsg = new ResponseBabaLoveMsg();
+                babaLoveMsg.setData(proto);
+                babaLoveMsg.setActionId(tmpId);
+                m_listRecMsg.Add(babaLoveMsg);
                 break;
             case 533:
-                ResponseMamaLoveMsg R5R3_3 = new ResponseMamaLoveMsg();
-                R5R3_3.setData(proto);
-                R5R3_3.setActionId(tmpId);
-                m_listRecMsg.Add(R5R3_3);
+                ResponseMamaLoveMsg mamaLoveMsg = new ResponseMamaLoveMsg();
+                mamaLoveMsg.setData(proto);
+                mamaLoveMsg.setActionId(tmpId);
+                m_listRecMsg.Add(mamaLoveMsg);
                 break;
             case 534:
-                ResponsePayOrderMsg R5R3_4 = new ResponsePayOrderMsg();
-                R5R3_4.setData(proto);
-                R5R3_4.setActionId(tmpId);
-                m_listRecMsg.Add(R5R3_4);
+                ResponsePayOrderMsg payOrderMsg = new ResponsePayOrderMsg();
+                payOrderMsg.setData(proto);
+                payOrderMsg.setActionId(tmpId);
+                m_listRecMsg.Add(payOrderMsg);
                 break;
             case 535:
-                ResponsePayResultMsg R5R3_5 = new ResponsePayResultMsg();
-                R5R3_5.setData(proto);
-                R5R3_5.setActionId(tmpId);
-                m_listRecMsg.Add(R5R3_5);
+                ResponsePayResultMsg payResultMsg = new ResponsePayResultMsg();
+                payResultMsg.setData(proto);
+                payResultMsg.setActionId(tmpId);
+                m_listRecMsg.Add(payResultMsg);
                 break;
             case 536:
-                ResponseWFTMsg R5R3_6 = new ResponseWFTMsg();
-                R5R3_6.setData(proto);
-                R5R3_6.setActionId(tmpId);
-                m_listRecMsg.Add(R5R3_6);
+                ResponseWFTMsg wftMsg = new ResponseWFTMsg();
+                wftMsg.setData(proto);
+                wftMsg.setActionId(tmpId);
+                m_listRecMsg.Add(wftMsg);
                 break;
             case 537:
-                ResponseBabaHFivePayMsg R5R3_7 = new ResponseBabaHFivePayMsg();
-                R5R3_7.setData(proto);
-                R5R3_7.setActionId(tmpId);
-                m_listRecMsg.Add(R5R3_7);
+                ResponseBabaHFivePayMsg babaHFivePayMsg = new ResponseBabaHFivePayMsg();
+                babaHFivePayMsg.setData(proto);
+                babaHFivePayMsg.setActionId(tmpId);
+                m_listRecMsg.Add(babaHFivePayMsg);
                 break;
             case 540:
-                ResponseBuyMoneyMsg R5R4_0 = new ResponseBuyMoneyMsg();
-                R5R4_0.setData(proto);
-                R5R4_0.setActionId(tmpId);
-                m_listRecMsg.Add(R5R4_0);
+                ResponseBuyMoneyMsg buyMoneyMsg = new ResponseBuyMoneyMsg();
+                buyMoneyMsg.setData(proto);
+                buyMoneyMsg.setActionId(tmpId);
+                m_listRecMsg.Add(buyMoneyMsg);
                 break;
             case 542:
-                ResponseShopBoxInfoMsg R5R4_2 = new ResponseShopBoxInfoMsg();
-                R5R4_2.setData(proto);
-                R5R4_2.setActionId(tmpId);
-                m_listRecMsg.Add(R5R4_2);
+                ResponseShopBoxInfoMsg shopBoxInfoMsg = new ResponseShopBoxInfoMsg();
+                shopBoxInfoMsg.setData(proto);
+                shopBoxInfoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(shopBoxInfoMsg);
                 break;
             case 543:
-                ResponseShopBoxReciverMsg R5R4_3 = new ResponseShopBoxReciverMsg();
-                R5R4_3.setData(proto);
-                R5R4_3.setActionId(tmpId);
-                m_listRecMsg.Add(R5R4_3);
+                ResponseShopBoxReciverMsg shopBoxReciverMsg = new ResponseShopBoxReciverMsg();
+                shopBoxReciverMsg.setData(proto);
+                shopBoxReciverMsg.setActionId(tmpId);
+                m_listRecMsg.Add(shopBoxReciverMsg);
                 break;
             case 550:
-                ResponseBuyDiamondMsg R5R5_0 = new ResponseBuyDiamondMsg();
-                R5R5_0.setData(proto);
-                R5R5_0.setActionId(tmpId);
-                m_listRecMsg.Add(R5R5_0);
+                ResponseBuyDiamondMsg buyDiamondMsg = new ResponseBuyDiamondMsg();
+                buyDiamondMsg.setData(proto);
+                buyDiamondMsg.setActionId(tmpId);
+                m_listRecMsg.Add(buyDiamondMsg);
                 break;
             case 590:
-                ResponseBackpackInfoMsg R5R9_0 = new ResponseBackpackInfoMsg();
-                R5R9_0.setData(proto);
-                R5R9_0.setActionId(tmpId);
-                m_listRecMsg.Add(R5R9_0);
+                ResponseBackpackInfoMsg backpackInfoMsg = new ResponseBackpackInfoMsg();
+                backpackInfoMsg.setData(proto);
+                backpackInfoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(backpackInfoMsg);
                 break;
             case 610:
-                ResponseSellPropMsg R6R1_0 = new ResponseSellPropMsg();
-                R6R1_0.setData(proto);
-                R6R1_0.setActionId(tmpId);
-                m_listRecMsg.Add(R6R1_0);
+                ResponseSellPropMsg sellPropMsg = new ResponseSellPropMsg();
+                sellPropMsg.setData(proto);
+                sellPropMsg.setActionId(tmpId);
+                m_listRecMsg.Add(sellPropMsg);
                 break;
             case 630:
-                ResponseUsePropMsg R6R3_0 = new ResponseUsePropMsg();
-                R6R3_0.setData(proto);
-                R6R3_0.setActionId(tmpId);
-                m_listRecMsg.Add(R6R3_0);
+                ResponseUsePropMsg usePropMsg = new ResponseUsePropMsg();
+                usePropMsg.setData(proto);
+                usePropMsg.setActionId(tmpId);
+                m_listRecMsg.Add(usePropMsg);
                 break;
             case 638:
-                ResponsePropPhoneMsg R6R3_8 = new ResponsePropPhoneMsg();
-                R6R3_8.setData(proto);
-                R6R3_8.setActionId(tmpId);
-                m_listRecMsg.Add(R6R3_8);
+                ResponsePropPhoneMsg propPhoneMsg = new ResponsePropPhoneMsg();
+                propPhoneMsg.setData(proto);
+                propPhoneMsg.setActionId(tmpId);
+                m_listRecMsg.Add(propPhoneMsg);
                 break;
             case 650:
-                ResponseSyntheticPropMsg R6R5_0 = new ResponseSyntheticPropMsg();
-                R6R5_0.setData(proto);
-                R6R5_0.setActionId(tmpId);
-                m_listRecMsg.Add(R6R5_0);
+                ResponseSyntheticPropMsg syntheticPropMsg = new ResponseSyntheticPropMsg();
+                syntheticPropMsg.setData(proto);
+                syntheticPropMsg.setActionId(tmpId);
+                m_listRecMsg.Add(syntheticPropMsg);
                 break;
             case 660:
-                ResponseEquipmentListMsg R6R6_0 = new ResponseEquipmentListMsg();
-                R6R6_0.setData(proto);
-                R6R6_0.setActionId(tmpId);
-                m_listRecMsg.Add(R6R6_0);
+                ResponseEquipmentListMsg equipmentListMsg = new ResponseEquipmentListMsg();
+                equipmentListMsg.setData(proto);
+                equipmentListMsg.setActionId(tmpId);
+                m_listRecMsg.Add(equipmentListMsg);
                 break;
             case 670:
-                ResponseEquipmentActionMsg R6R7_0 = new ResponseEquipmentActionMsg();
-                R6R7_0.setData(proto);
-                R6R7_0.setActionId(tmpId);
-                m_listRecMsg.Add(R6R7_0);
+                ResponseEquipmentActionMsg equipmentActionMsg = new ResponseEquipmentActionMsg();
+                equipmentActionMsg.setData(proto);
+                equipmentActionMsg.setActionId(tmpId);
+                m_listRecMsg.Add(equipmentActionMsg);
                 break;
             case 680:
-                ResponseEquipmentBuyMsg R6R8_0 = new ResponseEquipmentBuyMsg();
-                R6R8_0.setData(proto);
-                R6R8_0.setActionId(tmpId);
-                m_listRecMsg.Add(R6R8_0);
+                ResponseEquipmentBuyMsg equipmentBuyMsg = new ResponseEquipmentBuyMsg();
+                equipmentBuyMsg.setData(proto);
+                equipmentBuyMsg.setActionId(tmpId);
+                m_listRecMsg.Add(equipmentBuyMsg);
                 break;
             case 690:
-                ResponseEquipmentGetMsg R6R9_0 = new ResponseEquipmentGetMsg();
-                R6R9_0.setData(proto);
-                R6R9_0.setActionId(tmpId);
-                m_listRecMsg.Add(R6R9_0);
+                ResponseEquipmentGetMsg equipmentGetMsg = new ResponseEquipmentGetMsg();
+                equipmentGetMsg.setData(proto);
+                equipmentGetMsg.setActionId(tmpId);
+                m_listRecMsg.Add(equipmentGetMsg);
                 break;
             case 700:
-                ResponseDiamondBuyPropMsg R7R0_0 = new ResponseDiamondBuyPropMsg();
-                R7R0_0.setData(proto);
-                R7R0_0.setActionId(tmpId);
-                m_listRecMsg.Add(R7R0_0);
+                ResponseDiamondBuyPropMsg diamondBuyPropMsg = new ResponseDiamondBuyPropMsg();
+                diamondBuyPropMsg.setData(proto);
+                diamondBuyPropMsg.setActionId(tmpId);
+                m_listRecMsg.Add(diamondBuyPropMsg);
                 break;
             case 710:
-                ResponseFirstChargeMsg R7R1_0 = new ResponseFirstChargeMsg();
-                R7R1_0.setData(proto);
-                R7R1_0.setActionId(tmpId);
-                m_listRecMsg.Add(R7R1_0);
+                ResponseFirstChargeMsg firstChargeMsg = new ResponseFirstChargeMsg();
+                firstChargeMsg.setData(proto);
+                firstChargeMsg.setActionId(tmpId);
+                m_listRecMsg.Add(firstChargeMsg);
                 break;
             case 720:
-                ResponseEveryDayGifListtMsg R7R2_0 = new ResponseEveryDayGifListtMsg();
-                R7R2_0.setData(proto);
-                R7R2_0.setActionId(tmpId);
-                m_listRecMsg.Add(R7R2_0);
+                ResponseEveryDayGifListtMsg everyDayGifListtMsg = new ResponseEveryDayGifListtMsg();
+                everyDayGifListtMsg.setData(proto);
+                everyDayGifListtMsg.setActionId(tmpId);
+                m_listRecMsg.Add(everyDayGifListtMsg);
                 break;
             case 725:
-                ResponseEveryDayGiftBuyMsg R7R2_5 = new ResponseEveryDayGiftBuyMsg();
-                R7R2_5.setData(proto);
-                R7R2_5.setActionId(tmpId);
-                m_listRecMsg.Add(R7R2_5);
+                ResponseEveryDayGiftBuyMsg everyDayGiftBuyMsg = new ResponseEveryDayGiftBuyMsg();
+                everyDayGiftBuyMsg.setData(proto);
+                everyDayGiftBuyMsg.setActionId(tmpId);
+                m_listRecMsg.Add(everyDayGiftBuyMsg);
                 break;
             case 731:
-                ResponseMonthCardListMsg R7R3_1 = new ResponseMonthCardListMsg();
-                R7R3_1.setData(proto);
-                R7R3_1.setActionId(tmpId);
-                m_listRecMsg.Add(R7R3_1);
+                ResponseMonthCardListMsg monthCardListMsg = new ResponseMonthCardListMsg();
+                monthCardListMsg.setData(proto);
+                monthCardListMsg.setActionId(tmpId);
+                m_listRecMsg.Add(monthCardListMsg);
                 break;
             case 732:
-                ResponseMonthCardBuyMsg R7R3_2 = new ResponseMonthCardBuyMsg();
-                R7R3_2.setData(proto);
-                R7R3_2.setActionId(tmpId);
-                m_listRecMsg.Add(R7R3_2);
+                ResponseMonthCardBuyMsg monthCardBuyMsg = new ResponseMonthCardBuyMsg();
+                monthCardBuyMsg.setData(proto);
+                monthCardBuyMsg.setActionId(tmpId);
+                m_listRecMsg.Add(monthCardBuyMsg);
                 break;
             case 738:
-                ResponseMonthCardReceiveMsg R7R3_8 = new ResponseMonthCardReceiveMsg();
-                R7R3_8.setData(proto);
-                R7R3_8.setActionId(tmpId);
-                m_listRecMsg.Add(R7R3_8);
+                ResponseMonthCardReceiveMsg monthCardReceiveMsg = new ResponseMonthCardReceiveMsg();
+                monthCardReceiveMsg.setData(proto);
+                monthCardReceiveMsg.setActionId(tmpId);
+                m_listRecMsg.Add(monthCardReceiveMsg);
                 break;
             case 740:
-                ResponseLevelGiftListMsg R7R4_0 = new ResponseLevelGiftListMsg();
-                R7R4_0.setData(proto);
-                R7R4_0.setActionId(tmpId);
-                m_listRecMsg.Add(R7R4_0);
+                ResponseLevelGiftListMsg levelGiftListMsg = new ResponseLevelGiftListMsg();
+                levelGiftListMsg.setData(proto);
+                levelGiftListMsg.setActionId(tmpId);
+                m_listRecMsg.Add(levelGiftListMsg);
                 break;
             case 745:
-                ResponseLevelGiftReceiveMsg R7R4_5 = new ResponseLevelGiftReceiveMsg();
-                R7R4_5.setData(proto);
-                R7R4_5.setActionId(tmpId);
-                m_listRecMsg.Add(R7R4_5);
+                ResponseLevelGiftReceiveMsg levelGiftReceiveMsg = new ResponseLevelGiftReceiveMsg();
+                levelGiftReceiveMsg.setData(proto);
+                levelGiftReceiveMsg.setActionId(tmpId);
+                m_listRecMsg.Add(levelGiftReceiveMsg);
                 break;
             case 748:
-                ResponseMailInfoMsg R7R4_8 = new ResponseMailInfoMsg();
-                R7R4_8.setData(proto);
-                R7R4_8.setActionId(tmpId);
-                m_listRecMsg.Add(R7R4_8);
+                ResponseMailInfoMsg mailInfoMsg = new ResponseMailInfoMsg();
+                mailInfoMsg.setData(proto);
+                mailInfoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(mailInfoMsg);
                 break;
             case 749:
-                ResponseMailDelectMsg R7R4_9 = new ResponseMailDelectMsg();
-                R7R4_9.setData(proto);
-                R7R4_9.setActionId(tmpId);
-                m_listRecMsg.Add(R7R4_9);
+                ResponseMailDelectMsg mailDelectMsg = new ResponseMailDelectMsg();
+                mailDelectMsg.setData(proto);
+                mailDelectMsg.setActionId(tmpId);
+                m_listRecMsg.Add(mailDelectMsg);
                 break;
             case 750:
-                ResponseMailReceiveMsg R7R5_0 = new ResponseMailReceiveMsg();
-                R7R5_0.setData(proto);
-                R7R5_0.setActionId(tmpId);
-                m_listRecMsg.Add(R7R5_0);
+                ResponseMailReceiveMsg mailReceiveMsg = new ResponseMailReceiveMsg();
+                mailReceiveMsg.setData(proto);
+                mailReceiveMsg.setActionId(tmpId);
+                m_listRecMsg.Add(mailReceiveMsg);
                 break;
             case 751:
-                ResponseMailReadMsg R7R5_1 = new ResponseMailReadMsg();
-                R7R5_1.setData(proto);
-                R7R5_1.setActionId(tmpId);
-                m_listRecMsg.Add(R7R5_1);
+                ResponseMailReadMsg mailReadMsg = new ResponseMailReadMsg();
+                mailReadMsg.setData(proto);
+                mailReadMsg.setActionId(tmpId);
+                m_listRecMsg.Add(mailReadMsg);
                 break;
             case 752:
-                ResponseMailHaveNewMsg R7R5_2 = new ResponseMailHaveNewMsg();
-                R7R5_2.setData(proto);
-                R7R5_2.setActionId(tmpId);
-                m_listRecMsg.Add(R7R5_2);
+                ResponseMailHaveNewMsg mailHaveNewMsg = new ResponseMailHaveNewMsg();
+                mailHaveNewMsg.setData(proto);
+                mailHaveNewMsg.setActionId(tmpId);
+                m_listRecMsg.Add(mailHaveNewMsg);
                 break;
             case 754:
-                ResponseNewTaskMsg R7R5_4 = new ResponseNewTaskMsg();
-                R7R5_4.setData(proto);
-                R7R5_4.setActionId(tmpId);
-                m_listRecMsg.Add(R7R5_4);
+                ResponseNewTaskMsg newTaskMsg = new ResponseNewTaskMsg();
+                newTaskMsg.setData(proto);
+                newTaskMsg.setActionId(tmpId);
+                m_listRecMsg.Add(newTaskMsg);
                 break;
             case 755:
-                ResponseNewTaskCompleteMsg R7R5_5 = new ResponseNewTaskCompleteMsg();
-                R7R5_5.setData(proto);
-                R7R5_5.setActionId(tmpId);
-                m_listRecMsg.Add(R7R5_5);
+                ResponseNewTaskCompleteMsg newTaskCompleteMsg = new ResponseNewTaskCompleteMsg();
+                newTaskCompleteMsg.setData(proto);
+                newTaskCompleteMsg.setActionId(tmpId);
+                m_listRecMsg.Add(newTaskCompleteMsg);
                 break;
             case 757:
-                ResponseSignInReceiveMsg R7R5_7 = new ResponseSignInReceiveMsg();
-                R7R5_7.setData(proto);
-                R7R5_7.setActionId(tmpId);
-                m_listRecMsg.Add(R7R5_7);
+                ResponseSignInReceiveMsg signInReceiveMsg = new ResponseSignInReceiveMsg();
+                signInReceiveMsg.setData(proto);
+                signInReceiveMsg.setActionId(tmpId);
+                m_listRecMsg.Add(signInReceiveMsg);
                 break;
             case 758:
-                ResponseSignInMsg R7R5_8 = new ResponseSignInMsg();
-                R7R5_8.setData(proto);
-                R7R5_8.setActionId(tmpId);
-                m_listRecMsg.Add(R7R5_8);
+                ResponseSignInMsg signInMsg = new ResponseSignInMsg();
+                signInMsg.setData(proto);
+                signInMsg.setActionId(tmpId);
+                m_listRecMsg.Add(signInMsg);
                 break;
             case 760:
-                ResponseHuafeiInfoMsg R7R6_0 = new ResponseHuafeiInfoMsg();
-                R7R6_0.setData(proto);
-                R7R6_0.setActionId(tmpId);
-                m_listRecMsg.Add(R7R6_0);
+                ResponseHuafeiInfoMsg huafeiInfoMsg = new ResponseHuafeiInfoMsg();
+                huafeiInfoMsg.setData(proto);
+                huafeiInfoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(huafeiInfoMsg);
                 break;
             case 761:
-                ResponsePMDMsg R7R6_1 = new ResponsePMDMsg();
-                R7R6_1.setData(proto);
-                R7R6_1.setActionId(tmpId);
-                m_listRecMsg.Add(R7R6_1);
+                ResponsePMDMsg pmdMsg = new ResponsePMDMsg();
+                pmdMsg.setData(proto);
+                pmdMsg.setActionId(tmpId);
+                m_listRecMsg.Add(pmdMsg);
                 break;
             case 762:
-                ResponseUnlockRewardMsg R7R6_2 = new ResponseUnlockRewardMsg();
-                R7R6_2.setData(proto);
-                R7R6_2.setActionId(tmpId);
-                m_listRecMsg.Add(R7R6_2);
+                ResponseUnlockRewardMsg unlockRewardMsg = new ResponseUnlockRewardMsg();
+                unlockRewardMsg.setData(proto);
+                unlockRewardMsg.setActionId(tmpId);
+                m_listRecMsg.Add(unlockRewardMsg);
                 break;
             case 763:
-                ResponsePersonalDataMsg R7R6_3 = new ResponsePersonalDataMsg();
-                R7R6_3.setData(proto);
-                R7R6_3.setActionId(tmpId);
-                m_listRecMsg.Add(R7R6_3);
+                ResponsePersonalDataMsg personalDataMsg = new ResponsePersonalDataMsg();
+                personalDataMsg.setData(proto);
+                personalDataMsg.setActionId(tmpId);
+                m_listRecMsg.Add(personalDataMsg);
                 break;
             case 764:
-                ResponseNameChangeMsg R7R6_4 = new ResponseNameChangeMsg();
-                R7R6_4.setData(proto);
-                R7R6_4.setActionId(tmpId);
-                m_listRecMsg.Add(R7R6_4);
+                ResponseNameChangeMsg nameChangeMsg = new ResponseNameChangeMsg();
+                nameChangeMsg.setData(proto);
+                nameChangeMsg.setActionId(tmpId);
+                m_listRecMsg.Add(nameChangeMsg);
                 break;
             case 765:
-                ResponseSignatureMsg R7R6_5 = new ResponseSignatureMsg();
-                R7R6_5.setData(proto);
-                R7R6_5.setActionId(tmpId);
-                m_listRecMsg.Add(R7R6_5);
+                ResponseSignatureMsg signatureMsg = new ResponseSignatureMsg();
+                signatureMsg.setData(proto);
+                signatureMsg.setActionId(tmpId);
+                m_listRecMsg.Add(signatureMsg);
                 break;
             case 767:
-                ResponseSystemGongGaoMsg R7R6_7 = new ResponseSystemGongGaoMsg();
-                R7R6_7.setData(proto);
-                R7R6_7.setActionId(tmpId);
-                m_listRecMsg.Add(R7R6_7);
+                ResponseSystemGongGaoMsg systemGongGaoMsg = new ResponseSystemGongGaoMsg();
+                systemGongGaoMsg.setData(proto);
+                systemGongGaoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(systemGongGaoMsg);
                 break;
             case 768:
-                ResponseMiningFreeMsg R7R6_8 = new ResponseMiningFreeMsg();
-                R7R6_8.setData(proto);
-                R7R6_8.setActionId(tmpId);
-                m_listRecMsg.Add(R7R6_8);
+                ResponseMiningFreeMsg miningFreeMsg = new ResponseMiningFreeMsg();
+                miningFreeMsg.setData(proto);
+                miningFreeMsg.setActionId(tmpId);
+                m_listRecMsg.Add(miningFreeMsg);
                 break;
             case 769:
-                ResponseMiningInfosMsg R7R6_9 = new ResponseMiningInfosMsg();
-                R7R6_9.setData(proto);
-                R7R6_9.setActionId(tmpId);
-                m_listRecMsg.Add(R7R6_9);
+                ResponseMiningInfosMsg miningInfosMsg = new ResponseMiningInfosMsg();
+                miningInfosMsg.setData(proto);
+                miningInfosMsg.setActionId(tmpId);
+                m_listRecMsg.Add(miningInfosMsg);
                 break;
             case 770:
-                ResponseMiningChargeMsg R7R7_0 = new ResponseMiningChargeMsg();
-                R7R7_0.setData(proto);
-                R7R7_0.setActionId(tmpId);
-                m_listRecMsg.Add(R7R7_0);
+                ResponseMiningChargeMsg miningChargeMsg = new ResponseMiningChargeMsg();
+                miningChargeMsg.setData(proto);
+                miningChargeMsg.setActionId(tmpId);
+                m_listRecMsg.Add(miningChargeMsg);
                 break;
             case 771:
-                ResponseNoviceGuildLotteryMsg R7R7_1 = new ResponseNoviceGuildLotteryMsg();
-                R7R7_1.setData(proto);
-                R7R7_1.setActionId(tmpId);
-                m_listRecMsg.Add(R7R7_1);
+                ResponseNoviceGuildLotteryMsg noviceGuildLotteryMsg = new ResponseNoviceGuildLotteryMsg();
+                noviceGuildLotteryMsg.setData(proto);
+                noviceGuildLotteryMsg.setActionId(tmpId);
+                m_listRecMsg.Add(noviceGuildLotteryMsg);
                 break;
             case 772:
-                ResponseNoviceGuildMsg R7R7_2 = new ResponseNoviceGuildMsg();
-                R7R7_2.setData(proto);
-                R7R7_2.setActionId(tmpId);
-                m_listRecMsg.Add(R7R7_2);
+                ResponseNoviceGuildMsg noviceGuildMsg = new ResponseNoviceGuildMsg();
+                noviceGuildMsg.setData(proto);
+                noviceGuildMsg.setActionId(tmpId);
+                m_listRecMsg.Add(noviceGuildMsg);
                 break;
             case 773:
-                ResponseRankListMsg R7R7_3 = new ResponseRankListMsg();
-                R7R7_3.setData(proto);
-                R7R7_3.setActionId(tmpId);
-                m_listRecMsg.Add(R7R7_3);
+                ResponseRankListMsg rankListMsg = new ResponseRankListMsg();
+                rankListMsg.setData(proto);
+                rankListMsg.setActionId(tmpId);
+                m_listRecMsg.Add(rankListMsg);
                 break;
             case 774:
-                ResponseEggInfosMsg R7R7_4 = new ResponseEggInfosMsg();
-                R7R7_4.setData(proto);
-                R7R7_4.setActionId(tmpId);
-                m_listRecMsg.Add(R7R7_4);
+                ResponseEggInfosMsg eggInfosMsg = new ResponseEggInfosMsg();
+                eggInfosMsg.setData(proto);
+                eggInfosMsg.setActionId(tmpId);
+                m_listRecMsg.Add(eggInfosMsg);
                 break;
             case 775:
-                ResponseEggHitMsg R7R7_5 = new ResponseEggHitMsg();
-                R7R7_5.setData(proto);
-                R7R7_5.setActionId(tmpId);
-                m_listRecMsg.Add(R7R7_5);
+                ResponseEggHitMsg eggHitMsg = new ResponseEggHitMsg();
+                eggHitMsg.setData(proto);
+                eggHitMsg.setActionId(tmpId);
+                m_listRecMsg.Add(eggHitMsg);
                 break;
             case 776:
-                ResponseEggBuyHammerMsg R7R7_6 = new ResponseEggBuyHammerMsg();
-                R7R7_6.setData(proto);
-                R7R7_6.setActionId(tmpId);
-                m_listRecMsg.Add(R7R7_6);
+                ResponseEggBuyHammerMsg eggBuyHammerMsg = new ResponseEggBuyHammerMsg();
+                eggBuyHammerMsg.setData(proto);
+                eggBuyHammerMsg.setActionId(tmpId);
+                m_listRecMsg.Add(eggBuyHammerMsg);
                 break;
             case 778:
-                ResponseAlmsInfoMsg R7R7_8 = new ResponseAlmsInfoMsg();
-                R7R7_8.setData(proto);
-                R7R7_8.setActionId(tmpId);
-                m_listRecMsg.Add(R7R7_8);
+                ResponseAlmsInfoMsg almsInfoMsg = new ResponseAlmsInfoMsg();
+                almsInfoMsg.setData(proto);
+                almsInfoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(almsInfoMsg);
                 break;
             case 779:
-                ResponseGetAlmsMsg R7R7_9 = new ResponseGetAlmsMsg();
-                R7R7_9.setData(proto);
-                R7R7_9.setActionId(tmpId);
-                m_listRecMsg.Add(R7R7_9);
+                ResponseGetAlmsMsg getAlmsMsg = new ResponseGetAlmsMsg();
+                getAlmsMsg.setData(proto);
+                getAlmsMsg.setActionId(tmpId);
+                m_listRecMsg.Add(getAlmsMsg);
                 break;
             // 7.8跳转房间
             case 781:
-                ResponseEnterRoomResultMsg R7R8_1 = new ResponseEnterRoomResultMsg();
-                R7R8_1.setData(proto);
-                R7R8_1.setActionId(tmpId);
-                m_listRecMsg.Add(R7R8_1);
+                ResponseEnterRoomResultMsg enterRoomResultMsg = new ResponseEnterRoomResultMsg();
+                enterRoomResultMsg.setData(proto);
+                enterRoomResultMsg.setActionId(tmpId);
+                m_listRecMsg.Add(enterRoomResultMsg);
                 break;
             case 785:
-                ResponseLeaveRoomResultMsg R7R8_5 = new ResponseLeaveRoomResultMsg();
-                R7R8_5.setData(proto);
-                R7R8_5.setActionId(tmpId);
-                m_listRecMsg.Add(R7R8_5);
+                ResponseLeaveRoomResultMsg leaveRoomResultMsg = new ResponseLeaveRoomResultMsg();
+                leaveRoomResultMsg.setData(proto);
+                leaveRoomResultMsg.setActionId(tmpId);
+                m_listRecMsg.Add(leaveRoomResultMsg);
                 break;
             case 786:
-                ResponseCanEnterRoomMsg R7R8_6 = new ResponseCanEnterRoomMsg();
-                R7R8_6.setData(proto);
-                R7R8_6.setActionId(tmpId);
-                m_listRecMsg.Add(R7R8_6);
+                ResponseCanEnterRoomMsg canEnterRoomMsg = new ResponseCanEnterRoomMsg();
+                canEnterRoomMsg.setData(proto);
+                canEnterRoomMsg.setActionId(tmpId);
+                m_listRecMsg.Add(canEnterRoomMsg);
                 break;
             case 801:
-                ResponseRoomInfoMsg R8R0_1 = new ResponseRoomInfoMsg();
-                R8R0_1.setData(proto);
-                R8R0_1.setActionId(tmpId);
-                m_listRecMsg.Add(R8R0_1);
+                ResponseRoomInfoMsg roomInfoMsg801 = new ResponseRoomInfoMsg();
+                roomInfoMsg801.setData(proto);
+                roomInfoMsg801.setActionId(tmpId);
+                m_listRecMsg.Add(roomInfoMsg801);
                 break;
             case 802:
-                ResponseRoomInfosMsg R8R0_2 = new ResponseRoomInfosMsg();
-                R8R0_2.setData(proto);
-                R8R0_2.setActionId(tmpId);
-                m_listRecMsg.Add(R8R0_2);
+                ResponseRoomInfosMsg roomInfosMsg = new ResponseRoomInfosMsg();
+                roomInfosMsg.setData(proto);
+                roomInfosMsg.setActionId(tmpId);
+                m_listRecMsg.Add(roomInfosMsg);
                 break;
             case 806:
                 // Ids 801 and 806 share ResponseRoomInfoMsg and are told apart by their action id;
                 // setData reads only m_801_toc, so the fields of m_806_toc are copied here.
-                ResponseRoomInfoMsg R8R0_6 = new ResponseRoomInfoMsg();
+                ResponseRoomInfoMsg roomInfoMsg806 = new ResponseRoomInfoMsg();
                 MyProto.m_806_toc R806 = (MyProto.m_806_toc)proto;
-                R8R0_6.setRoomId(R806.room_id);
-                R8R0_6.setRoomType(R806.room_type);
-                R8R0_6.setRoomName(R806.room_name);
-                R8R0_6.setActionId(tmpId);
-                m_listRecMsg.Add(R8R0_6);
+                roomInfoMsg806.setRoomId(R806.room_id);
+                roomInfoMsg806.setRoomType(R806.room_type);
+                roomInfoMsg806.setRoomName(R806.room_name);
+                roomInfoMsg806.setActionId(tmpId);
+                m_listRecMsg.Add(roomInfoMsg806);
                 break;
             case 809:
-                ResponseKickRoomSeatMsg R8R0_9 = new ResponseKickRoomSeatMsg();
-                R8R0_9.setData(proto);
-                R8R0_9.setActionId(tmpId);
-                m_listRecMsg.Add(R8R0_9);
+                ResponseKickRoomSeatMsg kickRoomSeatMsg = new ResponseKickRoomSeatMsg();
+                kickRoomSeatMsg.setData(proto);
+                kickRoomSeatMsg.setActionId(tmpId);
+                m_listRecMsg.Add(kickRoomSeatMsg);
                 break;
             case 810:
-                ResponseKickOutMsg R8R1_0 = new ResponseKickOutMsg();
-                R8R1_0.setData(proto);
-                R8R1_0.setActionId(tmpId);
-                m_listRecMsg.Add(R8R1_0);
+                ResponseKickOutMsg kickOutMsg = new ResponseKickOutMsg();
+                kickOutMsg.setData(proto);
+                kickOutMsg.setActionId(tmpId);
+                m_listRecMsg.Add(kickOutMsg);
                 break;
             case 1030:
-                ResponseTableInfoMsg R10R3_0 = new ResponseTableInfoMsg();
-                R10R3_0.setData(proto);
-                R10R3_0.setActionId(tmpId);
-                m_listRecMsg.Add(R10R3_0);
+                ResponseTableInfoMsg tableInfoMsg = new ResponseTableInfoMsg();
+                tableInfoMsg.setData(proto);
+                tableInfoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(tableInfoMsg);
                 break;
             case 1034:
-                ResponseSeatInfosMsg R10R3_4 = new ResponseSeatInfosMsg();
-                R10R3_4.setData(proto);
-                R10R3_4.setActionId(tmpId);
-                m_listRecMsg.Add(R10R3_4);
+                ResponseSeatInfosMsg seatInfosMsg = new ResponseSeatInfosMsg();
+                seatInfosMsg.setData(proto);
+                seatInfosMsg.setActionId(tmpId);
+                m_listRecMsg.Add(seatInfosMsg);
                 break;
             case 1080:
-                ResponseSeatInfoMsg R10R7_0 = new ResponseSeatInfoMsg();
-                R10R7_0.setData(proto);
-                R10R7_0.setActionId(tmpId);
-                m_listRecMsg.Add(R10R7_0);
+                ResponseSeatInfoMsg seatInfoMsg = new ResponseSeatInfoMsg();
+                seatInfoMsg.setData(proto);
+                seatInfoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(seatInfoMsg);
                 break;
             case 1082:
-                ResponseSeatInfoListMsg R10R8_2 = new ResponseSeatInfoListMsg();
-                R10R8_2.setData(proto);
-                R10R8_2.setActionId(tmpId);
-                m_listRecMsg.Add(R10R8_2);
+                ResponseSeatInfoListMsg seatInfoListMsg = new ResponseSeatInfoListMsg();
+                seatInfoListMsg.setData(proto);
+                seatInfoListMsg.setActionId(tmpId);
+                m_listRecMsg.Add(seatInfoListMsg);
                 break;
             case 1089:
-                ResponseEnterSeatResultMsg R10R8_9 = new ResponseEnterSeatResultMsg();
-                R10R8_9.setData(proto);
-                R10R8_9.setActionId(tmpId);
-                m_listRecMsg.Add(R10R8_9);
+                ResponseEnterSeatResultMsg enterSeatResultMsg = new ResponseEnterSeatResultMsg();
+                enterSeatResultMsg.setData(proto);
+                enterSeatResultMsg.setActionId(tmpId);
+                m_listRecMsg.Add(enterSeatResultMsg);
                 break;
             case 1092:
-                ResponseLeaveSeatResultMsg R10R9_0 = new ResponseLeaveSeatResultMsg();
-                R10R9_0.setData(proto);
-                R10R9_0.setActionId(tmpId);
-                m_listRecMsg.Add(R10R9_0);
+                ResponseLeaveSeatResultMsg leaveSeatResultMsg = new ResponseLeaveSeatResultMsg();
+                leaveSeatResultMsg.setData(proto);
+                leaveSeatResultMsg.setActionId(tmpId);
+                m_listRecMsg.Add(leaveSeatResultMsg);
                 break;
             case 1105:
-                ResponseEnterTableMsg R11R0_5 = new ResponseEnterTableMsg();
-                R11R0_5.setData(proto);
-                R11R0_5.setActionId(tmpId);
-                m_listRecMsg.Add(R11R0_5);
+                ResponseEnterTableMsg enterTableMsg = new ResponseEnterTableMsg();
+                enterTableMsg.setData(proto);
+                enterTableMsg.setActionId(tmpId);
+                m_listRecMsg.Add(enterTableMsg);
                 break;
             case 1130:
-                ResponseUpdataAllSeatMsg R11R3_0 = new ResponseUpdataAllSeatMsg();
-                R11R3_0.setData(proto);
-                R11R3_0.setActionId(tmpId);
-                m_listRecMsg.Add(R11R3_0);
+                ResponseUpdataAllSeatMsg updataAllSeatMsg = new ResponseUpdataAllSeatMsg();
+                updataAllSeatMsg.setData(proto);
+                updataAllSeatMsg.setActionId(tmpId);
+                m_listRecMsg.Add(updataAllSeatMsg);
                 break;
             case 1132:
-                ResponseUpdataLvMsg R11R3_2 = new ResponseUpdataLvMsg();
-                R11R3_2.setData(proto);
-                R11R3_2.setActionId(tmpId);
-                m_listRecMsg.Add(R11R3_2);
+                ResponseUpdataLvMsg updataLvMsg = new ResponseUpdataLvMsg();
+                updataLvMsg.setData(proto);
+                updataLvMsg.setActionId(tmpId);
+                m_listRecMsg.Add(updataLvMsg);
                 break;
             case 1133:
-                ResponseUpdataVipLvMsg R11R3_3 = new ResponseUpdataVipLvMsg();
-                R11R3_3.setData(proto);
-                R11R3_3.setActionId(tmpId);
-                m_listRecMsg.Add(R11R3_3);
+                ResponseUpdataVipLvMsg updataVipLvMsg = new ResponseUpdataVipLvMsg();
+                updataVipLvMsg.setData(proto);
+                updataVipLvMsg.setActionId(tmpId);
+                m_listRecMsg.Add(updataVipLvMsg);
                 break;
             case 1134:
-                ResponseUpdataExpMsg R11R3_4 = new ResponseUpdataExpMsg();
-                R11R3_4.setData(proto);
-                R11R3_4.setActionId(tmpId);
-                m_listRecMsg.Add(R11R3_4);
+                ResponseUpdataExpMsg updataExpMsg = new ResponseUpdataExpMsg();
+                updataExpMsg.setData(proto);
+                updataExpMsg.setActionId(tmpId);
+                m_listRecMsg.Add(updataExpMsg);
                 break;
             case 1135:
-                ResponseUpdataGoldMsg R11R3_5 = new ResponseUpdataGoldMsg();
-                R11R3_5.setData(proto);
-                R11R3_5.setActionId(tmpId);
-                m_listRecMsg.Add(R11R3_5);
+                ResponseUpdataGoldMsg updataGoldMsg = new ResponseUpdataGoldMsg();
+                updataGoldMsg.setData(proto);
+                updataGoldMsg.setActionId(tmpId);
+                m_listRecMsg.Add(updataGoldMsg);
                 break;
             case 1136:
-                ResponseUpdataLotteryMsg R11R3_6 = new ResponseUpdataLotteryMsg();
-                R11R3_6.setData(proto);
-                R11R3_6.setActionId(tmpId);
-                m_listRecMsg.Add(R11R3_6);
+                ResponseUpdataLotteryMsg updataLotteryMsg = new ResponseUpdataLotteryMsg();
+                updataLotteryMsg.setData(proto);
+                updataLotteryMsg.setActionId(tmpId);
+                m_listRecMsg.Add(updataLotteryMsg);
                 break;
             case 1137:
-                ResponseDiamondUpdataMsg R11R3_7 = new ResponseDiamondUpdataMsg();
-                R11R3_7.setData(proto);
-                R11R3_7.setActionId(tmpId);
-                m_listRecMsg.Add(R11R3_7);
+                ResponseDiamondUpdataMsg diamondUpdataMsg = new ResponseDiamondUpdataMsg();
+                diamondUpdataMsg.setData(proto);
+                diamondUpdataMsg.setActionId(tmpId);
+                m_listRecMsg.Add(diamondUpdataMsg);
                 break;
             #endregion
             #region 夺宝消息
             case 1400:
-                ResponseDuobaoGoodsListMsg R14R0_0 = new ResponseDuobaoGoodsListMsg();
-                R14R0_0.setData(proto);
-                R14R0_0.setActionId(tmpId);
-                m_listRecMsg.Add(R14R0_0);
+                ResponseDuobaoGoodsListMsg duobaoGoodsListMsg = new ResponseDuobaoGoodsListMsg();
+                duobaoGoodsListMsg.setData(proto);
+                duobaoGoodsListMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoGoodsListMsg);
                 break;
             case 1401:
-                ResponseDuobaoCountdownMsg R14R0_1 = new ResponseDuobaoCountdownMsg();
-                R14R0_1.setData(proto);
-                R14R0_1.setActionId(tmpId);
-                m_listRecMsg.Add(R14R0_1);
+                ResponseDuobaoCountdownMsg duobaoCountdownMsg = new ResponseDuobaoCountdownMsg();
+                duobaoCountdownMsg.setData(proto);
+                duobaoCountdownMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoCountdownMsg);
                 break;
             case 1402:
-                ResponseDuobaoJoiningMsg R14R0_2 = new ResponseDuobaoJoiningMsg();
-                R14R0_2.setData(proto);
-                R14R0_2.setActionId(tmpId);
-                m_listRecMsg.Add(R14R0_2);
+                ResponseDuobaoJoiningMsg duobaoJoiningMsg = new ResponseDuobaoJoiningMsg();
+                duobaoJoiningMsg.setData(proto);
+                duobaoJoiningMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoJoiningMsg);
                 break;
             case 1403:
-                ResponseDuobaoLotteryResultmsg R14R0_3 = new ResponseDuobaoLotteryResultmsg();
-                R14R0_3.setData(proto);
-                R14R0_3.setActionId(tmpId);
-                m_listRecMsg.Add(R14R0_3);
+                ResponseDuobaoLotteryResultmsg duobaoLotteryResultMsg = new ResponseDuobaoLotteryResultmsg();
+                duobaoLotteryResultMsg.setData(proto);
+                duobaoLotteryResultMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoLotteryResultMsg);
                 break;
             case 1404:
-                ResponseDuobaoWinRecordMsg R14R0_4 = new ResponseDuobaoWinRecordMsg();
-                R14R0_4.setData(proto);
-                R14R0_4.setActionId(tmpId);
-                m_listRecMsg.Add(R14R0_4);
+                ResponseDuobaoWinRecordMsg duobaoWinRecordMsg = new ResponseDuobaoWinRecordMsg();
+                duobaoWinRecordMsg.setData(proto);
+                duobaoWinRecordMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoWinRecordMsg);
                 break;
             case 1405:
-                ResponseDuobaoExchangeRecordMsg R14R0_5 = new ResponseDuobaoExchangeRecordMsg();
-                R14R0_5.setData(proto);
-                R14R0_5.setActionId(tmpId);
-                m_listRecMsg.Add(R14R0_5);
+                ResponseDuobaoExchangeRecordMsg duobaoExchangeRecordMsg = new ResponseDuobaoExchangeRecordMsg();
+                duobaoExchangeRecordMsg.setData(proto);
+                duobaoExchangeRecordMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoExchangeRecordMsg);
                 break;
             case 1406:
-                ResponseDuobaoAddressMsg R14R0_6 = new ResponseDuobaoAddressMsg();
-                R14R0_6.setData(proto);
-                R14R0_6.setActionId(tmpId);
-                m_listRecMsg.Add(R14R0_6);
+                ResponseDuobaoAddressMsg duobaoAddressMsg = new ResponseDuobaoAddressMsg();
+                duobaoAddressMsg.setData(proto);
+                duobaoAddressMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoAddressMsg);
                 break;
             case 1407:
-                ResponseDuobaoUpdataAddressMsg R14R0_7 = new ResponseDuobaoUpdataAddressMsg();
-                R14R0_7.setData(proto);
-                R14R0_7.setActionId(tmpId);
-                m_listRecMsg.Add(R14R0_7);
+                ResponseDuobaoUpdataAddressMsg duobaoUpdataAddressMsg = new ResponseDuobaoUpdataAddressMsg();
+                duobaoUpdataAddressMsg.setData(proto);
+                duobaoUpdataAddressMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoUpdataAddressMsg);
                 break;
             case 1408:
-                ResponseDuobaoGoodsDetailMsg R14R0_8 = new ResponseDuobaoGoodsDetailMsg();
-                R14R0_8.setData(proto);
-                R14R0_8.setActionId(tmpId);
-                m_listRecMsg.Add(R14R0_8);
+                ResponseDuobaoGoodsDetailMsg duobaoGoodsDetailMsg = new ResponseDuobaoGoodsDetailMsg();
+                duobaoGoodsDetailMsg.setData(proto);
+                duobaoGoodsDetailMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoGoodsDetailMsg);
                 break;
             case 1409:
-                ResponseDuobaoJoinMsg R14R0_9 = new ResponseDuobaoJoinMsg();
-                R14R0_9.setData(proto);
-                R14R0_9.setActionId(tmpId);
-                m_listRecMsg.Add(R14R0_9);
+                ResponseDuobaoJoinMsg duobaoJoinMsg = new ResponseDuobaoJoinMsg();
+                duobaoJoinMsg.setData(proto);
+                duobaoJoinMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoJoinMsg);
                 break;
             case 1410:
-                ResponseDuobaoBaoweiMsg R14R1_0 = new ResponseDuobaoBaoweiMsg();
-                R14R1_0.setData(proto);
-                R14R1_0.setActionId(tmpId);
-                m_listRecMsg.Add(R14R1_0);
+                ResponseDuobaoBaoweiMsg duobaoBaoweiMsg = new ResponseDuobaoBaoweiMsg();
+                duobaoBaoweiMsg.setData(proto);
+                duobaoBaoweiMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoBaoweiMsg);
                 break;
             case 1411:
-                ResponseDuobaoExchangeMsg R14R1_1 = new ResponseDuobaoExchangeMsg();
-                R14R1_1.setData(proto);
-                R14R1_1.setActionId(tmpId);
-                m_listRecMsg.Add(R14R1_1);
+                ResponseDuobaoExchangeMsg duobaoExchangeMsg = new ResponseDuobaoExchangeMsg();
+                duobaoExchangeMsg.setData(proto);
+                duobaoExchangeMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoExchangeMsg);
                 break;
             case 1412:
-                ResponseDuobaoRefreshGoodsListMsg R14R1_2 = new ResponseDuobaoRefreshGoodsListMsg();
-                R14R1_2.setData(proto);
-                R14R1_2.setActionId(tmpId);
-                m_listRecMsg.Add(R14R1_2);
+                ResponseDuobaoRefreshGoodsListMsg duobaoRefreshGoodsListMsg = new ResponseDuobaoRefreshGoodsListMsg();
+                duobaoRefreshGoodsListMsg.setData(proto);
+                duobaoRefreshGoodsListMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoRefreshGoodsListMsg);
                 break;
             case 1413:
-                ResponseDuobaoRefreshGoodsDetailMsg R14R1_3 = new ResponseDuobaoRefreshGoodsDetailMsg();
-                R14R1_3.setData(proto);
-                R14R1_3.setActionId(tmpId);
-                m_listRecMsg.Add(R14R1_3);
+                ResponseDuobaoRefreshGoodsDetailMsg duobaoRefreshGoodsDetailMsg = new ResponseDuobaoRefreshGoodsDetailMsg();
+                duobaoRefreshGoodsDetailMsg.setData(proto);
+                duobaoRefreshGoodsDetailMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoRefreshGoodsDetailMsg);
                 break;
             case 1415:
-                ResponseDuobaoLookNumMsg R14R1_5 = new ResponseDuobaoLookNumMsg();
-                R14R1_5.setData(proto);
-                R14R1_5.setActionId(tmpId);
-                m_listRecMsg.Add(R14R1_5);
+                ResponseDuobaoLookNumMsg duobaoLookNumMsg = new ResponseDuobaoLookNumMsg();
+                duobaoLookNumMsg.setData(proto);
+                duobaoLookNumMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoLookNumMsg);
                 break;
             case 1420:
-                ResponseDuobaoErrorTipMsg R14R2_0 = new ResponseDuobaoErrorTipMsg();
-                R14R2_0.setData(proto);
-                R14R2_0.setActionId(tmpId);
-                m_listRecMsg.Add(R14R2_0);
+                ResponseDuobaoErrorTipMsg duobaoErrorTipMsg = new ResponseDuobaoErrorTipMsg();
+                duobaoErrorTipMsg.setData(proto);
+                duobaoErrorTipMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoErrorTipMsg);
                 break;
             case 1421:
-                ResponseDuobaoWangqiMsg R14R2_1 = new ResponseDuobaoWangqiMsg();
-                R14R2_1.setData(proto);
-                R14R2_1.setActionId(tmpId);
-                m_listRecMsg.Add(R14R2_1);
+                ResponseDuobaoWangqiMsg duobaoWangqiMsg = new ResponseDuobaoWangqiMsg();
+                duobaoWangqiMsg.setData(proto);
+                duobaoWangqiMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoWangqiMsg);
                 break;
             case 1422:
-                ResponseDuobaoBindPhoneStateMsg R14R2_2 = new ResponseDuobaoBindPhoneStateMsg();
-                R14R2_2.setData(proto);
-                R14R2_2.setActionId(tmpId);
-                m_listRecMsg.Add(R14R2_2);
+                ResponseDuobaoBindPhoneStateMsg duobaoBindPhoneStateMsg = new ResponseDuobaoBindPhoneStateMsg();
+                duobaoBindPhoneStateMsg.setData(proto);
+                duobaoBindPhoneStateMsg.setActionId(tmpId);
+                m_listRecMsg.Add(duobaoBindPhoneStateMsg);
                 break;
             #endregion
             #region 游戏
             //场景/渔群
             case 10000:
-                ResponseGameStateMsg R100_0 = new ResponseGameStateMsg();
-                R100_0.setData(proto);
-                R100_0.setActionId(tmpId);
-                m_listRecMsg.Add(R100_0);
+                ResponseGameStateMsg gameStateMsg = new ResponseGameStateMsg();
+                gameStateMsg.setData(proto);
+                gameStateMsg.setActionId(tmpId);
+                m_listRecMsg.Add(gameStateMsg);
                 break;
             case 10001:
-                ResponseFishInfoMsg R100_1 = new ResponseFishInfoMsg();
-                R100_1.setData(proto);
-                R100_1.setActionId(tmpId);
-                m_listRecMsg.Add(R100_1);
+                ResponseFishInfoMsg fishInfoMsg = new ResponseFishInfoMsg();
+                fishInfoMsg.setData(proto);
+                fishInfoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(fishInfoMsg);
                 break;
             case 10002:
-                ResponseFishInfosMsg R100_2 = new ResponseFishInfosMsg();
-                R100_2.setData(proto);
-                R100_2.setActionId(tmpId);
-                m_listRecMsg.Add(R100_2);
+                ResponseFishInfosMsg fishInfosMsg = new ResponseFishInfosMsg();
+                fishInfosMsg.setData(proto);
+                fishInfosMsg.setActionId(tmpId);
+                m_listRecMsg.Add(fishInfosMsg);
                 break;
             case 10003:
-                ResponseShootBulletMsg R100_3 = new ResponseShootBulletMsg();
-                R100_3.setData(proto);
-                R100_3.setActionId(tmpId);
-                m_listRecMsg.Add(R100_3);
+                ResponseShootBulletMsg shootBulletMsg = new ResponseShootBulletMsg();
+                shootBulletMsg.setData(proto);
+                shootBulletMsg.setActionId(tmpId);
+                m_listRecMsg.Add(shootBulletMsg);
                 break;
             case 10004:
-                ResponseDestroyBulletMsg R100_4 = new ResponseDestroyBulletMsg();
-                R100_4.setData(proto);
-                R100_4.setActionId(tmpId);
-                m_listRecMsg.Add(R100_4);
+                ResponseDestroyBulletMsg destroyBulletMsg = new ResponseDestroyBulletMsg();
+                destroyBulletMsg.setData(proto);
+                destroyBulletMsg.setActionId(tmpId);
+                m_listRecMsg.Add(destroyBulletMsg);
                 break;
             case 10005:
-                ResponseShootFailMsg R100_5 = new ResponseShootFailMsg();
-                R100_5.setData(proto);
-                R100_5.setActionId(tmpId);
-                m_listRecMsg.Add(R100_5);
+                ResponseShootFailMsg shootFailMsg = new ResponseShootFailMsg();
+                shootFailMsg.setData(proto);
+                shootFailMsg.setActionId(tmpId);
+                m_listRecMsg.Add(shootFailMsg);
                 break;
             case 10006:
-                ResponseBulletHitMsg R100_6 = new ResponseBulletHitMsg();
-                R100_6.setData(proto);
-                R100_6.setActionId(tmpId);
-                m_listRecMsg.Add(R100_6);
+                ResponseBulletHitMsg bulletHitMsg = new ResponseBulletHitMsg();
+                bulletHitMsg.setData(proto);
+                bulletHitMsg.setActionId(tmpId);
+                m_listRecMsg.Add(bulletHitMsg);
                 break;
             case 10007:
-                ResponseFishDeadMsg R100_7 = new ResponseFishDeadMsg();
-                R100_7.setData(proto);
-                R100_7.setActionId(tmpId);
-                m_listRecMsg.Add(R100_7);
+                ResponseFishDeadMsg fishDeadMsg = new ResponseFishDeadMsg();
+                fishDeadMsg.setData(proto);
+                fishDeadMsg.setActionId(tmpId);
+                m_listRecMsg.Add(fishDeadMsg);
                 break;
             //技能
             case 10008:
-                ResponseGunInfoMsg R100_8 = new ResponseGunInfoMsg();
-                R100_8.setData(proto);
-                R100_8.setActionId(tmpId);
-                m_listRecMsg.Add(R100_8);
+                ResponseGunInfoMsg gunInfoMsg = new ResponseGunInfoMsg();
+                gunInfoMsg.setData(proto);
+                gunInfoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(gunInfoMsg);
                 break;
             case 10009:
-                ResponseGunInfosMsg R100_9 = new ResponseGunInfosMsg();
-                R100_9.setData(proto);
-                R100_9.setActionId(tmpId);
-                m_listRecMsg.Add(R100_9);
+                ResponseGunInfosMsg gunInfosMsg = new ResponseGunInfosMsg();
+                gunInfosMsg.setData(proto);
+                gunInfosMsg.setActionId(tmpId);
+                m_listRecMsg.Add(gunInfosMsg);
                 break;
             case 10010:
-                ResponseSenceMsg R100_10 = new ResponseSenceMsg();
-                R100_10.setData(proto);
-                R100_10.setActionId(tmpId);
-                m_listRecMsg.Add(R100_10);
+                ResponseSenceMsg senceMsg = new ResponseSenceMsg();
+                senceMsg.setData(proto);
+                senceMsg.setActionId(tmpId);
+                m_listRecMsg.Add(senceMsg);
                 break;
             case 10012:
-                ResponseSpecialGunMsg R100_12 = new ResponseSpecialGunMsg();
-                R100_12.setData(proto);
-                R100_12.setActionId(tmpId);
-                m_listRecMsg.Add(R100_12);
+                ResponseSpecialGunMsg specialGunMsg = new ResponseSpecialGunMsg();
+                specialGunMsg.setData(proto);
+                specialGunMsg.setActionId(tmpId);
+                m_listRecMsg.Add(specialGunMsg);
                 break;
             case 10013:
-                ResponseIceSkillMsg R100_13 = new ResponseIceSkillMsg();
-                R100_13.setData(proto);
-                R100_13.setActionId(tmpId);
-                m_listRecMsg.Add(R100_13);
+                ResponseIceSkillMsg iceSkillMsg = new ResponseIceSkillMsg();
+                iceSkillMsg.setData(proto);
+                iceSkillMsg.setActionId(tmpId);
+                m_listRecMsg.Add(iceSkillMsg);
                 break;
             case 10015:
-                ResponseDoubleDamageMsg R100_15 = new ResponseDoubleDamageMsg();
-                R100_15.setData(proto);
-                R100_15.setActionId(tmpId);
-                m_listRecMsg.Add(R100_15);
+                ResponseDoubleDamageMsg doubleDamageMsg = new ResponseDoubleDamageMsg();
+                doubleDamageMsg.setData(proto);
+                doubleDamageMsg.setActionId(tmpId);
+                m_listRecMsg.Add(doubleDamageMsg);
                 break;
             case 10016:
-                ResponseChangeGunFailMsg R100_16 = new ResponseChangeGunFailMsg();
-                R100_16.setData(proto);
-                R100_16.setActionId(tmpId);
-                m_listRecMsg.Add(R100_16);
+                ResponseChangeGunFailMsg changeGunFailMsg = new ResponseChangeGunFailMsg();
+                changeGunFailMsg.setData(proto);
+                changeGunFailMsg.setActionId(tmpId);
+                m_listRecMsg.Add(changeGunFailMsg);
                 break;
             case 10020:
-                ResponseUnlockGunLvSucMsg R100_20 = new ResponseUnlockGunLvSucMsg();
-                R100_20.setData(proto);
-                R100_20.setActionId(tmpId);
-                m_listRecMsg.Add(R100_20);
+                ResponseUnlockGunLvSucMsg unlockGunLvSucMsg = new ResponseUnlockGunLvSucMsg();
+                unlockGunLvSucMsg.setData(proto);
+                unlockGunLvSucMsg.setActionId(tmpId);
+                m_listRecMsg.Add(unlockGunLvSucMsg);
                 break;
             case 10021:
-                ResponseUnlockGunLvFailMsg R100_21 = new ResponseUnlockGunLvFailMsg();
-                R100_21.setData(proto);
-                R100_21.setActionId(tmpId);
-                m_listRecMsg.Add(R100_21);
+                ResponseUnlockGunLvFailMsg unlockGunLvFailMsg = new ResponseUnlockGunLvFailMsg();
+                unlockGunLvFailMsg.setData(proto);
+                unlockGunLvFailMsg.setActionId(tmpId);
+                m_listRecMsg.Add(unlockGunLvFailMsg);
                 break;
             case 10022:
-                ResponseUnlockMinGunSucMsg R100_22 = new ResponseUnlockMinGunSucMsg();
-                R100_22.setData(proto);
-                R100_22.setActionId(tmpId);
-                m_listRecMsg.Add(R100_22);
+                ResponseUnlockMinGunSucMsg unlockMinGunSucMsg = new ResponseUnlockMinGunSucMsg();
+                unlockMinGunSucMsg.setData(proto);
+                unlockMinGunSucMsg.setActionId(tmpId);
+                m_listRecMsg.Add(unlockMinGunSucMsg);
                 break;
             case 10023:
-                ResponseUnlockMinGunFailMsg R100_23 = new ResponseUnlockMinGunFailMsg();
-                R100_23.setData(proto);
-                R100_23.setActionId(tmpId);
-                m_listRecMsg.Add(R100_23);
+                ResponseUnlockMinGunFailMsg unlockMinGunFailMsg = new ResponseUnlockMinGunFailMsg();
+                unlockMinGunFailMsg.setData(proto);
+                unlockMinGunFailMsg.setActionId(tmpId);
+                m_listRecMsg.Add(unlockMinGunFailMsg);
                 break;
             case 10024:
-                ResponseUnlockGunLvInfoMsg R100_24 = new ResponseUnlockGunLvInfoMsg();
-                R100_24.setData(proto);
-                R100_24.setActionId(tmpId);
-                m_listRecMsg.Add(R100_24);
+                ResponseUnlockGunLvInfoMsg unlockGunLvInfoMsg = new ResponseUnlockGunLvInfoMsg();
+                unlockGunLvInfoMsg.setData(proto);
+                unlockGunLvInfoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(unlockGunLvInfoMsg);
                 break;
             case 10025:
-                ResponseUpdataGunLvMsg R100_25 = new ResponseUpdataGunLvMsg();
-                R100_25.setData(proto);
-                R100_25.setActionId(tmpId);
-                m_listRecMsg.Add(R100_25);
+                ResponseUpdataGunLvMsg updataGunLvMsg = new ResponseUpdataGunLvMsg();
+                updataGunLvMsg.setData(proto);
+                updataGunLvMsg.setActionId(tmpId);
+                m_listRecMsg.Add(updataGunLvMsg);
                 break;
             case 10026:
-                ResponseUpdataGunLvFailMsg R100_26 = new ResponseUpdataGunLvFailMsg();
-                R100_26.setData(proto);
-                R100_26.setActionId(tmpId);
-                m_listRecMsg.Add(R100_26);
+                ResponseUpdataGunLvFailMsg updataGunLvFailMsg = new ResponseUpdataGunLvFailMsg();
+                updataGunLvFailMsg.setData(proto);
+                updataGunLvFailMsg.setActionId(tmpId);
+                m_listRecMsg.Add(updataGunLvFailMsg);
                 break;
             case 10027:
-                ResponseLotteryInfoMsg R100_27 = new ResponseLotteryInfoMsg();
-                R100_27.setData(proto);
-                R100_27.setActionId(tmpId);
-                m_listRecMsg.Add(R100_27);
+                ResponseLotteryInfoMsg lotteryInfoMsg = new ResponseLotteryInfoMsg();
+                lotteryInfoMsg.setData(proto);
+                lotteryInfoMsg.setActionId(tmpId);
+                m_listRecMsg.Add(lotteryInfoMsg);
                 break;
             case 10028:
-                ResponseLotterySucMsg R100_28 = new ResponseLotterySucMsg();
-                R100_28.setData(proto);
-                R100_28.setActionId(tmpId);
-                m_listRecMsg.Add(R100_28);
+                ResponseLotterySucMsg lotterySucMsg = new ResponseLotterySucMsg();
+                lotterySucMsg.setData(proto);
+                lotterySucMsg.setActionId(tmpId);
+                m_listRecMsg.Add(lotterySucMsg);
                 break;
             case 10029:
-                ResponseLotteryFailMsg R100_29 = new ResponseLotteryFailMsg();
-                R100_29.setData(proto);
-                R100_29.setActionId(tmpId);
-                m_listRecMsg.Add(R100_29);
+                ResponseLotteryFailMsg lotteryFailMsg = new ResponseLotteryFailMsg();
+                lotteryFailMsg.setData(proto);
+                lotteryFailMsg.setActionId(tmpId);
+                m_listRecMsg.Add(lotteryFailMsg);
                 break;
             case 10030:
-                ResponseUsePropCardSucMsg R100_30 = new ResponseUsePropCardSucMsg();
-                R100_30.setData(proto);
-                R100_30.setActionId(tmpId);
-                m_listRecMsg.Add(R100_30);
+                ResponseUsePropCardSucMsg usePropCardSucMsg = new ResponseUsePropCardSucMsg();
+                usePropCardSucMsg.setData(proto);
+                usePropCardSucMsg.setActionId(tmpId);
+                m_listRecMsg.Add(usePropCardSucMsg);
                 break;
             case 10031:
-                ResponseUsePropCardFailMsg R100_31 = new ResponseUsePropCardFailMsg();
-                R100_31.setData(proto);
-                R100_31.setActionId(tmpId);
-                m_listRecMsg.Add(R100_31);
+                ResponseUsePropCardFailMsg usePropCardFailMsg = new ResponseUsePropCardFailMsg();
+                usePropCardFailMsg.setData(proto);
+                usePropCardFailMsg.setActionId(tmpId);
+                m_listRecMsg.Add(usePropCardFailMsg);
                 break;
             case 10032:
-                ResponseFullScreenIceMsg R100_32 = new ResponseFullScreenIceMsg();
-                R100_32.setData(proto);
-                R100_32.setActionId(tmpId);
-                m_listRecMsg.Add(R100_32);
+                ResponseFullScreenIceMsg fullScreenIceMsg = new ResponseFullScreenIceMsg();
+                fullScreenIceMsg.setData(proto);
+                fullScreenIceMsg.setActionId(tmpId);
+                m_listRecMsg.Add(fullScreenIceMsg);
                 break;
             case 10033:
-                ResponseReleaseIceMsg R100_33 = new ResponseReleaseIceMsg();
-                R100_33.setData(proto);
-                R100_33.setActionId(tmpId);
-                m_listRecMsg.Add(R100_33);
+                ResponseReleaseIceMsg releaseIceMsg = new ResponseReleaseIceMsg();
+                releaseIceMsg.setData(proto);
+                releaseIceMsg.setActionId(tmpId);
+                m_listRecMsg.Add(releaseIceMsg);
                 break;
             case 10035:
-                ResponseChangeSceneMsg R100_35 = new ResponseChangeSceneMsg();
-                R100_35.setData(proto);
-                R100_35.setActionId(tmpId);
-                m_listRecMsg.Add(R100_35);
+                ResponseChangeSceneMsg changeSceneMsg = new ResponseChangeSceneMsg();
+                changeSceneMsg.setData(proto);
+                changeSceneMsg.setActionId(tmpId);
+                m_listRecMsg.Add(changeSceneMsg);
                 break;
             case 10037:
-                ResponsePropCardMsg R100_37 = new ResponsePropCardMsg();
-                R100_37.setData(proto);
-                R100_37.setActionId(tmpId);
-                m_listRecMsg.Add(R100_37);
+                ResponsePropCardMsg propCardMsg = new ResponsePropCardMsg();
+                propCardMsg.setData(proto);
+                propCardMsg.setActionId(tmpId);
+                m_listRecMsg.Add(propCardMsg);
                 break;
             case 10038:
-                ResponseAutoShootMsg R100_38 = new ResponseAutoShootMsg();
-                R100_38.setData(proto);
-                R100_38.setActionId(tmpId);
-                m_listRecMsg.Add(R100_38);
+                ResponseAutoShootMsg autoShootMsg = new ResponseAutoShootMsg();
+                autoShootMsg.setData(proto);
+                autoShootMsg.setActionId(tmpId);
+                m_listRecMsg.Add(autoShootMsg);
                 break;
             case 10039:
-                ResponseBitFishDropJQMsg R100_39 = new ResponseBitFishDropJQMsg();
-                R100_39.setData(proto);
-                R100_39.setActionId(tmpId);
-                m_listRecMsg.Add(R100_39);
+                ResponseBitFishDropJQMsg bitFishDropJQMsg = new ResponseBitFishDropJQMsg();
+                bitFishDropJQMsg.setData(proto);
+                bitFishDropJQMsg.setActionId(tmpId);
+                m_listRecMsg.Add(bitFishDropJQMsg);
                 break;
             case 10040:
-                ResponseReConnectFishDeadMsg R100_40 = new ResponseReConnectFishDeadMsg();
-                R100_40.setData(proto);
-                R100_40.setActionId(tmpId);
-                m_listRecMsg.Add(R100_40);
+                ResponseReConnectFishDeadMsg reConnectFishDeadMsg = new ResponseReConnectFishDeadMsg();
+                reConnectFishDeadMsg.setData(proto);
+                reConnectFishDeadMsg.setActionId(tmpId);
+                m_listRecMsg.Add(reConnectFishDeadMsg);
                 break;
             #endregion
             case 10041:
-                ResponseLotteryOpenMsg LPTZ = new ResponseLotteryOpenMsg();
-                LPTZ.setData(proto);
-                LPTZ.setActionId(tmpId);
-                m_listRecMsg.Add(LPTZ);
+                ResponseLotteryOpenMsg lotteryOpenMsg = new ResponseLotteryOpenMsg();
+                lotteryOpenMsg.setData(proto);
+                lotteryOpenMsg.setActionId(tmpId);
+                m_listRecMsg.Add(lotteryOpenMsg);
                 break;
             // Ids not listed here are discarded without any log beyond the recMsg line above.
             default:

@@ -368,7 +368,7 @@ public class FishInfoMgr
     /// Returns true when the fish can NOT be targeted (null, dead or off screen); callers negate
     /// it.
     /// </summary>
-    public bool IsFishVaild(Fish fish)
+    public bool IsFishInvalid(Fish fish)
     {
         if (fish == null)
         {
@@ -393,7 +393,7 @@ public class FishInfoMgr
         Fish autoFish = null;
         foreach (Fish fishItem in this.m_dictFishObj.Values)
         {
-            if (!this.IsFishVaild(fishItem))
+            if (!this.IsFishInvalid(fishItem))
             {
                 return fishItem;
             }

@@ -1371,10 +1371,10 @@ public class GameMainView : MonoBehaviour
         m_lastShotTime -= Time.deltaTime;
         if (m_isLock)
         {
-            // The aim marker, guide dots and gun rotation are drawn only when IsFishVaild returns
+            // The aim marker, guide dots and gun rotation are drawn only when IsFishInvalid returns
             // false for the locked fish. The same test at the fire check below decides whether
             // lock mode keeps shooting.
-            if (!FishInfoMgr.Instance.IsFishVaild(m_listSeatInfo[m_myChairId].m_lockFish))
+            if (!FishInfoMgr.Instance.IsFishInvalid(m_listSeatInfo[m_myChairId].m_lockFish))
             {
                 Vector3 aimpos = m_listSeatInfo[m_myChairId].m_lockFish.transform.position;
                 // During the first three seconds of a lock only the first-shot marker is shown.
@@ -1448,7 +1448,7 @@ public class GameMainView : MonoBehaviour
 
         // Firing happens while auto-fire is on, while the touch is held, or in lock mode under the
         // same fish test used above. The cooldown is only reset when a shot is actually attempted.
-        if (m_isAutoShot || m_isMouseDown || (m_isLock && !FishInfoMgr.Instance.IsFishVaild(m_listSeatInfo[m_myChairId].m_lockFish)))
+        if (m_isAutoShot || m_isMouseDown || (m_isLock && !FishInfoMgr.Instance.IsFishInvalid(m_listSeatInfo[m_myChairId].m_lockFish)))
         {
 
             if (!m_isCreateripple) { m_isCreateripple = true; }

@@ -852,7 +852,7 @@ public class UISeatInfo : MonoBehaviour
         // The non-short-circuit & is used, so both sides are always evaluated. SetLockShotPos
         // returns early when m_lockFish is null, but the call's argument m_lockFish.CenterPoint is
         // read first, so an invalid fish that is also null throws here.
-        if (FishInfoMgr.Instance.IsFishVaild(m_lockFish) == false & m_minGun != null)//追踪的那条鱼已死，跳到坐标为鱼的出生点
+        if (FishInfoMgr.Instance.IsFishInvalid(m_lockFish) == false & m_minGun != null)//追踪的那条鱼已死，跳到坐标为鱼的出生点
         {
             Vector3 center = m_lockFish.CenterPoint.position;
             Vector3 viec = new Vector3(center.x, center.y, 0);
@@ -976,7 +976,7 @@ public class UISeatInfo : MonoBehaviour
             return;
         }
 
-        if (FishInfoMgr.Instance.IsFishVaild(m_lockFish) == false & m_Gun != null)//追踪的那条鱼已死，跳到坐标为鱼的出生点
+        if (FishInfoMgr.Instance.IsFishInvalid(m_lockFish) == false & m_Gun != null)//追踪的那条鱼已死，跳到坐标为鱼的出生点
         {
             Vector3 center = m_lockFish.CenterPoint.position;
             Vector3 viec = new Vector3(center.x, center.y, 0);

@@ -252,8 +252,7 @@ namespace DG.Tweening
 			s_Tweens.Add(tween);
 		}
 
-		// Kills the running tweens of the target, or all of them when target is null.
-		// A null target kills every tween; otherwise the tweens with that target or id.
+		// Kills the running tweens with the given target or id, or all of them when it is null.
 		internal static int Kill(object target, bool complete)
 		{
 			int count = 0;

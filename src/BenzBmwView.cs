@@ -1256,8 +1256,12 @@ public class BenzBmwView : ViewBase<BenzBmwView>
 
     public void ClickRenewalBet()
     {
-        // Replays every area of the last round at its full amount, without checking the coins
-        // first.
+        // Replays every area of the last round at its full amount, once the coins cover it all.
+        if (ControlsBase<UserBaseInfoControl>.Instance.GetCoins() < m_LastBetInfo.Sum())
+        {
+            ControlsBase<PopDialogControl>.Instance.popTipsDialog("金币不足!", null, null, false);
+            return;
+        }
         for (int i = 0; i < m_LastBetInfo.Length; i++)
         {
             if (m_LastBetInfo[i] > 0)

@@ -14,13 +14,16 @@ public class ClubControls : ControlsBase<ClubControls>
     }
 
     /// <summary>
-    /// There is no guard here: each call creates new club data and sets IsJoinClub back to true.
-    /// Listeners are attached only by InitEventListener.
+    /// The first call creates the club data with IsJoinClub true; later calls keep it, so an exit
+    /// stays. Listeners are attached only by InitEventListener.
     /// </summary>
     public void Init()
     {
-        m_ClubInfos = new Club();
-        m_ClubInfos.IsJoinClub = true;
+        if (m_ClubInfos == null)
+        {
+            m_ClubInfos = new Club();
+            m_ClubInfos.IsJoinClub = true;
+        }
     }
 
 

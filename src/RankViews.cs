@@ -14,8 +14,8 @@ public class RankViews : MonoBehaviour
     public VerticalLayoutGroup m_RankLisk;
     public GameObject[] m_LefToggleBtn;
     /// <summary>
-    /// Starts at 1 to match the tab drawn by Init. Clicking tab 1 before switching away therefore
-    /// does nothing.
+    /// Starts at 1, the tab drawn first. Clicking tab 1 before switching away therefore does
+    /// nothing.
     /// </summary>
     private int m_Tag = 1;    //标记toggle切换
 
@@ -31,8 +31,8 @@ public class RankViews : MonoBehaviour
         // The downloader is set up before any avatar is requested for the list.
         AsyncImageDownload.Instance.Init();
         RankControl.Instance.Init();
-        // The callback is set before the request is sent, so the reply's arrival draws the gold
-        // tab through Init.
+        // The callback is set before the request is sent, so the reply's arrival draws the chosen
+        // tab (gold, unless another was clicked first) through Init.
         RankControl.Instance.rankCallBack = Init;
         RequestRankListMsg t_msg = new RequestRankListMsg();
         t_msg.setPalyerId(0);
@@ -46,7 +46,7 @@ public class RankViews : MonoBehaviour
 
     void Init()
     {
-        RefreshView(1);
+        RefreshView(m_Tag);
     }
 
     private void RefreshView(int tag)
@@ -81,6 +81,11 @@ public class RankViews : MonoBehaviour
         {
             //捕获
             filglist = RankControl.Instance.getRankInfos().HitFishRanking;
+        }
+        // Before the ranking reply the lists are still null: the tab stays empty until Init.
+        if (filglist == null)
+        {
+            return;
         }
 
         foreach (MyProto.ranking_list_info node in filglist)

@@ -93,13 +93,17 @@ public class HallScreensTests
             Until(run, "HallView/m_labCoin", "110000");
             run.StartGame("bob");
             run.Login();
-            run.Type("send HallView onClickSecPage Prefab/Rank/rank");
+            // With the server held, the tickets tab is clicked before the reply: the reply draws it.
+            run.Signal("STOP");
+            run.Type("send HallView onClickSecPage Prefab/Rank/rank", "wait 1");
+            run.Ask("send " + Sec + "rank(Clone) onTestToggleBtn 2");
+            run.Signal("CONT");
+            Until(run, Sec + "rank(Clone)/m_TopThree0", "sprite=jiangquan");
+            run.Type("send " + Sec + "rank(Clone) onTestToggleBtn 1");
             Until(run, Sec + "rank(Clone)/m_TopThree1", "玩家10002");
             string gold = run.Ask("dump " + Sec + "rank(Clone)");
             Assert.Contains("m_TopThree0\n>     name text=\"玩家10001\"\n>     score_num text=\"110000\"", gold.Replace("\r", ""));
             Assert.Contains("score_icon sprite=jinbi", gold);
-            run.Type("send " + Sec + "rank(Clone) onTestToggleBtn 2");
-            Until(run, Sec + "rank(Clone)/m_TopThree0", "sprite=jiangquan");
         }
     }
 

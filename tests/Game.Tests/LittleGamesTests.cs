@@ -82,6 +82,11 @@ public class LittleGamesTests
             bool paid = newest == "benci_tb" || newest == "dasixi1_tb" || newest == "damanguan1_tb";
             Assert.Equal(paid ? "200万" : "0", Text(screen, "m_LabCoinNum"));
 
+            // The next round's repeat-bet replays the stake only while the coins cover it.
+            GameRun.WaitFor(() => !Regex.IsMatch(run.Ask("dump BenzBmwView"), "m_WinBetImage\\d"), 60, "the next round");
+            run.Type("click BenzBmwView/m_RenewalBetBtn");
+            Assert.Equal(paid ? "190万" : "0", Text(run.Ask("dump BenzBmwView"), "m_LabCoinNum"));
+
             run.Type("send BenzBmwView ClickBack", "wait 1", "send SecPageCanvas/close(Clone) OnClickBack");
             run.WaitScene("EarlyHall");
         }
@@ -208,6 +213,9 @@ public class LittleGamesTests
             const string club = "HallView/SecPageCanvas/club(Clone)";
             run.Type("send HallView onClickSecPage Prefab/Chat/club", "wait 1", "send " + club + " ExitClub", "wait 0.3");
             Assert.Equal("jlb_julebuliebiao_wz", Sprite(run.Ask("dump " + club), "m_ClubTitle"));
+            // Opened again, the club still shows the list: the exit stays.
+            run.Type("send HallView onClickSecPage Prefab/Chat/club", "wait 1");
+            Assert.Equal("jlb_julebuliebiao_wz", Sprite(run.Ask("dump " + club + "[1]"), "m_ClubTitle"));
             run.Type("send " + club + " onClickChat", "wait 1", "type HallView/SecPageCanvas/chat_club(Clone)/m_InputText hi",
                 "send HallView/SecPageCanvas/chat_club(Clone) ClickSendMsg");
             Assert.Equal("hi", Text(run.Ask("dump HallView/SecPageCanvas/chat_club(Clone)"), "Text"));

@@ -1398,8 +1398,8 @@ public class NetworkMsgManager : MonoBehaviour
             {
                 if (m_heartRecMsg.Count > 0)
                 {
-                    // An exception inside this loop skips the RemoveAt below, so the same entry is
-                    // retried on the next pass.
+                    // The entry is removed even when handling it throws, so one bad reply cannot
+                    // hold the loop on itself.
                     while(m_heartRecMsg.Count > 0)
                     {
                         try
@@ -1408,11 +1408,11 @@ public class NetworkMsgManager : MonoBehaviour
                             {
                                 HeartRec(m_heartRecMsg[0].getInfo());
                             }
-                            m_heartRecMsg.RemoveAt(0);
                         }
                         catch (Exception e)
                         {
                         }
+                        m_heartRecMsg.RemoveAt(0);
                     }
                 }
                 else

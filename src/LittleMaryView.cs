@@ -291,8 +291,7 @@ public class LittleMaryView : ViewBase<LittleMaryView>
             }
         }
 
-        // 4 matches pay 500x the symbol multiple, 3 pay 20x, 1 pays 1x. A count of 2 leaves
-        // m_WinMultiple as it was from an earlier spin.
+        // 4 matches pay 500x the symbol multiple, 3 pay 20x, 2 pay 2x and 1 pays 1x.
         if (WinCount == 4)
         {
             m_WinMultiple = 500 * m_RewardMultiple[m_TurnImgId[m_RandId]];
@@ -302,9 +301,9 @@ public class LittleMaryView : ViewBase<LittleMaryView>
             m_WinMultiple = 20 * m_RewardMultiple[m_TurnImgId[m_RandId]];
         }
 
-        if (WinCount == 1)
+        if (WinCount == 1 || WinCount == 2)
         {
-            m_WinMultiple = m_RewardMultiple[m_TurnImgId[m_RandId]];
+            m_WinMultiple = WinCount * m_RewardMultiple[m_TurnImgId[m_RandId]];
         }
 
         if (m_isWin)

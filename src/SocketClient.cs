@@ -431,6 +431,10 @@ public class SocketClient
             }
             catch (System.Exception)
             {
+                // A gateway host that does not resolve fails as ConnectServer's own errors do: the
+                // gateway index moves on and NetManager is told of the disconnect.
+                AppConst.gGateWayListInd++;
+                Close(false);
                 MyDebug.LogError("就是这里报错啦");
             }
         }

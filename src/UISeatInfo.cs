@@ -849,9 +849,8 @@ public class UISeatInfo : MonoBehaviour
             return;
         }
 
-        // The non-short-circuit & is used, so both sides are always evaluated. SetLockShotPos
-        // returns early when m_lockFish is null, but the call's argument m_lockFish.CenterPoint is
-        // read first, so an invalid fish that is also null throws here.
+        // The non-short-circuit & is used, so both sides are always evaluated. A null m_lockFish
+        // counts as invalid, so its CenterPoint is read only for a live locked fish.
         if (FishInfoMgr.Instance.IsFishInvalid(m_lockFish) == false & m_minGun != null)//追踪的那条鱼已死，跳到坐标为鱼的出生点
         {
             Vector3 center = m_lockFish.CenterPoint.position;
@@ -869,15 +868,15 @@ public class UISeatInfo : MonoBehaviour
 
         if (m_Gun.weaponType == UIGun.eWeaponType.Special)
         {
-            // In the server small-shot path, a special shot is spawned when m_specNum is below 1,
-            // and the counter is then raised.
-            if (m_specNum < 1)
+            // As in Shot, a special shot is spawned only while one is ready (m_specNum 1), which
+            // it then uses up.
+            if (m_specNum == 1)
             {
                 if (BulletShotPoint)
                 {
                     CreateBullet(BulletShotPoint.position, BulletShotPoint.rotation, (int)s32ID, m_lockFish);//创建子弹
                 }
-                m_specNum++;
+                m_specNum = 0;
             }
         }
         else if (m_gunConfig.m_GunResID == 10035 || m_gunConfig.m_GunResID == 10034)
